@@ -1,0 +1,7 @@
+public sealed class AvailabilityCheck
+{
+	public bool IsAvailable()
+	{
+		return true;
+	}
+}

@@ -1,0 +1,10 @@
+public sealed class NoCustomization : ToneCapabilities
+{
+	public override bool CustomizeEnable
+	{
+		get
+		{
+			return false;
+		}
+	}
+}

@@ -1,0 +1,6 @@
+internal static class LookupTables
+{
+	internal static readonly byte[] PrimaryTable;
+
+	internal static readonly byte[] SecondaryTable;
+}

@@ -1,0 +1,25 @@
+internal sealed class BoolValue : TypedValue
+{
+	private bool data;
+
+	public override void Assign(object value)
+	{
+		if (value != null)
+		{
+			data = (bool)value;
+		}
+	}
+
+	public override TypedValue Assign(TypedValue other)
+	{
+		data = ((BoolValue)other).data;
+		return this;
+	}
+
+	public override TypedValue Clone()
+	{
+		BoolValue clone = new BoolValue();
+		clone.data = data;
+		return clone;
+	}
+}

@@ -1,0 +1,6 @@
+internal struct ChannelSlot
+{
+	public ItemRef Owner;
+
+	public int Index;
+}

@@ -1,0 +1,8 @@
+internal interface IRadioLink
+{
+	bool IsConnected();
+
+	object ReadBlock();
+
+	void Flush();
+}

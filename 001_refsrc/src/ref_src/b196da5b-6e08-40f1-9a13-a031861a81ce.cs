@@ -1,0 +1,10 @@
+internal abstract class TypedValue
+{
+	private System.Type valueType;
+
+	public abstract void Assign(object value);
+
+	public abstract TypedValue Assign(TypedValue other);
+
+	public abstract TypedValue Clone();
+}

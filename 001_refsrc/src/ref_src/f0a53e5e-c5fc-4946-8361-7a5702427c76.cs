@@ -1,0 +1,4 @@
+internal interface IChannelSource
+{
+	IRadioLink Open();
+}

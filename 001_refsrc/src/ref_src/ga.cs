@@ -1,0 +1,4 @@
+internal abstract class ConfigProvider
+{
+	public abstract ChannelCategory CreateConfig();
+}

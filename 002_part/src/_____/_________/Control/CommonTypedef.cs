@@ -1,0 +1,14 @@
+namespace ImgUpdate.Control
+{
+    public enum OperaType
+    {
+        version = 1,
+        flashsize,
+        flasherase,
+        writememory,  
+        writefile,
+        reset
+    }
+
+
+}
