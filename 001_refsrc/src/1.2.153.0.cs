@@ -28,7 +28,7 @@ internal sealed partial class ModuleContext : ProductFormBase
 		}
 	}
 
-	public override FeatureSetBase Policy
+	public override FeatureSetBase Features
 	{
 		get
 		{
@@ -56,7 +56,7 @@ internal sealed partial class ModuleContext : ProductFormBase
 		}
 	}
 
-	public override DefaultByteProvider ByteSource
+	public override DefaultByteProvider ByteProvider
 	{
 		get
 		{
@@ -76,11 +76,11 @@ internal sealed partial class ModuleContext : ProductFormBase
 			this.AppInfo = new FirmwareInfo(DeviceProfiles.GetProfile03());
 			this.AppInfo.Package(mode);
 			this.Options = new DefaultOptions();
-			this.cellLayout = new CellLayout(host.Metrics.GetRows(), host.Metrics.GetColumns());
+			this.Buffers = this.cellLayout = new CellLayout(host.Metrics.GetRows(), host.Metrics.GetColumns());
 			this.Layout2 = new ChannelList(host.Metrics.GetOffsetX(), host.Metrics.GetOffsetY());
 			this.Diagnostics = new FlagSet2();
 			this.Timeouts = new ChannelBank(LanguageManager.GetTextById(1317), host.Metrics.GetDefaultValue(), host.Metrics.GetMaxValue());
-			this.profileSpec = new ProfileSpec(LanguageManager.GetTextById(1287), host.Metrics.GetSlotStart(), host.Metrics.GetSlotCount());
+			this.Limits = this.profileSpec = new ProfileSpec(LanguageManager.GetTextById(1287), host.Metrics.GetSlotStart(), host.Metrics.GetSlotCount());
 			this.Retries = new UniqueNameList(LanguageManager.GetTextById(1289), host.Metrics.GetPriority(), host.Metrics.GetWeight());
 			this.Endpoints = new GroupCollection(this.Host, LanguageManager.GetTextById(1291), LanguageManager.GetTextById(1292));
 			this.Telemetry = new SizeOptions();
@@ -118,8 +118,8 @@ internal sealed partial class ModuleContext : ProductFormBase
 				this.Channels[1].SetStart(13);
 				this.Channels[1].SetLength(11);
 				this.Secondary = new BufferItem();
-				this.Primary.SetStart(0);
-				this.Primary.SetLength(0);
+				this.Secondary.SetStart(0);
+				this.Secondary.SetLength(0);
 				this.Alternates = new BufferItem[columns];
 				i = 0;
 				while (i < columns)
@@ -173,6 +173,33 @@ internal sealed partial class ModuleContext : ProductFormBase
 				this.ArmActiveProbeUse = false;
 				this.ArmIolInhibit = string.Empty;
 			}
+
+			// the names this product gives the general settings, by their place in the record
+			private string ArmArmyTypeAssault { set { SetText1(value); } }
+			private string ArmArmyTypeFull { set { SetText2(value); } }
+			private int ArmArmyTypeIndex { set { SetNumber1(value); } }
+			private int ArmArmyTypeRGB { set { SetNumber2(value); } }
+			private bool ArmAutakUpgradeAvailable { set { SetFlag1(value); } }
+			private int ArmAutakWeaponLifetime { set { SetNumber3(value); } }
+			private bool ArmAutofireLongPressToActivate { set { SetFlag2(value); } }
+			private int ArmBlackoutOnCode { set { SetNumber4(value); } }
+			private int ArmBlackoutOnTime { set { SetNumber5(value); } }
+			private int ArmBlackoutOffTime { set { SetNumber6(value); } }
+			private int ArmCaceMaxAutomaticResetFails { set { SetNumber7(value); } }
+			private bool ArmCaceResetKeyPress { set { SetFlag3(value); } }
+			private bool ArmCaceResetLampFlash { set { SetFlag4(value); } }
+			private bool ArmCrmUse { set { SetFlag5(value); } }
+			private bool ArmStartUpCrmGrantKeyPress { set { SetFlag6(value); } }
+			private int ArmDefaultCauseOfDeath { set { SetNumber8(value); } }
+			private int ArmFireLockoutInterlock { set { SetNumber9(value); } }
+			private int ArmFireLockoutTime_min { set { SetNumber10(value); } }
+			private void ArmPreferredLanguage(int value) { SetNumber11(value); }
+			private bool ArmRdoBypassDelayUI { set { SetFlag7(value); } }
+			private int ArmShowDebugInformation { set { SetNumber12(value); } }
+			private int ArmMaxBracketedSalvoLength_msec { set { SetNumber13(value); } }
+			private bool ArmUseBracketSalvo { set { SetFlag8(value); } }
+			private bool ArmActiveProbeUse { set { SetFlag9(value); } }
+			private string ArmIolInhibit { set { SetText3(value); } }
 		}
 	}
 
@@ -218,288 +245,288 @@ internal sealed partial class ModuleContext : ProductFormBase
 
 		internal sealed class BinaryToggle : DisplayOptions
 		{
-			public override bool IsInverted
+			public override bool IsHidden()
 			{
-				get { return false; }
+				return false;
 			}
 
-			public override bool IsEnabled
+			public override bool IsVisible()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 
 		internal sealed class PermissiveRules : FlagSet
 		{
-			public override bool SupportsRounding
+			public override bool SupportsRounding()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsSorting
+			public override bool SupportsSorting()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsPaging
+			public override bool SupportsPaging()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsCaching
+			public override bool SupportsCaching()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsNesting
+			public override bool SupportsNesting()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsMerging
+			public override bool SupportsMerging()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsBatching
+			public override bool SupportsFiltering()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsFraming
+			public override bool SupportsFraming()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsPooling
+			public override bool SupportsPooling()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsLocking
+			public override bool SupportsLocking()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsQueuing
+			public override bool SupportsQueuing()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsMapping
+			public override bool SupportsMapping()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsHashing
+			public override bool SupportsHashing()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsSizing
+			public override bool SupportsSizing()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsTiming
+			public override bool SupportsTiming()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsStreaming
+			public override bool SupportsStreaming()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsTracing
+			public override bool SupportsTracing()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsLogging
+			public override bool SupportsLogging()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsPruning
+			public override bool SupportsPruning()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsPadding
+			public override bool SupportsPadding()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool MatchesFilterOne
+			public override bool MatchesFilterOne()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool MatchesFilterThree
+			public override bool MatchesFilterThree()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool MatchesFilterFour
+			public override bool MatchesFilterFour()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool MatchesFilterSix
+			public override bool MatchesFilterSix()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool MatchesFallback
+			public override bool MatchesFallback()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 
 		internal sealed class FullAccessRules : ConditionChecker
 		{
-			public override bool IsAlpha
+			public override bool IsAlpha()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsBeta
+			public override bool IsBeta()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsGamma
+			public override bool IsGamma()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsDelta
+			public override bool IsDelta()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsEpsilon
+			public override bool IsEpsilon()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsZeta
+			public override bool IsZeta()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsEta
+			public override bool IsEta()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsTheta
+			public override bool IsTheta()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsIota
+			public override bool IsIota()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsFallbackOne
+			public override bool IsFallbackOne()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsKappa
+			public override bool IsKappa()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsLambda
+			public override bool IsLambda()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsMu
+			public override bool IsMu()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsNu
+			public override bool IsNu()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsXi
+			public override bool IsXi()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsPi
+			public override bool IsPi()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsRho
+			public override bool IsRho()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsSigma
+			public override bool IsSigma()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsTau
+			public override bool IsTau()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsUpsilon
+			public override bool IsUpsilon()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsPhi
+			public override bool IsPhi()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsChi
+			public override bool IsChi()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsPsi
+			public override bool IsPsi()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsAlphaPrime
+			public override bool IsAlphaPrime()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsOmicron
+			public override bool IsOmicron()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsFallbackTwo
+			public override bool IsFallbackTwo()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 
 		internal sealed class EnabledFlags : ValueFlags
 		{
-			public override bool IsEmpty
+			public override bool IsEmpty()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsReadOnly
+			public override bool IsReadOnly()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 
@@ -514,52 +541,52 @@ internal sealed partial class ModuleContext : ProductFormBase
 
 		internal sealed class ActiveFlags : FeatureFlags2
 		{
-			public override bool IsAllowedRead
+			public override bool IsAllowedRead()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsAllowedWrite
+			public override bool CanShowMainForm()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsExportable
+			public override bool IsExportable()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsImportable
+			public override bool IsImportable()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsLocked
+			public override bool IsLocked()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 
 		internal sealed class LimitedFlags : Capabilities
 		{
-			public override bool CanRead
+			public override bool CanRead()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool CanWrite
+			public override bool CanWrite()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool CanRename
+			public override bool CanCreate()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool CanDelete
+			public override bool CanDelete()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 	}

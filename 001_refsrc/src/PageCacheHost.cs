@@ -1,23 +1,23 @@
 internal sealed partial class PageCacheHost : ProductFormBase
 {
 	private PageCacheHost.DeviceSchemaSet m_Schema;
-	private PageCacheHost.Metrics m_Lookup;
+	private PageCacheHost.MetricTable m_Lookup;
 	private PageCacheHost.SessionBinding m_Session;
 	private DefaultByteProvider m_Catalog;
 
 	public PageCacheHost(DeviceIdentity pIdentity, DeviceMode pMode, bool configure)
 	{
 		this.m_Schema = new PageCacheHost.DeviceSchemaSet();
-		this.m_Lookup = new PageCacheHost.Metrics();
+		this.m_Lookup = new PageCacheHost.MetricTable();
 		this.m_Session = new PageCacheHost.SessionBinding(this, pIdentity, pMode);
-		this.m_Catalog = new PageCacheHost.ByteProvider();
+		this.m_Catalog = new PageCacheHost.FormatCatalog();
 		if (configure)
 		{
 			this.m_Session.Configure();
 		}
 	}
 
-	public override FeatureSetBase SchemaSet
+	public override FeatureSetBase Features
 	{
 		get
 		{
@@ -25,7 +25,7 @@ internal sealed partial class PageCacheHost : ProductFormBase
 		}
 	}
 
-	public override MetricSource LookupTable
+	public override MetricSource Metrics
 	{
 		get
 		{
@@ -45,7 +45,7 @@ internal sealed partial class PageCacheHost : ProductFormBase
 		}
 	}
 
-	public override DefaultByteProvider Catalog2
+	public override DefaultByteProvider ByteProvider
 	{
 		get
 		{
@@ -65,11 +65,11 @@ internal sealed partial class PageCacheHost : ProductFormBase
 			this.AppInfo = new FirmwareInfo(pIdentity);
 			this.AppInfo.Package(pMode);
 			this.Options = new PageCacheHost.SessionBinding.ViewSettings(pMode, pIdentity.ProductNameDisp);
-			this.m_Layout = new PageCacheHost.SessionBinding.WindowLayout(pOwner.LookupTable.GetRows(), pOwner.LookupTable.GetColumns());
+			this.Buffers = this.m_Layout = new PageCacheHost.SessionBinding.WindowLayout(pOwner.LookupTable.GetRows(), pOwner.LookupTable.GetColumns());
 			this.Layout2 = new ChannelList(pOwner.LookupTable.GetOffsetX(), pOwner.LookupTable.GetOffsetY());
 			this.Diagnostics = new FlagSet2();
 			this.Timeouts = new ChannelBank(LanguageManager.GetTextById(1317), pOwner.LookupTable.GetDefaultValue(), pOwner.LookupTable.GetMaxValue());
-			this.m_Connection = new PageCacheHost.SessionBinding.ConnectionSettings(LanguageManager.GetTextById(2819), LanguageManager.GetTextById(1326), LanguageManager.GetTextById(1327), pOwner.LookupTable.GetSlotStart(), pOwner.LookupTable.GetSlotCount());
+			this.Limits = this.m_Connection = new PageCacheHost.SessionBinding.ConnectionSettings(LanguageManager.GetTextById(2819), LanguageManager.GetTextById(1326), LanguageManager.GetTextById(1327), pOwner.LookupTable.GetSlotStart(), pOwner.LookupTable.GetSlotCount());
 			this.Retries = new UniqueNameList(LanguageManager.GetTextById(1289), pOwner.LookupTable.GetPriority(), pOwner.LookupTable.GetWeight());
 			this.Endpoints = new GroupCollection(this.Host, LanguageManager.GetTextById(1291), LanguageManager.GetTextById(1292));
 			this.Telemetry = new SizeOptions();
@@ -162,6 +162,33 @@ internal sealed partial class PageCacheHost : ProductFormBase
 				this.ProductLocked = false;
 				this.KeyText = string.Empty;
 			}
+
+			// the names this product gives the general settings, by their place in the record
+			private string ProductName { set { SetText1(value); } }
+			private string Comment { set { SetText2(value); } }
+			private int ProductCode { set { SetNumber1(value); } }
+			private int ColorValue { set { SetNumber2(value); } }
+			private bool ColorEnabled { set { SetFlag1(value); } }
+			private int Capacity { set { SetNumber3(value); } }
+			private bool AutoSave { set { SetFlag2(value); } }
+			private int LevelCount { set { SetNumber4(value); } }
+			private int ReadTimeout { set { SetNumber5(value); } }
+			private int WriteTimeout { set { SetNumber6(value); } }
+			private int RetryCount { set { SetNumber7(value); } }
+			private bool UseEncryption { set { SetFlag3(value); } }
+			private bool RetryEnabled { set { SetFlag4(value); } }
+			private bool ShowTips { set { SetFlag5(value); } }
+			private bool UseDefaults { set { SetFlag6(value); } }
+			private int StepCount { set { SetNumber8(value); } }
+			private int StartOffset { set { SetNumber9(value); } }
+			private int Interval { set { SetNumber10(value); } }
+			private void SetLanguageIndex(int value) { SetNumber11(value); }
+			private bool LevelEnabled { set { SetFlag7(value); } }
+			private int DefaultIndex { set { SetNumber12(value); } }
+			private int Delay { set { SetNumber13(value); } }
+			private bool DelayEnabled { set { SetFlag8(value); } }
+			private bool ProductLocked { set { SetFlag9(value); } }
+			private string KeyText { set { SetText3(value); } }
 		}
 	}
 
@@ -189,333 +216,333 @@ internal sealed partial class PageCacheHost : ProductFormBase
 
 		internal sealed class EnabledFlags : FlagSet
 		{
-			public override bool SupportsRounding
+			public override bool SupportsRounding()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsSorting
+			public override bool SupportsSorting()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsPaging
+			public override bool SupportsPaging()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsFiltering
+			public override bool SupportsFiltering()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsNesting
+			public override bool SupportsNesting()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsMerging
+			public override bool SupportsMerging()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsCaching
+			public override bool SupportsCaching()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsFraming
+			public override bool SupportsFraming()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsPooling
+			public override bool SupportsPooling()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsLocking
+			public override bool SupportsLocking()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsQueuing
+			public override bool SupportsQueuing()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsMapping
+			public override bool SupportsMapping()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsHashing
+			public override bool SupportsHashing()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsSizing
+			public override bool SupportsSizing()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsTiming
+			public override bool SupportsTiming()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsStreaming
+			public override bool SupportsStreaming()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsTracing
+			public override bool SupportsTracing()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsLogging
+			public override bool SupportsLogging()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsPruning
+			public override bool SupportsPruning()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool SupportsPadding
+			public override bool SupportsPadding()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool MatchesFilterOne
+			public override bool MatchesFilterOne()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool MatchesFilterThree
+			public override bool MatchesFilterThree()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool MatchesFilterFour
+			public override bool MatchesFilterFour()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool MatchesFilterSix
+			public override bool MatchesFilterSix()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool MatchesFallback
+			public override bool MatchesFallback()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool BindingOne
+			public override bool BindingOne()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool BindingTwo
+			public override bool BindingTwo()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool BindingThree
+			public override bool BindingThree()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool ReadFlagValue
+			public override bool ReadFlagValue()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 
 		internal sealed class CapabilityFlags : ConditionChecker
 		{
-			public override bool IsAlpha
+			public override bool IsAlpha()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsBeta
+			public override bool IsBeta()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsGamma
+			public override bool IsGamma()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsDelta
+			public override bool IsDelta()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsEpsilon
+			public override bool IsEpsilon()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsZeta
+			public override bool IsZeta()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsEta
+			public override bool IsEta()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsTheta
+			public override bool IsTheta()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsIota
+			public override bool IsIota()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsFallbackOne
+			public override bool IsFallbackOne()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsKappa
+			public override bool IsKappa()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsLambda
+			public override bool IsLambda()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsMu
+			public override bool IsMu()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsNu
+			public override bool IsNu()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsXi
+			public override bool IsXi()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsPi
+			public override bool IsPi()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsRho
+			public override bool IsRho()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsSigma
+			public override bool IsSigma()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsTau
+			public override bool IsTau()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsUpsilon
+			public override bool IsUpsilon()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsPhi
+			public override bool IsPhi()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsChi
+			public override bool IsChi()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsPsi
+			public override bool IsPsi()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsAlphaPrime
+			public override bool IsAlphaPrime()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsOmicron
+			public override bool IsOmicron()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsFallbackTwo
+			public override bool IsFallbackTwo()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 
 		internal sealed class PermissionFlags : FeatureFlags2
 		{
-			public override bool IsAllowedRead
+			public override bool IsAllowedRead()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsAllowedWrite
+			public override bool CanShowMainForm()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsExportable
+			public override bool IsExportable()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsImportable
+			public override bool IsImportable()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsLocked
+			public override bool IsLocked()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 
 		internal sealed class FeatureFlags : Capabilities
 		{
-			public override bool CanRead
+			public override bool CanRead()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool CanWrite
+			public override bool CanWrite()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool CanUpdate
+			public override bool CanCreate()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool CanDelete
+			public override bool CanDelete()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 
@@ -526,14 +553,14 @@ internal sealed partial class PageCacheHost : ProductFormBase
 
 		internal sealed class ExtensionFlags : ValueFlags
 		{
-			public override bool IsEmpty
+			public override bool IsEmpty()
 			{
-				get { return true; }
+				return true;
 			}
 
-			public override bool IsReadOnly
+			public override bool IsReadOnly()
 			{
-				get { return true; }
+				return true;
 			}
 		}
 	}

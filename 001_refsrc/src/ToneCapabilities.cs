@@ -6,6 +6,13 @@ public class ToneCapabilities : ToneOptionsBase
 
     private static string[] dcsList;
 
+    static ToneCapabilities()
+    {
+        ctcssValues = StandardCtcss;
+        ctcssList = CtcssTexts();
+        dcsList = StandardDcs;
+    }
+
     public override AudioChip SubAudioChip
     {
         get

@@ -459,4 +459,12 @@ public class ValueHolder {
 	public virtual void SetShortValue6(short value) {
 		this.shortValue6 = value;
 	}
+
+	/// <summary>
+	/// The model name, first of the general settings.
+	/// </summary>
+	public string ModelName {
+		get { return this.GetText1(); }
+		set { this.SetText1(value); }
+	}
 }

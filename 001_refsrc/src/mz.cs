@@ -24,33 +24,32 @@ internal sealed partial class ReportHost : ProductFormBase
 		}
 	}
 
-	public override FeatureSetBase FeatureSet()
+	public override FeatureSetBase Features
 	{
-		return featureSet;
+		get { return featureSet; }
 	}
 
-	public override MetricSource Metrics()
+	public override MetricSource Metrics
 	{
-		return metrics;
+		get { return metrics; }
 	}
 
-	public override HostComponent DeviceInfo()
+	public override HostComponent DeviceInfo
 	{
-		return layout;
-	}
-
-	public override void DeviceInfo(HostComponent value)
-	{
+		get { return layout; }
+		set
+		{
 		if (!(value is Layout))
 		{
 			return;
 		}
 		layout = (Layout)value;
+		}
 	}
 
-	public override DefaultByteProvider ByteProvider()
+	public override DefaultByteProvider ByteProvider
 	{
-		return byteProvider;
+		get { return byteProvider; }
 	}
 
 	private sealed class Layout : HostComponent
@@ -63,20 +62,20 @@ internal sealed partial class ReportHost : ProductFormBase
 
 		public Layout(ProductFormBase host, DeviceIdentity identity, DeviceMode mode)
 		{
-			Host(host);
-			AppInfo(new FirmwareInfo(identity));
-			AppInfo().Package(mode);
-			Options(displayOptions = new DisplayOptions(identity.ProductNameDisp));
-			Buffers(cellGrid = new CellGrid(host.Metrics().GetRows(), host.Metrics().GetColumns()));
-			Layout2(new ChannelList(host.Metrics().GetOffsetX(), host.Metrics().GetOffsetY()));
-			Diagnostics(new FlagSet2());
-			Timeouts(new ChannelBank(LanguageManager.GetTextById(1317), host.Metrics().GetDefaultValue(), host.Metrics().GetMaxValue()));
-			Limits(fieldSpec = new FieldSpec(LanguageManager.GetTextById(1287), host.Metrics().GetSlotStart(), host.Metrics().GetSlotCount()));
-			Retries(new UniqueNameList(LanguageManager.GetTextById(1289), host.Metrics().GetPriority(), host.Metrics().GetWeight()));
-			Endpoints(new GroupCollection(Host(), LanguageManager.GetTextById(1291), LanguageManager.GetTextById(1292)));
-			Telemetry(new SizeOptions());
-			Schedules(new NamedItemList(LanguageManager.GetTextById(1294), host.Metrics().GetHighThreshold(), host.Metrics().GetLowThreshold()));
-			Security(new LocaleSettings());
+			Host = host;
+			AppInfo = new FirmwareInfo(identity);
+			AppInfo.Package(mode);
+			Options = displayOptions = new DisplayOptions(identity.ProductNameDisp);
+			Buffers = cellGrid = new CellGrid(host.Metrics.GetRows(), host.Metrics.GetColumns());
+			Layout2 = new ChannelList(host.Metrics.GetOffsetX(), host.Metrics.GetOffsetY());
+			Diagnostics = new FlagSet2();
+			Timeouts = new ChannelBank(LanguageManager.GetTextById(1317), host.Metrics.GetDefaultValue(), host.Metrics.GetMaxValue());
+			Limits = fieldSpec = new FieldSpec(LanguageManager.GetTextById(1287), host.Metrics.GetSlotStart(), host.Metrics.GetSlotCount());
+			Retries = new UniqueNameList(LanguageManager.GetTextById(1289), host.Metrics.GetPriority(), host.Metrics.GetWeight());
+			Endpoints = new GroupCollection(Host, LanguageManager.GetTextById(1291), LanguageManager.GetTextById(1292));
+			Telemetry = new SizeOptions();
+			Schedules = new NamedItemList(LanguageManager.GetTextById(1294), host.Metrics.GetHighThreshold(), host.Metrics.GetLowThreshold());
+			Security = new LocaleSettings();
 		}
 
 		internal sealed class FieldSpec : SignalBank
@@ -93,38 +92,38 @@ internal sealed partial class ReportHost : ProductFormBase
 		{
 			public CellGrid(int channelCount, int alternateCount)
 			{
-				Identifier(1000);
-				Primary(new BufferItem());
-				Primary().StartIndex(18);
-				Primary().EndIndex(19);
-				Channels(new BufferItem[channelCount]);
+				Identifier = 1000;
+				Primary = new BufferItem();
+				Primary.StartIndex(18);
+				Primary.EndIndex(19);
+				Channels = new BufferItem[channelCount];
 				int index = 0;
 				for (index = 0; index < channelCount; index++)
 				{
-					Channels()[index] = new BufferItem();
+					Channels[index] = new BufferItem();
 				}
-				Channels()[0].StartIndex(0);
-				Channels()[0].EndIndex(0);
-				Channels()[1].StartIndex(0);
-				Channels()[1].EndIndex(0);
-				Secondary(new BufferItem());
-				Secondary().StartIndex(0);
-				Secondary().EndIndex(0);
-				Alternates(new BufferItem[alternateCount]);
+				Channels[0].StartIndex(0);
+				Channels[0].EndIndex(0);
+				Channels[1].StartIndex(0);
+				Channels[1].EndIndex(0);
+				Secondary = new BufferItem();
+				Secondary.StartIndex(0);
+				Secondary.EndIndex(0);
+				Alternates = new BufferItem[alternateCount];
 				for (index = 0; index < alternateCount; index++)
 				{
-					Alternates()[index] = new BufferItem();
+					Alternates[index] = new BufferItem();
 				}
-				Alternates()[0].StartIndex(0);
-				Alternates()[0].EndIndex(0);
-				Alternates()[1].StartIndex(0);
-				Alternates()[1].EndIndex(0);
-				Alternates()[2].StartIndex(0);
-				Alternates()[2].EndIndex(0);
-				Details(new OneTouchCallConfig[6]);
-				for (index = 0; index < Details().Length; index++)
+				Alternates[0].StartIndex(0);
+				Alternates[0].EndIndex(0);
+				Alternates[1].StartIndex(0);
+				Alternates[1].EndIndex(0);
+				Alternates[2].StartIndex(0);
+				Alternates[2].EndIndex(0);
+				Details = new OneTouchCallConfig[6];
+				for (index = 0; index < Details.Length; index++)
 				{
-					Details()[index] = new OneTouchCallConfig();
+					Details[index] = new OneTouchCallConfig();
 				}
 			}
 		}
@@ -159,6 +158,33 @@ internal sealed partial class ReportHost : ProductFormBase
 				MonitorEnabled(false);
 				Remark(string.Empty);
 			}
+
+			// the names this product gives the general settings, by their place in the record
+			private void ModelName(string value) { SetText1(value); }
+			private void BootText(string value) { SetText2(value); }
+			private void SquelchLevel(int value) { SetNumber1(value); }
+			private void RadioId(int value) { SetNumber2(value); }
+			private void ShowBootText(bool value) { SetFlag1(value); }
+			private void TimeoutSeconds(int value) { SetNumber3(value); }
+			private void KeyToneEnabled(bool value) { SetFlag2(value); }
+			private void Volume(int value) { SetNumber4(value); }
+			private void HoldTime(int value) { SetNumber5(value); }
+			private void RepeatTime(int value) { SetNumber6(value); }
+			private void PowerSaveRatio(int value) { SetNumber7(value); }
+			private void VoxEnabled(bool value) { SetFlag3(value); }
+			private void PowerSaveEnabled(bool value) { SetFlag4(value); }
+			private void LedEnabled(bool value) { SetFlag5(value); }
+			private void LockEnabled(bool value) { SetFlag6(value); }
+			private void BacklightLevel(int value) { SetNumber8(value); }
+			private void ScanMode(int value) { SetNumber9(value); }
+			private void HangTime(int value) { SetNumber10(value); }
+			private void Language(int value) { SetNumber11(value); }
+			private void SoundEnabled(bool value) { SetFlag7(value); }
+			private void LockMode(int value) { SetNumber12(value); }
+			private void PreambleTime(int value) { SetNumber13(value); }
+			private void PreambleEnabled(bool value) { SetFlag8(value); }
+			private void MonitorEnabled(bool value) { SetFlag9(value); }
+			private void Remark(string value) { SetText3(value); }
 		}
 	}
 
@@ -247,7 +273,7 @@ internal sealed partial class ReportHost : ProductFormBase
 				return true;
 			}
 
-			public override bool SupportsBatching()
+			public override bool SupportsFiltering()
 			{
 				return true;
 			}
@@ -353,7 +379,7 @@ internal sealed partial class ReportHost : ProductFormBase
 				return true;
 			}
 
-			public override bool IsAllowedWrite()
+			public override bool CanShowMainForm()
 			{
 				return true;
 			}

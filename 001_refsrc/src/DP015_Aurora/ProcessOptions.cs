@@ -72,11 +72,11 @@ internal sealed partial class ComponentHost : ProductFormBase
 			this.AppInfo = new FirmwareInfo(DeviceProfiles.GetProfile15());
 			this.AppInfo.Package(mode);
 			this.Options = new ComponentHost.ProcessorSetup.DefaultSettings();
-			this._sampleBuffers = new ComponentHost.ProcessorSetup.SampleBuffers(host.Metrics.GetRows(), host.Metrics.GetColumns());
+			this.Buffers = this._sampleBuffers = new ComponentHost.ProcessorSetup.SampleBuffers(host.Metrics.GetRows(), host.Metrics.GetColumns());
 			this.Layout2 = new ChannelList(host.Metrics.GetOffsetX(), host.Metrics.GetOffsetY());
 			this.Diagnostics = new FlagSet2();
 			this.Timeouts = new ChannelBank(LanguageManager.GetTextById(1317), host.Metrics.GetDefaultValue(), host.Metrics.GetMaxValue());
-			this._sessionSlot = new ComponentHost.ProcessorSetup.SessionSlot(LanguageManager.GetTextById(1287), host.Metrics.GetSlotStart(), host.Metrics.GetSlotCount());
+			this.Limits = this._sessionSlot = new ComponentHost.ProcessorSetup.SessionSlot(LanguageManager.GetTextById(1287), host.Metrics.GetSlotStart(), host.Metrics.GetSlotCount());
 			this.Retries = new UniqueNameList(LanguageManager.GetTextById(1289), host.Metrics.GetPriority(), host.Metrics.GetWeight());
 			this.Endpoints = new GroupCollection(this.Host, LanguageManager.GetTextById(1291), LanguageManager.GetTextById(1292));
 			this.Telemetry = new SizeOptions();
@@ -163,6 +163,32 @@ internal sealed partial class ComponentHost : ProductFormBase
 				this.EncryptionEnabled = false;
 				this.PowerOnPassword = string.Empty;
 			}
+
+			// the names this product gives the general settings, by their place in the record
+			private string RadioName { set { SetText2(value); } }
+			private int RadioId { set { SetNumber1(value); } }
+			private int MaxRadioId { set { SetNumber2(value); } }
+			private bool AllowIdEdit { set { SetFlag1(value); } }
+			private int IdleTime { set { SetNumber3(value); } }
+			private bool BatterySave { set { SetFlag2(value); } }
+			private int VoxLevel { set { SetNumber4(value); } }
+			private int CallHangTime { set { SetNumber5(value); } }
+			private int GroupHangTime { set { SetNumber6(value); } }
+			private int SquelchLevel { set { SetNumber7(value); } }
+			private bool LoneWorker { set { SetFlag3(value); } }
+			private bool MonitorEnabled { set { SetFlag4(value); } }
+			private bool KeyToneEnabled { set { SetFlag5(value); } }
+			private bool KeyLock { set { SetFlag6(value); } }
+			private int PowerLevel { set { SetNumber8(value); } }
+			private int StartupMode { set { SetNumber9(value); } }
+			private int TimeoutTimer { set { SetNumber10(value); } }
+			private void SetMenuLanguage(int value) { SetNumber11(value); }
+			private bool VoiceAnnouncement { set { SetFlag7(value); } }
+			private int BacklightMode { set { SetNumber12(value); } }
+			private int ScanHangTime { set { SetNumber13(value); } }
+			private bool ScanEnabled { set { SetFlag8(value); } }
+			private bool EncryptionEnabled { set { SetFlag9(value); } }
+			private string PowerOnPassword { set { SetText3(value); } }
 		}
 	}
 
@@ -208,218 +234,140 @@ internal sealed partial class ComponentHost : ProductFormBase
 
 		internal sealed class DefaultPolicy : DisplayOptions
 		{
-			public override bool DenyAccess
+			public override bool IsHidden()
 			{
-				get
-				{
-					return false;
-				}
+				return false;
 			}
 
-			public override bool GrantAccess
+			public override bool IsVisible()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 		}
 
 		internal sealed class AllowAllPolicy : FlagSet
 		{
-			public override bool SupportsRounding
+			public override bool SupportsRounding()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsSorting
+			public override bool SupportsSorting()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsPaging
+			public override bool SupportsPaging()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsCaching
+			public override bool SupportsCaching()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsNesting
+			public override bool SupportsNesting()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsMerging
+			public override bool SupportsMerging()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsBatching
+			public override bool SupportsFiltering()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsFraming
+			public override bool SupportsFraming()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsPooling
+			public override bool SupportsPooling()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsLocking
+			public override bool SupportsLocking()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsQueuing
+			public override bool SupportsQueuing()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsMapping
+			public override bool SupportsMapping()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsHashing
+			public override bool SupportsHashing()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsTiming
+			public override bool SupportsTiming()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsStreaming
+			public override bool SupportsStreaming()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsLogging
+			public override bool SupportsLogging()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool SupportsPruning
+			public override bool SupportsPruning()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool MatchesFilterOne
+			public override bool MatchesFilterOne()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool MatchesFilterThree
+			public override bool MatchesFilterThree()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool MatchesFilterFour
+			public override bool MatchesFilterFour()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool MatchesFilterSix
+			public override bool MatchesFilterSix()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool MatchesFallback
+			public override bool MatchesFallback()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 		}
 
 		internal sealed class PermissiveRule : ValueFlags
 		{
-			public override bool IsEmpty
+			public override bool IsEmpty()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool IsReadOnly
+			public override bool IsReadOnly()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 		}
 
@@ -434,79 +382,52 @@ internal sealed partial class ComponentHost : ProductFormBase
 
 		internal sealed class EnabledFeatures : FeatureFlags2
 		{
-			public override bool IsAllowedRead
+			public override bool IsAllowedRead()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool IsAllowedWrite
+			public override bool CanShowMainForm()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool IsExportable
+			public override bool IsExportable()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool IsImportable
+			public override bool IsImportable()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool IsLocked
+			public override bool IsLocked()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 		}
 
 		internal sealed class EnabledCapabilities : Capabilities
 		{
-			public override bool CanRead
+			public override bool CanRead()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool CanWrite
+			public override bool CanWrite()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool CanCreate
+			public override bool CanCreate()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 
-			public override bool CanDelete
+			public override bool CanDelete()
 			{
-				get
-				{
-					return true;
-				}
+				return true;
 			}
 		}
 	}

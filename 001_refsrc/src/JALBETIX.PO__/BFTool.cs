@@ -105,27 +105,6 @@ public sealed class ChannelList
         return dots[indexValue];
     }
 }
-internal sealed class SharedResources
-{
-    private static KeyRegistry keyRegistry;
-    [ThreadStatic]
-    private static System.IO.Stream Resourcehtml;
-
-    [MethodImpl(MethodImplOptions.Synchronized)]
-    public static EventDispatcher GetSession()
-    {
-        if (keyRegistry != null) return new EventDispatcher(keyRegistry);
-        keyRegistry = new KeyRegistry();
-        return new EventDispatcher(keyRegistry);
-    }
-
-    public static System.IO.Stream GetResourceStream()
-    {
-        if(Resourcehtml != null) return Resourcehtml;
-        Resourcehtml = typeof(SharedResources).Assembly.GetManifestResourceStream("33cc3cb9172447feb326439f146700ba");
-        return Resourcehtml;
-    }
-}
 internal sealed class RadioSettings : ConfigProvider
 {
     private int level;
@@ -140,8 +119,8 @@ internal sealed class RadioSettings : ConfigProvider
         get { return threshold; }
         set { threshold = value; }
     }
-    public override ChannelCategory CreateConfig
+    public override ChannelCategory CreateConfig()
     {
-        get { return ChannelCategory.Radio; }
+        return ChannelCategory.Radio;
     }
 }

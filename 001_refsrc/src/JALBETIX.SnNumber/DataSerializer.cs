@@ -32,6 +32,11 @@ public abstract class MetricSource
 
 	public abstract int GetLowThreshold();
 
+	public int GetAlternateCount()
+	{
+		return this.GetColumns();
+	}
+
 	public bool IsBelowLimit()
 	{
 		int valueToTest = this.GetCount();

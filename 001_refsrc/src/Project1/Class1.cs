@@ -637,6 +637,13 @@ public sealed class ToneOptions : ToneOptionsBase
 
     private static string[] dcsCodes;
 
+    static ToneOptions()
+    {
+        toneFrequencies = StandardCtcss;
+        ctcssCodes = CtcssTexts();
+        dcsCodes = StandardDcs;
+    }
+
     public override AudioChip SubAudioChip
     {
         get

@@ -215,7 +215,7 @@ public sealed class GroupCollection : CollectionBase
 			base.InnerList.Add(record);
 			foreach (ChannelSettings settings in copy.GetItems())
 			{
-				record.GetItems().AddItem(settings.Clone());
+				record.GetItems().AddObject(settings.Clone());
 			}
 			copy.GetItems().Clear();
 		}
@@ -340,7 +340,7 @@ public sealed class GroupCollection : CollectionBase
 		{
 			foreach (ChannelSettings settings in record.GetItems())
 			{
-				list.Add(new Identifier(settings.SignalType, settings.Channel));
+				list.Add(new Identifier(settings.Channel(), settings.Label()));
 			}
 		}
 		return list;
@@ -353,9 +353,9 @@ public sealed class GroupCollection : CollectionBase
 		{
 			foreach (ChannelSettings settings in record.GetItems())
 			{
-				if (!settings.IsVisible)
+				if (!settings.IsVisible())
 				{
-					list.Add(new Identifier(settings.SignalType, settings.Channel));
+					list.Add(new Identifier(settings.Channel(), settings.Label()));
 				}
 			}
 		}
@@ -369,12 +369,12 @@ public sealed class GroupCollection : CollectionBase
 		{
 			foreach (ChannelSettings settings in record.GetItems())
 			{
-				if (settings.SignalType != SignalTypes.Analog && !settings.IsVisible && settings.Width != SignalInfo.GetMaxId())
+				if (settings.SignalType() != SignalTypes.Analog && !settings.IsVisible() && settings.Width() != SignalInfo.GetMaxId())
 				{
-					SignalInfo info = signalBank.FindById(SignalTypes.Digital, settings.Width);
+					SignalInfo info = signalBank.FindById(SignalTypes.Digital, settings.Width());
 					if (info != null && info.GetCallType() == CallTypes.Group)
 					{
-						list.Add(new Identifier(settings.SignalType, settings.Channel));
+						list.Add(new Identifier(settings.Channel(), settings.Label()));
 					}
 				}
 			}
@@ -388,13 +388,13 @@ public sealed class GroupCollection : CollectionBase
 		{
 			foreach (ChannelSettings settings in current.GetItems())
 			{
-				if (settings.SignalType != SignalTypes.Analog)
+				if (settings.SignalType() != SignalTypes.Analog)
 				{
-					if (settings.IsVisible || settings.Width == SignalInfo.GetMaxId())
+					if (settings.IsVisible() || settings.Width() == SignalInfo.GetMaxId())
 					{
 						return false;
 					}
-					SignalInfo info = signalBank.FindById(SignalTypes.Digital, settings.Width);
+					SignalInfo info = signalBank.FindById(SignalTypes.Digital, settings.Width());
 					if (info == null || info.GetCallType() != CallTypes.Group)
 					{
 						return false;
@@ -412,9 +412,9 @@ public sealed class GroupCollection : CollectionBase
 		{
 			foreach (ChannelSettings settings in record.GetItems())
 			{
-				if (settings.SignalType == SignalTypes.Analog && !settings.IsVisible && channelBank.ChannelIdExists(settings.Batch))
+				if (settings.SignalType() == SignalTypes.Analog && !settings.IsVisible() && channelBank.ChannelIdExists(settings.Batch()))
 				{
-					list.Add(new Identifier(settings.SignalType, settings.Channel));
+					list.Add(new Identifier(settings.Channel(), settings.Label()));
 				}
 			}
 		}
@@ -427,7 +427,7 @@ public sealed class GroupCollection : CollectionBase
 		{
 			foreach (ChannelSettings settings in current.GetItems())
 			{
-				if (settings.SignalType == SignalTypes.Analog && !settings.IsVisible && !channelBank.ChannelIdExists(settings.Batch))
+				if (settings.SignalType() == SignalTypes.Analog && !settings.IsVisible() && !channelBank.ChannelIdExists(settings.Batch()))
 				{
 					return false;
 				}
@@ -443,9 +443,9 @@ public sealed class GroupCollection : CollectionBase
 		{
 			foreach (ChannelSettings settings in record.GetItems())
 			{
-				if (!settings.IsVisible && settings.IsRecording)
+				if (!settings.IsVisible() && settings.IsRecording())
 				{
-					list.Add(new Identifier(settings.SignalType, settings.Channel));
+					list.Add(new Identifier(settings.Channel(), settings.Label()));
 				}
 			}
 		}
@@ -469,9 +469,9 @@ public sealed class GroupCollection : CollectionBase
 		{
 			foreach (ChannelSettings settings in record.GetItems())
 			{
-				if (settings.SignalType == SignalTypes.Digital && settings.IsDirty)
+				if (settings.SignalType() == SignalTypes.Digital && settings.IsDirty())
 				{
-					list.Add(new Identifier(settings.SignalType, settings.Channel));
+					list.Add(new Identifier(settings.Channel(), settings.Label()));
 				}
 			}
 		}

@@ -10,6 +10,8 @@ internal abstract class ProductFormBase
 
     public abstract DefaultByteProvider ByteProvider { get; }
 
+    public MetricSource LookupTable { get { return Metrics; } }
+
     internal static ProductFormBase Create(DeviceIdentity identity, DeviceMode mode, bool activateDefault)
     {
         if (identity != null && mode != null)

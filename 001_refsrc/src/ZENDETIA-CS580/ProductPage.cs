@@ -64,11 +64,11 @@ internal sealed partial class ProductPage : ProductFormBase
             AppInfo = new FirmwareInfo(identity);
             AppInfo.Package(mode);
             Options = new FormOptions(identity.ProductNameDisp);
-            layout = new TableLayout(owner.Metrics.GetRows(), owner.Metrics.GetColumns());
+            Buffers = layout = new TableLayout(owner.Metrics.GetRows(), owner.Metrics.GetColumns());
             Layout2 = new ChannelList(owner.Metrics.GetOffsetX(), owner.Metrics.GetOffsetY());
             Diagnostics = new FlagSet2();
             Timeouts = new ChannelBank(LanguageManager.GetTextById(1317), owner.Metrics.GetDefaultValue(), owner.Metrics.GetMaxValue());
-            entries = new TextEntryItem(LanguageManager.GetTextById(1287), owner.Metrics.GetSlotStart(), owner.Metrics.GetSlotCount());
+            Limits = entries = new TextEntryItem(LanguageManager.GetTextById(1287), owner.Metrics.GetSlotStart(), owner.Metrics.GetSlotCount());
             Retries = new UniqueNameList(LanguageManager.GetTextById(1289), owner.Metrics.GetPriority(), owner.Metrics.GetWeight());
             Endpoints = new GroupCollection(Host, LanguageManager.GetTextById(1291), LanguageManager.GetTextById(1292));
             Telemetry = new SizeOptions();
@@ -162,6 +162,34 @@ internal sealed partial class ProductPage : ProductFormBase
                 ReceiveDelayEnabled = true;
                 LevelText = string.Empty;
             }
+
+            // the names this product gives the general settings, by their place in the record
+            private string DisplayText { set { SetText2(value); } }
+            private int ModelCode { set { SetNumber1(value); } }
+            private int DisplayColor { set { SetNumber2(value); } }
+            private bool DisplayEnabled { set { SetFlag1(value); } }
+            private int Width { set { SetNumber3(value); } }
+            private bool Resizable { set { SetFlag2(value); } }
+            private int Level { set { SetNumber4(value); } }
+            private int SendDelay { set { SetNumber5(value); } }
+            private int ReceiveDelay { set { SetNumber6(value); } }
+            private int RetryCount { set { SetNumber7(value); } }
+            private bool LogEnabled { set { SetFlag3(value); } }
+            private bool RetryEnabled { set { SetFlag4(value); } }
+            private bool AutoConnect { set { SetFlag5(value); } }
+            private bool BeepEnabled { set { SetFlag6(value); } }
+            private int Mode { set { SetNumber8(value); } }
+            private int Offset { set { SetNumber9(value); } }
+            private int Interval { set { SetNumber10(value); } }
+            private void SetLanguageIndex(int value) { SetNumber11(value); }
+            private bool LevelEnabled { set { SetFlag7(value); } }
+            private int BeepMode { set { SetNumber12(value); } }
+            private int PollInterval { set { SetNumber13(value); } }
+            private bool PollEnabled { set { SetFlag8(value); } }
+            private bool ModelLocked { set { SetFlag9(value); } }
+            private string LogPath { set { SetText3(value); } }
+            private bool ReceiveDelayEnabled { set { SetFlag10(value); } }
+            private string LevelText { set { SetText4(value); } }
         }
     }
 }

@@ -24,289 +24,289 @@ internal sealed partial class ProductPage
 
         internal sealed class FalseTrueMarker : DisplayOptions
         {
-            public override bool IsHidden
+            public override bool IsHidden()
             {
-                get { return false; }
+                return false;
             }
-            public override bool IsVisible
+            public override bool IsVisible()
             {
-                get { return true; }
+                return true;
             }
         }
 
         internal sealed class CapabilitySetA : FlagSet
         {
-            public override bool SupportsRounding
+            public override bool SupportsRounding()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsSorting
+            public override bool SupportsSorting()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsPaging
+            public override bool SupportsPaging()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsCaching
+            public override bool SupportsCaching()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsMerging
+            public override bool SupportsMerging()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsIndexing
+            public override bool SupportsFiltering()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsFraming
+            public override bool SupportsFraming()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsPooling
+            public override bool SupportsPooling()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsLocking
+            public override bool SupportsLocking()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsQueuing
+            public override bool SupportsQueuing()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsMapping
+            public override bool SupportsMapping()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsHashing
+            public override bool SupportsHashing()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsSizing
+            public override bool SupportsSizing()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsTiming
+            public override bool SupportsTiming()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsStreaming
+            public override bool SupportsStreaming()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsTracing
+            public override bool SupportsTracing()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsLogging
+            public override bool SupportsLogging()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsPruning
+            public override bool SupportsPruning()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsGrouping
+            public override bool SupportsGrouping()
             {
-                get { return true; }
+                return true;
             }
-            public override bool MatchesFilterOne
+            public override bool MatchesFilterOne()
             {
-                get { return true; }
+                return true;
             }
-            public override bool MatchesFilterThree
+            public override bool MatchesFilterThree()
             {
-                get { return true; }
+                return true;
             }
-            public override bool MatchesFilterFour
+            public override bool MatchesFilterFour()
             {
-                get { return true; }
+                return true;
             }
-            public override bool MatchesFilterSix
+            public override bool MatchesFilterSix()
             {
-                get { return true; }
+                return true;
             }
-            public override bool MatchesFallback
+            public override bool MatchesFallback()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsPadding
+            public override bool SupportsPadding()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsNesting
+            public override bool SupportsNesting()
             {
-                get { return true; }
+                return true;
             }
-            public override bool SupportsFolding
+            public override bool SupportsFolding()
             {
-                get { return true; }
+                return true;
             }
         }
 
         internal sealed class CapabilitySetB : ConditionChecker
         {
-            public override bool IsAlpha
+            public override bool IsAlpha()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsBeta
+            public override bool IsBeta()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsGamma
+            public override bool IsGamma()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsDelta
+            public override bool IsDelta()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsEpsilon
+            public override bool IsEpsilon()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsZeta
+            public override bool IsZeta()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsEta
+            public override bool IsEta()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsTheta
+            public override bool IsTheta()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsIota
+            public override bool IsIota()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsFallbackOne
+            public override bool IsFallbackOne()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsKappa
+            public override bool IsKappa()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsLambda
+            public override bool IsLambda()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsMu
+            public override bool IsMu()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsNu
+            public override bool IsNu()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsXi
+            public override bool IsXi()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsPi
+            public override bool IsPi()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsRho
+            public override bool IsRho()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsSigma
+            public override bool IsSigma()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsTau
+            public override bool IsTau()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsUpsilon
+            public override bool IsUpsilon()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsPhi
+            public override bool IsPhi()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsChi
+            public override bool IsChi()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsPsi
+            public override bool IsPsi()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsAlphaPrime
+            public override bool IsAlphaPrime()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsOmicron
+            public override bool IsOmicron()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsFallbackTwo
+            public override bool IsFallbackTwo()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsEpsilonPrime
+            public override bool IsEpsilonPrime()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsDeltaPrime
+            public override bool IsDeltaPrime()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsEtaPrime
+            public override bool IsEtaPrime()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsThetaPrime
+            public override bool IsThetaPrime()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsIotaPrime
+            public override bool IsIotaPrime()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsKappaPrime
+            public override bool IsKappaPrime()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsLambdaPrime
+            public override bool IsLambdaPrime()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsMuPrime
+            public override bool IsMuPrime()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsNuPrime
+            public override bool IsNuPrime()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsXiPrime
+            public override bool IsXiPrime()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsOmega
+            public override bool IsOmega()
             {
-                get { return true; }
+                return true;
             }
         }
 
         internal sealed class CapabilitySetC : ValueFlags
         {
-            public override bool IsEmpty
+            public override bool IsEmpty()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsReadOnly
+            public override bool IsReadOnly()
             {
-                get { return true; }
+                return true;
             }
         }
 
@@ -321,45 +321,45 @@ internal sealed partial class ProductPage
 
         internal sealed class CapabilitySetD : FeatureFlags2
         {
-            public override bool IsAllowedRead
+            public override bool IsAllowedRead()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsAllowedWrite
+            public override bool CanShowMainForm()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsExportable
+            public override bool IsExportable()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsImportable
+            public override bool IsImportable()
             {
-                get { return true; }
+                return true;
             }
-            public override bool IsLocked
+            public override bool IsLocked()
             {
-                get { return true; }
+                return true;
             }
         }
 
         internal sealed class CapabilitySetE : Capabilities
         {
-            public override bool CanRead
+            public override bool CanRead()
             {
-                get { return true; }
+                return true;
             }
-            public override bool CanWrite
+            public override bool CanWrite()
             {
-                get { return true; }
+                return true;
             }
-            public override bool CanCreate
+            public override bool CanCreate()
             {
-                get { return true; }
+                return true;
             }
-            public override bool CanDelete
+            public override bool CanDelete()
             {
-                get { return true; }
+                return true;
             }
         }
     }

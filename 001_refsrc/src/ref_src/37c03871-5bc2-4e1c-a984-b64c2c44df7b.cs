@@ -22,4 +22,9 @@ internal sealed class ArrayValue : TypedValue
 		clone.items = items;
 		return clone;
 	}
+
+	public override ValueKind Kind
+	{
+		get { return ValueKind.Array; }
+	}
 }

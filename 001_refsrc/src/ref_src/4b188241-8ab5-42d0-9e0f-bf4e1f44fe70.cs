@@ -22,4 +22,9 @@ internal sealed class BoolValue : TypedValue
 		clone.data = data;
 		return clone;
 	}
+
+	public override ValueKind Kind
+	{
+		get { return ValueKind.Bool; }
+	}
 }

@@ -22,4 +22,9 @@ internal sealed class FloatValue : TypedValue
 		clone.data = data;
 		return clone;
 	}
+
+	public override ValueKind Kind
+	{
+		get { return ValueKind.Float; }
+	}
 }

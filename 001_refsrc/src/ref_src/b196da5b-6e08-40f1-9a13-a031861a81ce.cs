@@ -7,4 +7,16 @@ internal abstract class TypedValue
 	public abstract TypedValue Assign(TypedValue other);
 
 	public abstract TypedValue Clone();
+
+	public abstract ValueKind Kind { get; }
+
+	public System.Type Label()
+	{
+		return valueType;
+	}
+
+	public void Label(System.Type type)
+	{
+		valueType = type;
+	}
 }

@@ -22,4 +22,9 @@ internal sealed class DoubleValue2 : TypedValue
 		clone.data = data;
 		return clone;
 	}
+
+	public override ValueKind Kind
+	{
+		get { return ValueKind.Double; }
+	}
 }

@@ -66,20 +66,20 @@ internal sealed partial class AppHost : ProductFormBase
 
         public ServiceBootstrap(ProductFormBase host, DeviceMode mode)
         {
-            Host(host);
-            AppInfo(new FirmwareInfo(DeviceProfiles.GetProfile04()));
-            AppInfo().Package(mode);
-            Options(new DefaultSettings());
-            channelGrid = new ChannelGrid(host.Metrics.GetRows(), host.Metrics.GetAlternateCount());
-            Layout2(new ChannelList(host.Metrics.GetOffsetX(), host.Metrics.GetOffsetY()));
-            Diagnostics(new FlagSet2());
-            Timeouts(new ChannelBank(LanguageManager.GetTextById(1317), host.Metrics.GetDefaultValue(), host.Metrics.GetMaxValue()));
-            connectionSettings = new ConnectionSettings(LanguageManager.GetTextById(1287), host.Metrics.GetSlotStart(), host.Metrics.GetSlotCount());
-            Retries(new UniqueNameList(LanguageManager.GetTextById(1289), host.Metrics.GetPriority(), host.Metrics.GetWeight()));
-            Endpoints(new GroupCollection(Host(), LanguageManager.GetTextById(1291), LanguageManager.GetTextById(1292)));
-            Telemetry(new SizeOptions());
-            Schedules(new NamedItemList(LanguageManager.GetTextById(1294), host.Metrics.GetHighThreshold(), host.Metrics.GetLowThreshold()));
-            Security(new LocaleSettings());
+            Host = host;
+            AppInfo = new FirmwareInfo(DeviceProfiles.GetProfile04());
+            AppInfo.Package(mode);
+            Options = new DefaultSettings();
+            Buffers = channelGrid = new ChannelGrid(host.Metrics.GetRows(), host.Metrics.GetAlternateCount());
+            Layout2 = new ChannelList(host.Metrics.GetOffsetX(), host.Metrics.GetOffsetY());
+            Diagnostics = new FlagSet2();
+            Timeouts = new ChannelBank(LanguageManager.GetTextById(1317), host.Metrics.GetDefaultValue(), host.Metrics.GetMaxValue());
+            Limits = connectionSettings = new ConnectionSettings(LanguageManager.GetTextById(1287), host.Metrics.GetSlotStart(), host.Metrics.GetSlotCount());
+            Retries = new UniqueNameList(LanguageManager.GetTextById(1289), host.Metrics.GetPriority(), host.Metrics.GetWeight());
+            Endpoints = new GroupCollection(Host, LanguageManager.GetTextById(1291), LanguageManager.GetTextById(1292));
+            Telemetry = new SizeOptions();
+            Schedules = new NamedItemList(LanguageManager.GetTextById(1294), host.Metrics.GetHighThreshold(), host.Metrics.GetLowThreshold());
+            Security = new LocaleSettings();
         }
 
         internal sealed class ConnectionSettings : SignalBank
@@ -96,40 +96,40 @@ internal sealed partial class AppHost : ProductFormBase
         {
             public ChannelGrid(int channelCount, int alternateCount)
             {
-                Identifier(1000);
-                Primary(new BufferItem());
-                Primary().Low(18);
-                Primary().High(19);
-                Channels(new BufferItem[channelCount]);
+                Identifier = 1000;
+                Primary = new BufferItem();
+                Primary.Low(18);
+                Primary.High(19);
+                Channels = new BufferItem[channelCount];
                 int index = 0;
                 for (index = 0; index < channelCount; index++)
                 {
-                    Channels()[index] = new BufferItem();
+                    Channels[index] = new BufferItem();
                 }
-                Channels()[0].Low(0);
-                Channels()[0].High(0);
-                Channels()[1].Low(0);
-                Channels()[1].High(0);
-                Secondary(new BufferItem());
-                Primary().Low(0);
-                Primary().High(0);
-                Alternates(new BufferItem[alternateCount]);
+                Channels[0].Low(0);
+                Channels[0].High(0);
+                Channels[1].Low(0);
+                Channels[1].High(0);
+                Secondary = new BufferItem();
+                Secondary.Low(0);
+                Secondary.High(0);
+                Alternates = new BufferItem[alternateCount];
                 index = 0;
                 while (index < alternateCount)
                 {
-                    Alternates()[index] = new BufferItem();
+                    Alternates[index] = new BufferItem();
                     index++;
                 }
-                Alternates()[0].Low(0);
-                Alternates()[0].High(0);
-                Alternates()[1].Low(0);
-                Alternates()[1].High(0);
-                Alternates()[2].Low(0);
-                Alternates()[2].High(0);
-                Details(new OneTouchCallConfig[6]);
-                for (index = 0; index < Details().Length; index++)
+                Alternates[0].Low(0);
+                Alternates[0].High(0);
+                Alternates[1].Low(0);
+                Alternates[1].High(0);
+                Alternates[2].Low(0);
+                Alternates[2].High(0);
+                Details = new OneTouchCallConfig[6];
+                for (index = 0; index < Details.Length; index++)
                 {
-                    Details()[index] = new OneTouchCallConfig();
+                    Details[index] = new OneTouchCallConfig();
                 }
             }
         }
@@ -164,6 +164,33 @@ internal sealed partial class AppHost : ProductFormBase
                 IsDemo(false);
                 LastPath(string.Empty);
             }
+
+            // the names this product gives the general settings, by their place in the record
+            private void ModelName(string value) { SetText1(value); }
+            private void Password(string value) { SetText2(value); }
+            private void DeviceId(int value) { SetNumber1(value); }
+            private void HighlightColor(int value) { SetNumber2(value); }
+            private void ShowHighlight(bool value) { SetFlag1(value); }
+            private void PanelWidth(int value) { SetNumber3(value); }
+            private void AutoRead(bool value) { SetFlag2(value); }
+            private void MaxRetries(int value) { SetNumber4(value); }
+            private void ReadTimeout(int value) { SetNumber5(value); }
+            private void WriteTimeout(int value) { SetNumber6(value); }
+            private void BaudRateIndex(int value) { SetNumber7(value); }
+            private void SavePassword(bool value) { SetFlag3(value); }
+            private void UseParity(bool value) { SetFlag4(value); }
+            private void ShowToolbar(bool value) { SetFlag5(value); }
+            private void ShowStatus(bool value) { SetFlag6(value); }
+            private void PortIndex(int value) { SetNumber8(value); }
+            private void ThemeIndex(int value) { SetNumber9(value); }
+            private void HeaderHeight(int value) { SetNumber10(value); }
+            private void LanguageIndex(int value) { SetNumber11(value); }
+            private void EnableRetries(bool value) { SetFlag7(value); }
+            private void StatusIndex(int value) { SetNumber12(value); }
+            private void PollInterval(int value) { SetNumber13(value); }
+            private void EnablePolling(bool value) { SetFlag8(value); }
+            private void IsDemo(bool value) { SetFlag9(value); }
+            private void LastPath(string value) { SetText3(value); }
         }
     }
 
@@ -209,218 +236,140 @@ internal sealed partial class AppHost : ProductFormBase
 
         internal sealed class InvertedPolicy : DisplayOptions
         {
-            public override bool IsDisabled
+            public override bool IsHidden()
             {
-                get
-                {
-                    return false;
-                }
+                return false;
             }
 
-            public override bool IsEnabled
+            public override bool IsVisible()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
         }
 
         internal sealed class AllowAllPolicy : FlagSet
         {
-            public override bool SupportsRounding
+            public override bool SupportsRounding()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsSorting
+            public override bool SupportsSorting()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsPaging
+            public override bool SupportsPaging()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsCaching
+            public override bool SupportsCaching()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsNesting
+            public override bool SupportsNesting()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsMerging
+            public override bool SupportsMerging()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsBatching
+            public override bool SupportsFiltering()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsFraming
+            public override bool SupportsFraming()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsPooling
+            public override bool SupportsPooling()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsLocking
+            public override bool SupportsLocking()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsQueuing
+            public override bool SupportsQueuing()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsMapping
+            public override bool SupportsMapping()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsHashing
+            public override bool SupportsHashing()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsTiming
+            public override bool SupportsTiming()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsStreaming
+            public override bool SupportsStreaming()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsLogging
+            public override bool SupportsLogging()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool SupportsPruning
+            public override bool SupportsPruning()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool MatchesFilterOne
+            public override bool MatchesFilterOne()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool MatchesFilterThree
+            public override bool MatchesFilterThree()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool MatchesFilterFour
+            public override bool MatchesFilterFour()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool MatchesFilterSix
+            public override bool MatchesFilterSix()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool MatchesFallback
+            public override bool MatchesFallback()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
         }
 
         internal sealed class PairAllowPolicy : ValueFlags
         {
-            public override bool IsEmpty
+            public override bool IsEmpty()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool IsReadOnly
+            public override bool IsReadOnly()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
         }
 
@@ -431,79 +380,52 @@ internal sealed partial class AppHost : ProductFormBase
 
         internal sealed class FiveAllowPolicy : FeatureFlags2
         {
-            public override bool IsAllowedRead
+            public override bool IsAllowedRead()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool IsEditable
+            public override bool CanShowMainForm()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool IsExportable
+            public override bool IsExportable()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool IsImportable
+            public override bool IsImportable()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool IsLocked
+            public override bool IsLocked()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
         }
 
         internal sealed class FourAllowPolicy : Capabilities
         {
-            public override bool CanRead
+            public override bool CanRead()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool CanWrite
+            public override bool CanWrite()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool CanCopy
+            public override bool CanCreate()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
 
-            public override bool CanDelete
+            public override bool CanDelete()
             {
-                get
-                {
-                    return true;
-                }
+                return true;
             }
         }
     }

@@ -9,6 +9,8 @@ public abstract class SignalBank {
     #region 字段定义
 
     private string numberFormat;
+    private string analogName;
+    private string digitalName;
     private int analogLimit;
     private int digitalLimit;
     private System.Collections.Generic.List<SignalInfo> analogSignals = new System.Collections.Generic.List<SignalInfo>();
@@ -26,7 +28,10 @@ public abstract class SignalBank {
 
     #endregion
 
-    public abstract System.Collections.Generic.List<SignalInfo> GetSignals(bool option);
+    public virtual System.Collections.Generic.List<SignalInfo> GetSignals(bool option) {
+        // 一键呼叫的对象: 数字信号 (option 表示是否有短信, 两种情况下对象相同)
+        return this.digitalSignals;
+    }
 
     #region 属性
 
@@ -41,6 +46,27 @@ public abstract class SignalBank {
     /// </summary>
     protected void SetNumberFormat(string a) {
         this.numberFormat = a;
+    }
+
+    /// <summary>
+    /// 设置信号列表的标题, 即新信号名称的格式。
+    /// </summary>
+    protected void SetTitle(string a) {
+        this.SetNumberFormat(a);
+    }
+
+    /// <summary>
+    /// 设置模拟信号列表的名称。
+    /// </summary>
+    protected void SetFirstName(string a) {
+        this.analogName = a;
+    }
+
+    /// <summary>
+    /// 设置数字信号列表的名称。
+    /// </summary>
+    protected void SetSecondName(string a) {
+        this.digitalName = a;
     }
 
     /// <summary>

@@ -51,11 +51,11 @@ internal sealed partial class DeviceSession : ProductFormBase
             AppInfo = new FirmwareInfo(identity);
             AppInfo.Package(mode);
             Options = new RadioConfiguration(identity.ProductNameDisp);
-            memoryMap = new ChannelMemoryMap(host.Metrics.GetRows(), host.Metrics.GetAlternateCount());
+            Buffers = memoryMap = new ChannelMemoryMap(host.Metrics.GetRows(), host.Metrics.GetAlternateCount());
             Layout2 = new ChannelList(host.Metrics.GetOffsetX(), host.Metrics.GetOffsetY());
             Diagnostics = new FlagSet2();
             Timeouts = new ChannelBank(LanguageManager.GetTextById(1317), host.Metrics.GetDefaultValue(), host.Metrics.GetMaxValue());
-            productInfo = new ProductInfoBlock(LanguageManager.GetTextById(1287), host.Metrics.GetSlotStart(), host.Metrics.GetSlotCount());
+            Limits = productInfo = new ProductInfoBlock(LanguageManager.GetTextById(1287), host.Metrics.GetSlotStart(), host.Metrics.GetSlotCount());
             Retries = new UniqueNameList(LanguageManager.GetTextById(1289), host.Metrics.GetPriority(), host.Metrics.GetWeight());
             Endpoints = new GroupCollection(Host, LanguageManager.GetTextById(1291), LanguageManager.GetTextById(1292));
             Telemetry = new SizeOptions();
@@ -92,8 +92,8 @@ internal sealed partial class DeviceSession : ProductFormBase
                 Channels[1].SetStart(0);
                 Channels[1].SetEnd(0);
                 Secondary = new BufferItem();
-                Primary.SetStart(0);
-                Primary.SetEnd(0);
+                Secondary.SetStart(0);
+                Secondary.SetEnd(0);
                 Alternates = new BufferItem[alternateCount];
                 for (index = 0; index < alternateCount; index++)
                 {
@@ -143,6 +143,33 @@ internal sealed partial class DeviceSession : ProductFormBase
                 ModelLocked = false;
                 MessageText = string.Empty;
             }
+
+            // the names this product gives the general settings, by their place in the record
+            private string ProductName { set { SetText1(value); } }
+            private string Password { set { SetText2(value); } }
+            private int ModelIndex { set { SetNumber1(value); } }
+            private int RadioId { set { SetNumber2(value); } }
+            private bool PasswordEnabled { set { SetFlag1(value); } }
+            private int PreambleTime { set { SetNumber3(value); } }
+            private bool KeyToneEnabled { set { SetFlag2(value); } }
+            private int SquelchLevel { set { SetNumber4(value); } }
+            private int GroupHangTime { set { SetNumber5(value); } }
+            private int PrivateHangTime { set { SetNumber6(value); } }
+            private int VoxLevel { set { SetNumber7(value); } }
+            private bool MessageEnabled { set { SetFlag3(value); } }
+            private bool VoxEnabled { set { SetFlag4(value); } }
+            private bool PowerSaveEnabled { set { SetFlag5(value); } }
+            private bool ScanEnabled { set { SetFlag6(value); } }
+            private int BacklightMode { set { SetNumber8(value); } }
+            private int StartupMode { set { SetNumber9(value); } }
+            private int TimeoutTime { set { SetNumber10(value); } }
+            private void SetLanguage(int value) { SetNumber11(value); }
+            private bool SquelchEnabled { set { SetFlag7(value); } }
+            private int ScanMode { set { SetNumber12(value); } }
+            private int ReplyDelay { set { SetNumber13(value); } }
+            private bool ReplyEnabled { set { SetFlag8(value); } }
+            private bool ModelLocked { set { SetFlag9(value); } }
+            private string MessageText { set { SetText3(value); } }
         }
     }
 
@@ -170,46 +197,46 @@ internal sealed partial class DeviceSession : ProductFormBase
 
         internal sealed class InvertedFeatures : DisplayOptions
         {
-            public override bool IsDuplexDisabled
+            public override bool IsHidden()
             {
-                get { return false; }
+                return false;
             }
-            public override bool IsDuplexEnabled
+            public override bool IsVisible()
             {
-                get { return true; }
+                return true;
             }
         }
 
         internal sealed class FullFeatures : FlagSet
         {
-            public override bool SupportsRounding { get { return true; } }
-            public override bool SupportsSorting { get { return true; } }
-            public override bool SupportsPaging { get { return true; } }
-            public override bool SupportsCaching { get { return true; } }
-            public override bool SupportsNesting { get { return true; } }
-            public override bool SupportsMerging { get { return true; } }
-            public override bool SupportsFiltering { get { return true; } }
-            public override bool SupportsFraming { get { return true; } }
-            public override bool SupportsPooling { get { return true; } }
-            public override bool SupportsLocking { get { return true; } }
-            public override bool SupportsQueuing { get { return true; } }
-            public override bool SupportsMapping { get { return true; } }
-            public override bool SupportsHashing { get { return true; } }
-            public override bool SupportsTiming { get { return true; } }
-            public override bool SupportsStreaming { get { return true; } }
-            public override bool SupportsLogging { get { return true; } }
-            public override bool SupportsPruning { get { return true; } }
-            public override bool MatchesFilterOne { get { return true; } }
-            public override bool MatchesFilterThree { get { return true; } }
-            public override bool MatchesFilterFour { get { return true; } }
-            public override bool MatchesFilterSix { get { return true; } }
-            public override bool MatchesFallback { get { return true; } }
+            public override bool SupportsRounding() { return true; }
+            public override bool SupportsSorting() { return true; }
+            public override bool SupportsPaging() { return true; }
+            public override bool SupportsCaching() { return true; }
+            public override bool SupportsNesting() { return true; }
+            public override bool SupportsMerging() { return true; }
+            public override bool SupportsFiltering() { return true; }
+            public override bool SupportsFraming() { return true; }
+            public override bool SupportsPooling() { return true; }
+            public override bool SupportsLocking() { return true; }
+            public override bool SupportsQueuing() { return true; }
+            public override bool SupportsMapping() { return true; }
+            public override bool SupportsHashing() { return true; }
+            public override bool SupportsTiming() { return true; }
+            public override bool SupportsStreaming() { return true; }
+            public override bool SupportsLogging() { return true; }
+            public override bool SupportsPruning() { return true; }
+            public override bool MatchesFilterOne() { return true; }
+            public override bool MatchesFilterThree() { return true; }
+            public override bool MatchesFilterFour() { return true; }
+            public override bool MatchesFilterSix() { return true; }
+            public override bool MatchesFallback() { return true; }
         }
 
         internal sealed class PairFeatures : ValueFlags
         {
-            public override bool IsEmpty { get { return true; } }
-            public override bool IsReadOnly { get { return true; } }
+            public override bool IsEmpty() { return true; }
+            public override bool IsReadOnly() { return true; }
         }
 
         internal sealed class ChannelSupport : RuleSetBase
@@ -219,19 +246,19 @@ internal sealed partial class DeviceSession : ProductFormBase
 
         internal sealed class ExtendedFeatures : FeatureFlags2
         {
-            public override bool IsAllowedRead { get { return true; } }
-            public override bool IsPrintable { get { return true; } }
-            public override bool IsExportable { get { return true; } }
-            public override bool IsImportable { get { return true; } }
-            public override bool IsLocked { get { return true; } }
+            public override bool IsAllowedRead() { return true; }
+            public override bool CanShowMainForm() { return true; }
+            public override bool IsExportable() { return true; }
+            public override bool IsImportable() { return true; }
+            public override bool IsLocked() { return true; }
         }
 
         internal sealed class BandFeatures : Capabilities
         {
-            public override bool CanRead { get { return true; } }
-            public override bool CanWrite { get { return true; } }
-            public override bool CanCopy { get { return true; } }
-            public override bool CanDelete { get { return true; } }
+            public override bool CanRead() { return true; }
+            public override bool CanWrite() { return true; }
+            public override bool CanCreate() { return true; }
+            public override bool CanDelete() { return true; }
         }
     }
 }

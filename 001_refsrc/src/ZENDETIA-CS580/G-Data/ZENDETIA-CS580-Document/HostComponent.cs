@@ -6,6 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using JALBETIX.PO.UIText;
 using JALBETIX.IO;
+using JALBETIX.DP015.BaseClass.Datas;
 
 internal abstract class HostComponent
 {
@@ -24,10 +25,10 @@ internal abstract class HostComponent
     private SizeOptions telemetry;
     private NamedItemList schedules;
     private LocaleSettings security;
-    public abstract bool Bind(HostComponent other);
-    public abstract void Start();
-    public abstract void Configure();
-    public abstract HostComponent CreateChild(DeviceMode mode);
+    public virtual bool Bind(HostComponent other) { return BindSections(other); }
+    public virtual void Start() { RaiseUpdate(); }
+    public virtual void Configure() { ConfigureDefaults(); }
+    public virtual HostComponent CreateChild(DeviceMode mode) { return ProductFormBase.Create(AppInfo.UpdateSettings(), mode, false).DeviceInfo; }
     public virtual ProductFormBase Host { get { return host; } protected set { host = value; } }
     public virtual FirmwareInfo AppInfo { get { return appInfo; } set { appInfo = value; } }
     public virtual ValueHolder Options { get { return options; } set { options = value; } }
@@ -113,4 +114,76 @@ internal abstract class HostComponent
         }
         while (current != previous);
     }
+
+    /// <summary>
+    /// Takes every section of another product's data (read from a radio or a file); with null,
+    /// keeps its own. Then tells the views to show the data again.
+    /// </summary>
+    private bool BindSections(HostComponent other)
+    {
+        if (other != null)
+        {
+            AppInfo = other.AppInfo;
+            Options = other.Options;
+            Buffers = other.Buffers;
+            Layout2 = other.Layout2;
+            Diagnostics = other.Diagnostics;
+            Timeouts = other.Timeouts;
+            Limits = other.Limits;
+            Retries = other.Retries;
+            Endpoints = other.Endpoints;
+            Telemetry = other.Telemetry;
+            Schedules = other.Schedules;
+            Security = other.Security;
+        }
+        RaiseRefresh();
+        return true;
+    }
+
+    /// <summary>
+    /// The defaults of a new project beyond what the sections hold when built:
+    /// one zone with one channel, and the digital all-call contact.
+    /// </summary>
+    private void ConfigureDefaults()
+    {
+        ChannelRecord zone = Endpoints.CreateNextItem();
+        if (zone != null && Endpoints.TryAddItem(zone))
+        {
+            zone.GetItems().Add(zone.GetItems().NewAutoNamedItem());
+        }
+        if (Limits != null)
+        {
+            Limits.AddSignal(Limits.CreateSignal(SignalTypes.Digital, CallTypes.All));
+        }
+    }
+
+    /// <summary>
+    /// The most zones.
+    /// </summary>
+    public int MaxGroups { get { return Host.Metrics.GetLimit(); } }
+
+    /// <summary>
+    /// The most zones that may be enabled at once.
+    /// </summary>
+    public int MaxEnabledGroups { get { return Host.Metrics.GetCount(); } }
+
+    /// <summary>
+    /// The most channels in all zones together.
+    /// </summary>
+    public int MaxChannels { get { return Host.Metrics.GetStepSize(); } }
+
+    /// <summary>
+    /// The most channels in one zone.
+    /// </summary>
+    public int MaxSubgroups { get { return Host.Metrics.GetBaseOffset(); } }
+
+    /// <summary>
+    /// True if fewer zones may be enabled than there may be.
+    /// </summary>
+    public bool LimitsEnabledGroups() { return Host.Metrics.IsBelowLimit(); }
+
+    /// <summary>
+    /// The radio's identity and band.
+    /// </summary>
+    public FirmwareInfo ModeSource { get { return AppInfo; } }
 }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using JALBETIX.IO;
 using JALBETIX.Windows.Forms;
 using JALBETIX.PO.UIText;
-using JALBETIX.SnNumber;
+using static JALBETIX.SnNumber;
 using JALBETIX.Cryptography;
 using JALBETIX.DP015.Properties;
 
@@ -31,7 +31,7 @@ internal sealed partial class SessionHost : ProductFormBase
         }
     }
 
-    public override FeatureSetBase Defaults { get { return rules; } }
+    public override FeatureSetBase Features { get { return rules; } }
     public override MetricSource Metrics { get { return metrics; } }
     public override HostComponent DeviceInfo { get { return module; } set { module = value as ModuleWiring; } }
     public override DefaultByteProvider ByteProvider { get { return byteProvider; } }
@@ -49,11 +49,11 @@ internal sealed partial class SessionHost : ProductFormBase
             AppInfo.Package(mode);
             Options = new DefaultOptions();
 
-            allocator = new BufferAllocator(owner.Metrics.GetRows(), owner.Metrics.GetColumns());
+            Buffers = allocator = new BufferAllocator(owner.Metrics.GetRows(), owner.Metrics.GetColumns());
             Layout2 = new ChannelList(owner.Metrics.GetOffsetX(), owner.Metrics.GetOffsetY());
             Diagnostics = new FlagSet2();
             Timeouts = new ChannelBank(LanguageManager.GetTextById(1317), owner.Metrics.GetDefaultValue(), owner.Metrics.GetMaxValue());
-            range = new LabeledRange(LanguageManager.GetTextById(1287), owner.Metrics.GetSlotStart(), owner.Metrics.GetSlotCount());
+            Limits = range = new LabeledRange(LanguageManager.GetTextById(1287), owner.Metrics.GetSlotStart(), owner.Metrics.GetSlotCount());
             Retries = new UniqueNameList(LanguageManager.GetTextById(1289), owner.Metrics.GetPriority(), owner.Metrics.GetWeight());
             Endpoints = new GroupCollection(Host, LanguageManager.GetTextById(1291), LanguageManager.GetTextById(1292));
             Telemetry = new SizeOptions();
@@ -91,8 +91,8 @@ internal sealed partial class SessionHost : ProductFormBase
                 Channels[1].SetStart(0);
                 Channels[1].SetEnd(0);
                 Secondary = new BufferItem();
-                Primary.SetStart(0);
-                Primary.SetEnd(0);
+                Secondary.SetStart(0);
+                Secondary.SetEnd(0);
                 Alternates = new BufferItem[alternateCount];
                 for (index = 0; index < alternateCount; index++)
                 {
@@ -143,6 +143,33 @@ internal sealed partial class SessionHost : ProductFormBase
                 format18 = false;
                 imagePath = string.Empty;
             }
+
+            // the names this product gives the general settings, by their place in the record
+            private string productName { set { SetText1(value); } }
+            private string productAlias { set { SetText2(value); } }
+            private int modelIndex { set { SetNumber1(value); } }
+            private int idlBackColor { set { SetNumber2(value); } }
+            private bool sysBarEnabled { set { SetFlag1(value); } }
+            private int idlChangePageInterval { set { SetNumber3(value); } }
+            private bool idlPageEnabled { set { SetFlag2(value); } }
+            private int bkTextLength { set { SetNumber4(value); } }
+            private int fn021Timeout { set { SetNumber5(value); } }
+            private int fn022Timeout { set { SetNumber6(value); } }
+            private int cl012RetryCount { set { SetNumber7(value); } }
+            private bool installToHardDisk { set { SetFlag3(value); } }
+            private bool autoReadEnabled { set { SetFlag4(value); } }
+            private bool checkHashCode { set { SetFlag5(value); } }
+            private bool showTipsEnabled { set { SetFlag6(value); } }
+            private int readRetryCount { set { SetNumber8(value); } }
+            private int lockdownEnabled { set { SetNumber9(value); } }
+            private int btnDownloadTimeoutCount { set { SetNumber10(value); } }
+            private void SetLanguage(int value) { SetNumber11(value); }
+            private bool takeOutBkText { set { SetFlag7(value); } }
+            private int btvStyle { set { SetNumber12(value); } }
+            private int btvInterval { set { SetNumber13(value); } }
+            private bool btvEnabled { set { SetFlag8(value); } }
+            private bool format18 { set { SetFlag9(value); } }
+            private string imagePath { set { SetText3(value); } }
         }
     }
 
@@ -170,40 +197,40 @@ internal sealed partial class SessionHost : ProductFormBase
 
         internal sealed class InvertedFlags : DisplayOptions
         {
-            public override bool IsBlocked { get { return false; } }
-            public override bool IsPermitted { get { return true; } }
+            public override bool IsHidden() { return false; }
+            public override bool IsVisible() { return true; }
         }
 
         internal sealed class AllowAllPolicy : FlagSet
         {
-            public override bool SupportsRounding { get { return true; } }
-            public override bool SupportsSorting { get { return true; } }
-            public override bool SupportsPaging { get { return true; } }
-            public override bool MatchesFilterTwo { get { return true; } }
-            public override bool SupportsNesting { get { return true; } }
-            public override bool SupportsMerging { get { return true; } }
-            public override bool MatchesFilterFive { get { return true; } }
-            public override bool SupportsFraming { get { return true; } }
-            public override bool SupportsPooling { get { return true; } }
-            public override bool SupportsLocking { get { return true; } }
-            public override bool SupportsQueuing { get { return true; } }
-            public override bool SupportsMapping { get { return true; } }
-            public override bool SupportsHashing { get { return true; } }
-            public override bool SupportsTiming { get { return true; } }
-            public override bool SupportsStreaming { get { return true; } }
-            public override bool SupportsLogging { get { return true; } }
-            public override bool SupportsPruning { get { return true; } }
-            public override bool MatchesFilterOne { get { return true; } }
-            public override bool MatchesFilterThree { get { return true; } }
-            public override bool MatchesFilterFour { get { return true; } }
-            public override bool MatchesFilterSix { get { return true; } }
-            public override bool MatchesFallback { get { return true; } }
+            public override bool SupportsRounding() { return true; }
+            public override bool SupportsSorting() { return true; }
+            public override bool SupportsPaging() { return true; }
+            public override bool MatchesFilterTwo() { return true; }
+            public override bool SupportsNesting() { return true; }
+            public override bool SupportsMerging() { return true; }
+            public override bool MatchesFilterFive() { return true; }
+            public override bool SupportsFraming() { return true; }
+            public override bool SupportsPooling() { return true; }
+            public override bool SupportsLocking() { return true; }
+            public override bool SupportsQueuing() { return true; }
+            public override bool SupportsMapping() { return true; }
+            public override bool SupportsHashing() { return true; }
+            public override bool SupportsTiming() { return true; }
+            public override bool SupportsStreaming() { return true; }
+            public override bool SupportsLogging() { return true; }
+            public override bool SupportsPruning() { return true; }
+            public override bool MatchesFilterOne() { return true; }
+            public override bool MatchesFilterThree() { return true; }
+            public override bool MatchesFilterFour() { return true; }
+            public override bool MatchesFilterSix() { return true; }
+            public override bool MatchesFallback() { return true; }
         }
 
         internal sealed class PermissiveSetPolicy : ValueFlags
         {
-            public override bool IsEmpty { get { return true; } }
-            public override bool IsReadOnly { get { return true; } }
+            public override bool IsEmpty() { return true; }
+            public override bool IsReadOnly() { return true; }
         }
 
         internal sealed class DefaultPolicyHolder : RuleSetBase
@@ -213,19 +240,19 @@ internal sealed partial class SessionHost : ProductFormBase
 
         internal sealed class AllowAllCapabilities : FeatureFlags2
         {
-            public override bool IsAllowedRead { get { return true; } }
-            public override bool IsEditable { get { return true; } }
-            public override bool IsExportable { get { return true; } }
-            public override bool IsImportable { get { return true; } }
-            public override bool IsLocked { get { return true; } }
+            public override bool IsAllowedRead() { return true; }
+            public override bool CanShowMainForm() { return true; }
+            public override bool IsExportable() { return true; }
+            public override bool IsImportable() { return true; }
+            public override bool IsLocked() { return true; }
         }
 
         internal sealed class EnableAllFeatures : Capabilities
         {
-            public override bool CanRead { get { return true; } }
-            public override bool CanWrite { get { return true; } }
-            public override bool CanCreate { get { return true; } }
-            public override bool CanDelete { get { return true; } }
+            public override bool CanRead() { return true; }
+            public override bool CanWrite() { return true; }
+            public override bool CanCreate() { return true; }
+            public override bool CanDelete() { return true; }
         }
     }
 }

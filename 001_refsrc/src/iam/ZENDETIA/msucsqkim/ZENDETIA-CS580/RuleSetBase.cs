@@ -39,9 +39,33 @@ public abstract class RuleSetBase {
     
     #region '权限'
 
-    public abstract List<IdNamePair> mp_GetSubItemAuth(QueryFilter enuCallType );
+    public virtual List<IdNamePair> mp_GetSubItemAuth(QueryFilter enuCallType ) {
+        // 按键功能: 编号写入电台, 名称取自语言文件 (0x1500 起)
+        List<IdNamePair> functions = new List<IdNamePair>();
+        for ( int code = 0; code < KeyFunctionCount; code++ ) {
+            functions.Add( new IdNamePair( code, LanguageManager.GetTextById( 0x1500 + code ) ) );
+        }
+        return functions;
+    }
 
-    public abstract List<CallTypeItem> mf_GetActionAuth( CallTypes enuCallType, bool blnClientAuthSource );
+    private const int KeyFunctionCount = 10;
+
+    public virtual List<CallTypeItem> mf_GetActionAuth( CallTypes enuCallType, bool blnClientAuthSource ) {
+        // 一键呼叫可用的方式: 个呼/组呼, 有短信功能时另加呼叫提示和短信
+        List<CallTypeItem> items = new List<CallTypeItem>();
+        if ( enuCallType == CallTypes.Private ) {
+            items.Add( new CallTypeItem( OneTouchCallTypes.PrivateCall, LanguageManager.GetTextById( 0x1510 ) ) );
+            if ( blnClientAuthSource ) {
+                items.Add( new CallTypeItem( OneTouchCallTypes.CallIndication, LanguageManager.GetTextById( 0x1512 ) ) );
+            }
+        } else {
+            items.Add( new CallTypeItem( OneTouchCallTypes.GroupCall, LanguageManager.GetTextById( 0x1511 ) ) );
+        }
+        if ( blnClientAuthSource ) {
+            items.Add( new CallTypeItem( OneTouchCallTypes.ShortMessage, LanguageManager.GetTextById( 0x1513 ) ) );
+        }
+        return items;
+    }
 
     public virtual ChannelPair mf_enuL50HK() {
 

@@ -11,7 +11,7 @@ internal sealed class FirmwareInfo
 
     public FirmwareInfo(DeviceIdentity updateSettings)
     {
-        UpdateSettings = updateSettings;
+        this.updateSettings = updateSettings;
         VersionText = string.Empty;
         if (updateSettings.UpdateFrimwareVersion)
         { PackageVersion = new Version(0, 0, 0, 0); }
@@ -19,16 +19,19 @@ internal sealed class FirmwareInfo
         { PackageVersion = new Version(0, 0, 0); }
     }
 
-    public DeviceIdentity UpdateSettings
+    public DeviceIdentity UpdateSettings()
     {
-        get { return updateSettings; }
-        private set { updateSettings = value; }
+        return updateSettings;
     }
-    public DeviceMode Package
+    public DeviceMode Package()
     {
-        get { return package; }
-        set { package = value; }
+        return package;
     }
+    public void Package(DeviceMode value)
+    {
+        package = value;
+    }
+    public DeviceMode GetMode() { return Package(); }
     public string VersionText
     {
         get { return versionText; }

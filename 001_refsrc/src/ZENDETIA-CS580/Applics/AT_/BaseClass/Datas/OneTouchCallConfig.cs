@@ -15,7 +15,7 @@ public sealed class OneTouchCallConfig
     {
         Identifier = SignalInfo.GetMaxId();
         CallType = OneTouchCallTypes.GroupCall;
-        Priority = TextRecord.MaxByteValue;
+        Priority = TextRecord.MaxByteValue();
     }
     public OneTouchCallConfig(int identifier, OneTouchCallTypes callType, int priority)
     { Identifier = identifier; CallType = callType; Priority = priority; }

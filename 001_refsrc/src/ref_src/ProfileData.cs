@@ -1,0 +1,6 @@
+/// <summary>
+/// A tone code held by ToneSettings.
+/// </summary>
+internal sealed class ProfileData
+{
+}
