@@ -1,15 +1,62 @@
 using System;
+using System.Collections.Generic;
 
 /// <summary>
-/// A scan list: its id and name, kept in a NamedItemList.
+/// A scan list: its id, name and member channels (the first is the fixed "selected channel"),
+/// with its priority channels, hang time, talkback and return channel. The record reader and
+/// writer name the fields differently; each pair names one field.
 /// </summary>
 public sealed class Channel : IComparable
 {
 	private NamedItemList owner;
+	private readonly List<int> members = new List<int>();
+	private int firstPriority;
+	private int secondPriority;
+	private int hangTime;
+	private bool talkback;
+	private int returnChannel;
 
 	public int ID { get; set; }
 
 	public string Name { get; set; }
+
+	/// <summary>
+	/// The channel number of member i.
+	/// </summary>
+	public int this[int i]
+	{
+		get { return members[i]; }
+	}
+
+	public int GetMarkerCount() { return members.Count; }
+
+	/// <summary>
+	/// Adds a member channel, unless it is one already or the list is full.
+	/// </summary>
+	public bool AddMember(int channel)
+	{
+		if (members.Contains(channel) || (owner != null && members.Count >= owner.GetBaseValue()))
+		{
+			return false;
+		}
+		members.Add(channel);
+		return true;
+	}
+
+	public int GetLowerMask() { return firstPriority; }
+	public void SetFirstPriority(int value) { firstPriority = value; }
+
+	public int GetUpperMask() { return secondPriority; }
+	public void SetSecondPriority(int value) { secondPriority = value; }
+
+	public int GetTotalSamples() { return hangTime; }
+	public void SetHangTime(int value) { hangTime = value; }
+
+	public bool HasInterval() { return talkback; }
+	public void SetTalkback(bool value) { talkback = value; }
+
+	public int GetLowerValue() { return returnChannel; }
+	public void SetReturnChannel(int value) { returnChannel = value; }
 
 	/// <summary>
 	/// Sets the list that holds this scan list.

@@ -1,4 +1,4 @@
-public class ValueHolder {
+public partial class ValueHolder {
 
 	private string text1;
 	private int number1;
@@ -458,13 +458,5 @@ public class ValueHolder {
 
 	public virtual void SetShortValue6(short value) {
 		this.shortValue6 = value;
-	}
-
-	/// <summary>
-	/// The model name, first of the general settings.
-	/// </summary>
-	public string ModelName {
-		get { return this.GetText1(); }
-		set { this.SetText1(value); }
 	}
 }

@@ -28,11 +28,11 @@ internal static class PacketParser
             Target.Package(new DeviceMode(org, area));
             if (device.UpdateFrimwareVersion)
             {
-                Target.PackageVersion(new Version(Source[12], Source[13], Source[14], Source[15]));
+                Target.PackageVersion = new Version(Source[12], Source[13], Source[14], Source[15]);
             }
             else
             {
-                Target.PackageVersion(new Version(Source[12], Source[13], Source[14]));
+                Target.PackageVersion = new Version(Source[12], Source[13], Source[14]);
             }
             return true;
         }
@@ -283,7 +283,7 @@ internal static class PacketParser
             Target.GetDetails()[i].SetMessageId(Source[i * 4 + 3]);
         }
 
-        Target.Identifier(Source[24] * 250);
+        Target.Identifier = Source[24] * 250;
 
         for (i = 0; i < 2; i++)
         {
@@ -589,7 +589,7 @@ internal static class PacketParser
             Target.TryAdd(seq);
         }
 
-        if (Source[1] == ChannelSettings.NearMaxValue())
+        if (Source[1] == (byte)ChannelSettings.NearMaxValue())
         {
             seq.AddMember(ChannelSettings.NearMaxValue());
         }
@@ -701,7 +701,7 @@ internal static class PacketParser
             Target.GetDetails()[i].SetMessageId(Source[i * 4 + 3]);
         }
 
-        Target.Identifier(Source[24] * 250);
+        Target.Identifier = Source[24] * 250;
 
         Target.GetPrimary().SetFirstValue(Source[25]);
         Target.GetPrimary().SetSecondValue(Source[26]);
@@ -1520,4 +1520,24 @@ internal static class PacketParser
         }
         return true;
     }
+
+    #region 调用方使用的名称
+    // UsbProgrammer 与 ConfigXmlImporter 以 ckm / ckn / cko / TryParseFirmwareInfo 调用上面的解析方法
+    public static bool ckm(byte Area, byte[] Source, ValueHolder Target) { return Parse(Area, Source, Target); }
+    public static bool ckm(byte Area, byte[] Source, SignalMap Target) { return Parse(Area, Source, Target); }
+    public static bool ckm(byte Area, byte[] Source, ChannelList Target) { return Parse(Area, Source, Target); }
+    public static bool ckm(byte Area, byte[] Source, FlagSet2 Target) { return Parse(Area, Source, Target); }
+    public static bool ckm(byte Area, byte[] Source, LocaleSettings Target) { return Parse(Area, Source, Target); }
+    public static bool ckm(byte Area, byte[] Source, ChannelBank Target) { return ParseBankSettings(Area, Source, Target); }
+    public static bool ckm(byte Area, byte[] Source, SignalTypes SignalType, SignalBank Target) { return Parse(Area, Source, SignalType, Target); }
+    public static bool ckm(byte Area, byte[] Source, UniqueNameList Target) { return Parse(Area, Source, Target); }
+    public static bool ckm(byte Area, byte[] Source, GroupCollection Target) { return ParseGroup(Area, Source, Target); }
+    public static bool ckm(byte Area, byte[] Source, SizeOptions Target) { return Parse(Area, Source, Target); }
+    public static bool ckm(byte Area, byte[] Source, NamedItemList Target) { return Parse(Area, Source, Target); }
+    public static bool ckm(byte[] Source, out FirmwareInfo Target) { return ParseDeviceInfo(Source, out Target); }
+    public static bool ckn(byte Area, byte[] Source, ChannelBank Target) { return ParseConfigEntry(Area, Source, Target); }
+    public static bool ckn(byte Area, byte[] Source, GroupCollection Target) { return ParseGroupChannel(Area, Source, Target); }
+    public static bool cko(byte Area, byte[] Source, ChannelBank Target) { return ParseDeviceRecord(Area, Source, Target); }
+    public static bool TryParseFirmwareInfo(byte[] Source, out FirmwareInfo Target) { return ParseDeviceInfo(Source, out Target); }
+    #endregion
 }

@@ -15,6 +15,14 @@ public class BufferItem
 
     public void SubValue(int value) { subValue = value; }
 
+    public int GetMask() { return MainValue(); }
+
+    public int GetValue() { return SubValue(); }
+
+    public void SetFirstValue(int value) { MainValue(value); }
+
+    public void SetSecondValue(int value) { SubValue(value); }
+
     public void SetStart(int value) { MainValue(value); }
 
     public void SetLength(int value) { SubValue(value); }

@@ -49,4 +49,11 @@ public class SignalMap
     private OneTouchCallConfig[] rAreaList;
 
     #endregion
+
+    // the names the record reader gives the key table
+    public BufferItem[] GetChannels() { return Channels; }
+
+    public OneTouchCallConfig[] GetDetails() { return Details; }
+
+    public BufferItem GetPrimary() { return Primary; }
 }

@@ -493,6 +493,17 @@ public sealed class ChannelBank
             memories.Sort();
         }
     }
+
+    // the names the record writer and reader give the bank's fields, joined by byte
+    public int GetLockCode() { return GetPriority(); }
+
+    public bool GetActive() { return GetDirty(); }
+
+    public int GetActiveCode() { return GetWidth(); }
+
+    public void SetDepth(int value) { SetSpacing(value); }
+
+    public bool HasHeight() { return GetSorted(); }
 }
 
 internal sealed class ToneSettings : ConfigProvider

@@ -108,6 +108,11 @@ return 0xffff;
 return 0xffffff;
 }
 
+internal void SetNumber(int value)
+{
+this.SetCallId(value);
+}
+
 internal void SetCallId(int newCallId)
 {
 if (this.GetCallType() == CallTypes.All)

@@ -45,6 +45,22 @@ public sealed class CellCollection : System.Collections.CollectionBase
         return LookupByName(name);
     }
 
+    // the names the record reader and writer use: a zone's channel by channel number, by place, and its replacement
+    public bool Contains(int channel)
+    {
+        return ContainsIndex(channel);
+    }
+
+    public ChannelSettings GetChannel(int ordinal)
+    {
+        return FindByOrdinal(ordinal);
+    }
+
+    public void Replace(ChannelSettings oldItem, ChannelSettings newItem)
+    {
+        ReplaceItem(oldItem, newItem);
+    }
+
     public ChannelSettings NewAutoNamedItem()
     {
         if (Table() == null || Table().GetGroup() == null)

@@ -179,19 +179,19 @@ public abstract class ToneOptionsBase
         if (text.EndsWith("N"))
         {
             bytes.SetValue(byte.Parse(text.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), 0);
-            bytes.SetValue(byte.Parse("C" + text.Substring(1, 1), System.Globalization.NumberStyles.AllowHexSpecifier), 1);
+            bytes.SetValue(byte.Parse("8" + text.Substring(1, 1), System.Globalization.NumberStyles.AllowHexSpecifier), 1);
             return bytes;
         }
         else if (text.EndsWith("I"))
         {
             bytes.SetValue(byte.Parse(text.Substring(2, 2), System.Globalization.NumberStyles.AllowHexSpecifier), 0);
-            bytes.SetValue(byte.Parse("E" + text.Substring(1, 1), System.Globalization.NumberStyles.AllowHexSpecifier), 1);
+            bytes.SetValue(byte.Parse("C" + text.Substring(1, 1), System.Globalization.NumberStyles.AllowHexSpecifier), 1);
             return bytes;
         }
         else
         {
             bytes.SetValue(byte.Parse(text.Substring(text.Length - 3, 1) + text.Substring(text.Length - 1, 1), System.Globalization.NumberStyles.AllowHexSpecifier), 0);
-            bytes.SetValue(byte.Parse("30" + text.Substring(0, text.Length - 3), System.Globalization.NumberStyles.AllowHexSpecifier), 1);
+            bytes.SetValue(byte.Parse("0" + text.Substring(0, text.Length - 3), System.Globalization.NumberStyles.AllowHexSpecifier), 1);
             return bytes;
         }
     }

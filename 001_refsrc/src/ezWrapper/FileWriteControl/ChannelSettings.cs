@@ -62,6 +62,10 @@ public sealed class ChannelSettings : ICloneable
     private int batch;
     private bool isReversed;
     private int marker;
+    private int variant;
+    private int shift;
+    private bool isVariant;
+    private int threshold;
 
     public CellCollection Device() { return this.device; }
     public void Device(CellCollection f)
@@ -641,6 +645,18 @@ public sealed class ChannelSettings : ICloneable
     }
 
     #region 接口函数 ICloneable
+    // the names the record reader and writer use: the type and place, and the fields each names by its own word
+    public SignalTypes GetSignalType() { return SignalType(); }
+    public int GetDepth() { return Depth(); }
+    public int Filter() { return this.variant; }
+    public void Variant(int v) { this.variant = v; }
+    public int Range() { return this.shift; }
+    public void Shift(int v) { this.shift = v; }
+    public bool IsFiltered() { return this.isVariant; }
+    public void IsVariant(bool v) { this.isVariant = v; }
+    public int Threshold() { return this.threshold; }
+    public void Threshold(int v) { this.threshold = v; }
+
     public object Clone()
     {
         ChannelSettings cp = new ChannelSettings();
@@ -688,6 +704,10 @@ public sealed class ChannelSettings : ICloneable
         cp.Name(Name());
         cp.Batch(Batch());
         cp.IsReversed(IsReversed());
+        cp.Variant(Filter());
+        cp.Shift(Range());
+        cp.IsVariant(IsFiltered());
+        cp.Threshold(Threshold());
         return cp;
     }
 

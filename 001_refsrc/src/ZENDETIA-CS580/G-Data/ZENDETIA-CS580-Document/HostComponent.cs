@@ -186,4 +186,14 @@ internal abstract class HostComponent
     /// The radio's identity and band.
     /// </summary>
     public FirmwareInfo ModeSource { get { return AppInfo; } }
+
+    /// <summary>
+    /// The programmable side keys in the button record.
+    /// </summary>
+    public int GetMarkerCount() { return Host.Metrics.GetRows(); }
+
+    /// <summary>
+    /// The channel places of one zone record.
+    /// </summary>
+    public int GetChannelCount() { return MaxSubgroups; }
 }

@@ -20,9 +20,9 @@ internal static class PacketSerializer
         buff = firmware.Package().GetTimeBytes();
         buff.CopyTo(bytes, 8);
 
-        bytes[12] = (byte)firmware.PackageVersion().Major;
-        bytes[13] = (byte)firmware.PackageVersion().Minor;
-        bytes[14] = (byte)firmware.PackageVersion().Build;
+        bytes[12] = (byte)firmware.PackageVersion.Major;
+        bytes[13] = (byte)firmware.PackageVersion.Minor;
+        bytes[14] = (byte)firmware.PackageVersion.Build;
         //Spare
         return bytes;//16
     }
@@ -310,17 +310,17 @@ internal static class PacketSerializer
         byte[] buff;
         for (int i = 0; i < 6; i++)
         {
-            buff = ByteConverter.GetBytes2((short)map.Details()[i].GetMarkerMask());
+            buff = ByteConverter.GetBytes2((short)map.Details[i].GetMarkerMask());
             buff.CopyTo(bytes, i * 4);
-            bytes[i * 4 + 2] = (byte)map.Details()[i].GetMarkerType();
-            bytes[i * 4 + 3] = (byte)map.Details()[i].GetTraceControl();
+            bytes[i * 4 + 2] = (byte)map.Details[i].GetMarkerType();
+            bytes[i * 4 + 3] = (byte)map.Details[i].GetTraceControl();
         }
-        bytes[24] = (byte)(map.Identifier() / 250);
+        bytes[24] = (byte)(map.Identifier / 250);
 
-        for (int i = 0; i < form.DeviceInfo().GetMarkerCount(); i++)
+        for (int i = 0; i < form.DeviceInfo.GetMarkerCount(); i++)
         {
-            bytes[i * 2 + 25] = (byte)map.Channels()[i].GetMask();
-            bytes[i * 2 + 26] = (byte)map.Channels()[i].GetValue();
+            bytes[i * 2 + 25] = (byte)map.Channels[i].GetMask();
+            bytes[i * 2 + 26] = (byte)map.Channels[i].GetValue();
         }
         return bytes;//29
     }
@@ -452,7 +452,7 @@ internal static class PacketSerializer
             if (buff != null)
                 buff.CopyTo(bytes, 1);
 
-            buff = ByteConverter.GetBytes2((short)signal.GetSignalType());
+            buff = ByteConverter.GetBytes2((short)signal.GetCallId());
             buff.CopyTo(bytes, 34);
 
             bytes[36] = (byte)signal.GetSortOrder();
@@ -469,7 +469,7 @@ internal static class PacketSerializer
             Index = ByteConverter.GetKeyBytes(signal.Name);
             if (Index != null)
                 Index.CopyTo(bytes, 2);
-            Index = ByteConverter.GetBytesOfWidth((int)signal.GetSignalType(), 3);
+            Index = ByteConverter.GetBytesOfWidth(signal.GetCallId(), 3);
             Index.CopyTo(bytes, 34);
             bytes[37] = (byte)signal.GetCallType();
             bytes[38] = (byte)signal.GetLevel();
@@ -503,7 +503,7 @@ internal static class PacketSerializer
         if (buff != null)
             buff.CopyTo(bytes, 1);
         BitArray bits = new BitArray(16);
-        for (int si = 0; si < form.DeviceInfo().GetChannelCount(); si++)
+        for (int si = 0; si < form.DeviceInfo.GetChannelCount(); si++)
         {
             ChannelSettings _source = record.GetItems().GetChannel(si + 1);
             if (_source == null)
@@ -718,19 +718,19 @@ internal static class PacketSerializer
         byte[] buff;
         for (int i = 0; i < 6; i++)
         {
-            buff = ByteConverter.GetBytes2((short)map.Details()[i].GetMarkerMask());
+            buff = ByteConverter.GetBytes2((short)map.Details[i].GetMarkerMask());
             buff.CopyTo(bytes, i * 4);
-            bytes[i * 4 + 2] = (byte)map.Details()[i].GetMarkerType();
-            bytes[i * 4 + 3] = (byte)map.Details()[i].GetTraceControl();
+            bytes[i * 4 + 2] = (byte)map.Details[i].GetMarkerType();
+            bytes[i * 4 + 3] = (byte)map.Details[i].GetTraceControl();
         }
-        bytes[24] = (byte)(map.Identifier() / 250);
+        bytes[24] = (byte)(map.Identifier / 250);
 
-        bytes[25] = (byte)map.Primary().GetMask();
-        bytes[26] = (byte)map.Primary().GetValue();
-        for (int i = 0; i < form.DeviceInfo().GetMarkerCount(); i++)
+        bytes[25] = (byte)map.Primary.GetMask();
+        bytes[26] = (byte)map.Primary.GetValue();
+        for (int i = 0; i < form.DeviceInfo.GetMarkerCount(); i++)
         {
-            bytes[i * 2 + 27] = (byte)map.Channels()[i].GetMask();
-            bytes[i * 2 + 28] = (byte)map.Channels()[i].GetValue();
+            bytes[i * 2 + 27] = (byte)map.Channels[i].GetMask();
+            bytes[i * 2 + 28] = (byte)map.Channels[i].GetValue();
         }
         return bytes;//31
     }
@@ -797,7 +797,7 @@ internal static class PacketSerializer
         if (buff != null)
             buff.CopyTo(bytes, 1);
         BitArray bits = new BitArray(16);
-        for (int si = 0; si < form.DeviceInfo().GetChannelCount(); si++)
+        for (int si = 0; si < form.DeviceInfo.GetChannelCount(); si++)
         {
             ChannelSettings _source = record.GetItems().GetChannel(si + 1);
             if (_source == null)
@@ -1058,11 +1058,11 @@ internal static class PacketSerializer
         tmp.CopyTo(bytes, 66);
         bytes[67] = (byte)holder.GetPrimaryStation();
         bytes[68] = (byte)holder.GetSecondaryStation();
-        tmp = ByteConverter.GetBytes3(holder.GetScale());
+        tmp = ByteConverter.GetBytes3(holder.GetCalibration1());
         tmp.CopyTo(bytes, 69);
-        tmp = ByteConverter.GetBytes3(holder.GetTimeout());
+        tmp = ByteConverter.GetBytes3(holder.GetCalibration2());
         tmp.CopyTo(bytes, 71);
-        tmp = ByteConverter.GetBytes3(holder.GetLogId());
+        tmp = ByteConverter.GetBytes3(holder.GetCalibration3());
         tmp.CopyTo(bytes, 73);
         tmp = ByteConverter.GetBytes3(holder.GetSlaveAddress());
         tmp.CopyTo(bytes, 75);
@@ -1273,7 +1273,7 @@ internal static class PacketSerializer
         if (buff != null)
             buff.CopyTo(bytes, 1);
         BitArray bits = new BitArray(16);
-        for (int si = 0; si < form.DeviceInfo().GetChannelCount(); si++)
+        for (int si = 0; si < form.DeviceInfo.GetChannelCount(); si++)
         {
             ChannelSettings _source = record.GetItems().GetChannel(si + 1);
             if (_source == null)

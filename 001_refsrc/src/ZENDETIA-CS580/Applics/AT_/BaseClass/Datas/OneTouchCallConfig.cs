@@ -35,5 +35,13 @@ public sealed class OneTouchCallConfig
         get { return priority; }
         set { priority = value; }
     }
+
+    // the names the record writer and reader use: the contact, the call type and the message
+    public int GetMarkerMask() { return Identifier; }
+    public int GetMarkerType() { return (int)CallType; }
+    public int GetTraceControl() { return Priority; }
+    public void SetTargetId(int value) { Identifier = value; }
+    public void SetCallType(OneTouchCallTypes value) { CallType = value; }
+    public void SetMessageId(int value) { Priority = value; }
 }
 #endregion
