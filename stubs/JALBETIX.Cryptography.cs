@@ -1,5 +1,5 @@
 // Stand-in for the maker's library JALBETIX.Cryptography, which can't be had here.
-// AESsvr hands the work on to System.Security.Cryptography (AES-128, CBC, PKCS7).
+// AESsvr (AES-128, CBC, PKCS7) and RSAsvr (signature check) hand the work on to System.Security.Cryptography.
 using System.Security.Cryptography;
 
 namespace JALBETIX.Cryptography
@@ -45,7 +45,34 @@ namespace JALBETIX.Cryptography
         }
     }
 
+    /// <summary>
+    /// Verifies data signed with the maker's private key: the last 128 bytes are an RSA (1024-bit)
+    /// SHA-1 signature of the bytes before them.
+    /// </summary>
     public class RSAsvr
     {
+        private const int SignatureLength = 128;
+        private readonly byte[] modulus;
+
+        public RSAsvr(byte[] modulus)
+        {
+            this.modulus = modulus;
+        }
+
+        public bool Verify(byte[] signedData)
+        {
+            if (modulus == null || signedData == null || signedData.Length <= SignatureLength)
+                return false;
+            int length = signedData.Length - SignatureLength;
+            byte[] data = new byte[length];
+            byte[] signature = new byte[SignatureLength];
+            System.Array.Copy(signedData, data, length);
+            System.Array.Copy(signedData, length, signature, 0, SignatureLength);
+            using (RSACryptoServiceProvider rsa = new RSACryptoServiceProvider())
+            {
+                rsa.ImportParameters(new RSAParameters { Modulus = modulus, Exponent = new byte[] { 1, 0, 1 } });
+                return rsa.VerifyData(data, CryptoConfig.MapNameToOID("SHA1"), signature);
+            }
+        }
     }
 }

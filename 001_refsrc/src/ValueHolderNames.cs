@@ -12,6 +12,14 @@ public partial class ValueHolder {
 		set { this.SetText1(value); }
 	}
 
+	/// <summary>
+	/// The radio password, the key of the radio link and of the project file.
+	/// </summary>
+	public string Password {
+		get { return this.GetText2(); }
+		set { this.SetText2(value); }
+	}
+
 	public string GetName() { return this.GetText1(); }
 	public void SetDeviceName(string value) { this.SetText1(value); }
 

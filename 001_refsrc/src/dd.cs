@@ -9,59 +9,60 @@ internal static class UsbLicenseChecker
 
 	static UsbLicenseChecker()
 	{
-		EventDispatcher dispatcher = SharedResources.GetSession();
-		Stream stream = SharedResources.GetResourceStream();
-		string key = "ohKFDDf9Q4";
-		dispatcher.dcn(stream, key, null);
+		rsaService = new RSAsvr(LoadPrimaryBlock());
 	}
 
+	/// <summary>
+	/// True if the licence beside the program carries the maker's signature.
+	/// </summary>
 	internal static bool CheckLicense()
 	{
-		return (bool)SharedResources.GetSession().edh(SharedResources.GetResourceStream(), "k\"Tc4Df9Q4", null);
+		return rsaService.Verify(LoadSecondaryBlock());
 	}
 
+	/// <summary>
+	/// The maker's public key (RSA modulus). It was held by the lost bytecode and is not in the sources,
+	/// so there is none and no licence verifies.
+	/// </summary>
 	private static byte[] LoadPrimaryBlock()
 	{
-		return (byte[])SharedResources.GetSession().edh(SharedResources.GetResourceStream(), "hb%g*Df9Q4", null);
+		return null;
 	}
 
+	/// <summary>
+	/// The licence file beside the program: licence data followed by its signature; null if there is none.
+	/// </summary>
 	private static byte[] LoadSecondaryBlock()
 	{
-		return (byte[])SharedResources.GetSession().edh(SharedResources.GetResourceStream(), "*(+X_Df9Q4", null);
+		string path = Path.Combine(Application.StartupPath, "CS580.lic");
+		return File.Exists(path) ? File.ReadAllBytes(path) : null;
 	}
 
+	/// <summary>
+	/// True if a licence covers the programming cable; otherwise tells the owner (from any thread).
+	/// </summary>
 	public static bool ValidateDevice(Form owner, ProUSB device)
 	{
-		object[] args = new object[2];
-		args[0] = owner;
-		args[1] = device;
-		return (bool)SharedResources.GetSession().edh(SharedResources.GetResourceStream(), "", args);
+		if (VerifyDevice(owner, device))
+		{
+			return true;
+		}
+		MessageHelper.ShowMessage(owner, LanguageManager.GetTextById(5662));
+		return false;
 	}
 
 	public static bool VerifyDevice(Form owner, ProUSB device)
 	{
-		object[] args = new object[2];
-		args[0] = owner;
-		args[1] = device;
-		return (bool)SharedResources.GetSession().edh(SharedResources.GetResourceStream(), "", args);
+		byte[] data;
+		return ReadDeviceData(device, out data) && rsaService.Verify(data);
 	}
 
+	/// <summary>
+	/// The licence for a connected cable.
+	/// </summary>
 	private static bool ReadDeviceData(ProUSB device, out byte[] data)
 	{
-		object[] args = new object[2];
-		args[0] = device;
-		args[1] = null;
-		EventDispatcher dispatcher = SharedResources.GetSession();
-		Stream stream = SharedResources.GetResourceStream();
-		bool result;
-		try
-		{
-			result = (bool)dispatcher.edh(stream, "", args);
-		}
-		finally
-		{
-			data = (byte[])args[1];
-		}
-		return result;
+		data = ProUSB.Validation(device) ? LoadSecondaryBlock() : null;
+		return data != null;
 	}
 }

@@ -25,6 +25,38 @@ internal static class TestHost
     }
 
     /// <summary>
+    /// Runs an action that may show message boxes; each is answered (closed) and its text returned.
+    /// </summary>
+    public static System.Collections.Generic.List<string> MessagesDuring(System.Action action)
+    {
+        System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
+        using (Timer timer = new Timer { Interval = 50 })
+        {
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form form in new System.Collections.Generic.List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+                {
+                    if (!form.GetType().Name.Contains("MessageBox"))
+                        continue;
+                    foreach (System.Reflection.FieldInfo field in form.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+                    {
+                        string text = field.FieldType == typeof(string) ? (string)field.GetValue(form) : null;
+                        if (!string.IsNullOrEmpty(text) && text != form.Text)
+                        {
+                            texts.Add(text);
+                            break;
+                        }
+                    }
+                    form.Close();
+                }
+            };
+            timer.Start();
+            action();
+        }
+        return texts;
+    }
+
+    /// <summary>
     /// Lets the UI thread handle its messages until the condition holds (at most ten seconds).
     /// </summary>
     public static bool PumpUntil(System.Func<bool> condition)

@@ -4,6 +4,18 @@
 /// </summary>
 internal abstract class FeatureSetBase
 {
+    // The sections a radio may lack; every model offered here has them all.
+    public virtual bool SupportsMdc { get { return true; } }
+
+    public virtual bool SupportsRedAlert { get { return true; } }
+
+    public virtual bool SupportsAnalogAddress { get { return true; } }
+
+    public virtual bool SupportsDigitalAddress { get { return true; } }
+
+    public virtual bool SupportsMenu { get { return true; } }
+
+    public virtual bool SupportsGps { get { return true; } }
 }
 
 /// <summary>
@@ -25,6 +37,8 @@ internal abstract class DefaultByteProvider
 
     public byte GetGeneralByte() { return versions[0]; }
 
+    public byte GetGeneralDefaultByte() { return GetGeneralByte(); }
+
     public byte GetDefaultByte05() { return versions[1]; }
 
     public byte GetDefaultByte06() { return versions[2]; }
@@ -32,6 +46,8 @@ internal abstract class DefaultByteProvider
     public byte GetDefaultByte07() { return versions[3]; }
 
     public byte GetGpsByte() { return versions[4]; }
+
+    public byte GetGpsDefaultByte() { return GetGpsByte(); }
 
     public byte GetDefaultByte08() { return versions[5]; }
 

@@ -12,6 +12,8 @@ internal abstract class ProductFormBase
 
     public MetricSource LookupTable { get { return Metrics; } }
 
+    public DefaultByteProvider DefaultBytes { get { return ByteProvider; } }
+
     internal static ProductFormBase Create(DeviceIdentity identity, DeviceMode mode, bool activateDefault)
     {
         if (identity != null && mode != null)

@@ -196,4 +196,14 @@ internal abstract class HostComponent
     /// The channel places of one zone record.
     /// </summary>
     public int GetChannelCount() { return MaxSubgroups; }
+
+    /// <summary>
+    /// The short messages, as the radio link names them.
+    /// </summary>
+    public ChannelList Layout3 { get { return Layout2; } set { Layout2 = value; } }
+
+    /// <summary>
+    /// The sections the model has.
+    /// </summary>
+    public FeatureSetBase Features { get { return Host.Features; } }
 }

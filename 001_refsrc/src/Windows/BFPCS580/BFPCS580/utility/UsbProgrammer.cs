@@ -1541,7 +1541,7 @@ internal static class UsbProgrammer
                     int major = ByteConverter.ReadUInt16(receivePNumber, 8);
                     int minor = ByteConverter.ReadUInt16(receivePNumber, 10);
                     info = new FirmwareInfo(identity);
-                    info.Package = new DeviceMode(major, minor);
+                    info.Package(new DeviceMode(major, minor));
                     return info;
                 }
             }
@@ -1554,7 +1554,7 @@ internal static class UsbProgrammer
 
     internal static bool CheckFirmwareVersion(FirmwareInfo firmware, out string message)
     {
-        if (firmware.UpdateSettings.bcf() == DeviceProfiles.GetProfile01().bcf())
+        if (firmware.UpdateSettings().bcf() == DeviceProfiles.GetProfile01().bcf())
         {
             if (firmware.PackageVersion < new Version(StringTable.blo(1259965223)))
             {
@@ -1562,7 +1562,7 @@ internal static class UsbProgrammer
                 return false;
             }
         }
-        else if (firmware.UpdateSettings.bcf() == DeviceProfiles.GetProfile03().bcf())
+        else if (firmware.UpdateSettings().bcf() == DeviceProfiles.GetProfile03().bcf())
         {
             if (firmware.PackageVersion < new Version(StringTable.blo(1259965244)))
             {
@@ -1580,7 +1580,7 @@ internal static class UsbProgrammer
                 return false;
             }
         }
-        else if (firmware.UpdateSettings.bcf() == DeviceProfiles.GetProfile04().bcf())
+        else if (firmware.UpdateSettings().bcf() == DeviceProfiles.GetProfile04().bcf())
         {
             if (firmware.PackageVersion < new Version(StringTable.blo(1259965307)))
             {
@@ -1598,7 +1598,7 @@ internal static class UsbProgrammer
                 return false;
             }
         }
-        else if (firmware.UpdateSettings.bcf() == DeviceProfiles.GetProfile05().bcf())
+        else if (firmware.UpdateSettings().bcf() == DeviceProfiles.GetProfile05().bcf())
         {
             if (firmware.PackageVersion < new Version(StringTable.blo(1259965095)))
             {
