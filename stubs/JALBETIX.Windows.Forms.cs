@@ -55,17 +55,20 @@ namespace JALBETIX.Windows.Forms
                 Value = Maximum;
             else
                 base.ValidateEditText();
-            UpdateEditText();
         }
 
         protected override void UpdateEditText()
         {
-            if (!string.IsNullOrEmpty(minimumText) && Value == Minimum)
-                Text = minimumText;
-            else if (!string.IsNullOrEmpty(maximumText) && Value == Maximum)
-                Text = maximumText;
-            else
+            string limitText = !string.IsNullOrEmpty(minimumText) && Value == Minimum ? minimumText
+                : !string.IsNullOrEmpty(maximumText) && Value == Maximum ? maximumText
+                : null;
+            if (limitText == null)
+            {
                 base.UpdateEditText();
+                return;
+            }
+            ChangingText = true;
+            Text = limitText;
         }
     }
 

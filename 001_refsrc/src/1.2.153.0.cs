@@ -177,29 +177,29 @@ internal sealed partial class ModuleContext : ProductFormBase
 			// the names this product gives the general settings, by their place in the record
 			private string ArmArmyTypeAssault { set { SetText1(value); } }
 			private string ArmArmyTypeFull { set { SetText2(value); } }
-			private int ArmArmyTypeIndex { set { SetNumber1(value); } }
-			private int ArmArmyTypeRGB { set { SetNumber2(value); } }
+			private int ArmArmyTypeIndex { set { SetNumber2(value); } }
+			private int ArmArmyTypeRGB { set { SetNumber1(value); } }
 			private bool ArmAutakUpgradeAvailable { set { SetFlag1(value); } }
-			private int ArmAutakWeaponLifetime { set { SetNumber3(value); } }
+			private int ArmAutakWeaponLifetime { set { SetNumber8(value); } }
 			private bool ArmAutofireLongPressToActivate { set { SetFlag2(value); } }
-			private int ArmBlackoutOnCode { set { SetNumber4(value); } }
-			private int ArmBlackoutOnTime { set { SetNumber5(value); } }
-			private int ArmBlackoutOffTime { set { SetNumber6(value); } }
-			private int ArmCaceMaxAutomaticResetFails { set { SetNumber7(value); } }
+			private int ArmBlackoutOnCode { set { SetNumber12(value); } }
+			private int ArmBlackoutOnTime { set { SetNumber9(value); } }
+			private int ArmBlackoutOffTime { set { SetNumber10(value); } }
+			private int ArmCaceMaxAutomaticResetFails { set { SetNumber5(value); } }
 			private bool ArmCaceResetKeyPress { set { SetFlag3(value); } }
 			private bool ArmCaceResetLampFlash { set { SetFlag4(value); } }
 			private bool ArmCrmUse { set { SetFlag5(value); } }
 			private bool ArmStartUpCrmGrantKeyPress { set { SetFlag6(value); } }
-			private int ArmDefaultCauseOfDeath { set { SetNumber8(value); } }
-			private int ArmFireLockoutInterlock { set { SetNumber9(value); } }
-			private int ArmFireLockoutTime_min { set { SetNumber10(value); } }
+			private int ArmDefaultCauseOfDeath { set { SetNumber3(value); } }
+			private int ArmFireLockoutInterlock { set { SetNumber4(value); } }
+			private int ArmFireLockoutTime_min { set { SetNumber16(value); } }
 			private void ArmPreferredLanguage(int value) { SetNumber11(value); }
 			private bool ArmRdoBypassDelayUI { set { SetFlag7(value); } }
-			private int ArmShowDebugInformation { set { SetNumber12(value); } }
+			private int ArmShowDebugInformation { set { SetNumber6(value); } }
 			private int ArmMaxBracketedSalvoLength_msec { set { SetNumber13(value); } }
 			private bool ArmUseBracketSalvo { set { SetFlag8(value); } }
 			private bool ArmActiveProbeUse { set { SetFlag9(value); } }
-			private string ArmIolInhibit { set { SetText3(value); } }
+			private string ArmIolInhibit { set { SetText4(value); } }
 		}
 	}
 

@@ -16,6 +16,14 @@ public sealed class Channel : IComparable
 	private bool talkback;
 	private int returnChannel;
 
+	/// <summary>
+	/// The id that stands for "none" where a record is referred to.
+	/// </summary>
+	internal static int GetMaxId()
+	{
+		return 255;
+	}
+
 	public int ID { get; set; }
 
 	public string Name { get; set; }

@@ -14,6 +14,14 @@ public sealed class DeviceRecord : IComparable
 	private int group;
 	private int mode;
 
+	/// <summary>
+	/// The id that stands for "none" where a record is referred to.
+	/// </summary>
+	internal static int GetMaxId()
+	{
+		return 255;
+	}
+
 	public int ID { get; set; }
 
 	public string Name { get; set; }

@@ -23,7 +23,7 @@ internal sealed partial class ModuleContext
 
 		internal sealed class InputRules : CapabilityBase { }
 
-		internal sealed class UnitRules : CapabilityDefaults { }
+		internal sealed class UnitRules : AllCapabilities { }
 
 		internal sealed class KeyRules : CapabilityDefaults2 { }
 

@@ -166,29 +166,29 @@ internal sealed partial class PageCacheHost : ProductFormBase
 			// the names this product gives the general settings, by their place in the record
 			private string ProductName { set { SetText1(value); } }
 			private string Comment { set { SetText2(value); } }
-			private int ProductCode { set { SetNumber1(value); } }
-			private int ColorValue { set { SetNumber2(value); } }
+			private int ProductCode { set { SetNumber2(value); } }
+			private int ColorValue { set { SetNumber1(value); } }
 			private bool ColorEnabled { set { SetFlag1(value); } }
-			private int Capacity { set { SetNumber3(value); } }
+			private int Capacity { set { SetNumber8(value); } }
 			private bool AutoSave { set { SetFlag2(value); } }
-			private int LevelCount { set { SetNumber4(value); } }
-			private int ReadTimeout { set { SetNumber5(value); } }
-			private int WriteTimeout { set { SetNumber6(value); } }
-			private int RetryCount { set { SetNumber7(value); } }
+			private int LevelCount { set { SetNumber12(value); } }
+			private int ReadTimeout { set { SetNumber9(value); } }
+			private int WriteTimeout { set { SetNumber10(value); } }
+			private int RetryCount { set { SetNumber5(value); } }
 			private bool UseEncryption { set { SetFlag3(value); } }
 			private bool RetryEnabled { set { SetFlag4(value); } }
 			private bool ShowTips { set { SetFlag5(value); } }
 			private bool UseDefaults { set { SetFlag6(value); } }
-			private int StepCount { set { SetNumber8(value); } }
-			private int StartOffset { set { SetNumber9(value); } }
-			private int Interval { set { SetNumber10(value); } }
+			private int StepCount { set { SetNumber3(value); } }
+			private int StartOffset { set { SetNumber4(value); } }
+			private int Interval { set { SetNumber16(value); } }
 			private void SetLanguageIndex(int value) { SetNumber11(value); }
 			private bool LevelEnabled { set { SetFlag7(value); } }
-			private int DefaultIndex { set { SetNumber12(value); } }
+			private int DefaultIndex { set { SetNumber6(value); } }
 			private int Delay { set { SetNumber13(value); } }
 			private bool DelayEnabled { set { SetFlag8(value); } }
 			private bool ProductLocked { set { SetFlag9(value); } }
-			private string KeyText { set { SetText3(value); } }
+			private string KeyText { set { SetText4(value); } }
 		}
 	}
 

@@ -23,7 +23,7 @@ internal sealed partial class PageCacheHost
 
 		internal sealed class ModeFlags : CapabilityBase { }
 
-		internal sealed class MenuFlags : CapabilityDefaults { }
+		internal sealed class MenuFlags : AllCapabilities { }
 
 		internal sealed class ScanFlags : CapabilityDefaults2 { }
 

@@ -25,7 +25,7 @@ internal sealed partial class ReportHost
 
 		internal sealed class HeaderFlags : CapabilityBase { }
 
-		internal sealed class TextFlags : CapabilityDefaults { }
+		internal sealed class TextFlags : AllCapabilities { }
 
 		internal sealed class JoinFlags : CapabilityDefaults2 { }
 

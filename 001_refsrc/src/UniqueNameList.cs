@@ -119,6 +119,11 @@ public sealed class UniqueNameList : CollectionBase
         return null;
     }
 
+    public List<LicenseRecord> GetLicenseRecords()
+    {
+        return ToList();
+    }
+
     public List<LicenseRecord> ToList()
     {
         List<LicenseRecord> list = new List<LicenseRecord>();

@@ -304,7 +304,7 @@ public sealed class SettingsPanel3 : UserControl
     private void SignalTypeChange(object sender, EventArgs e)
     {
         SignalType = (SignalTypes)comboBoxSignalType.SelectedIndex;
-        config.SignalType = (SignalTypes)comboBoxSignalType.SelectedIndex;
+        config.SignalType((SignalTypes)comboBoxSignalType.SelectedIndex);
 
         switch (SignalType)
         {
@@ -317,7 +317,7 @@ public sealed class SettingsPanel3 : UserControl
             case SignalTypes.Analog:
                 capabilities = analogCapabilities;
                 InitializeLayout();
-                comboBoxTimeout.SelectedIndex = config.Timeout;
+                comboBoxTimeout.SelectedIndex = config.Timeout();
                 RefreshAnalogValues();
                 break;
 
@@ -325,7 +325,7 @@ public sealed class SettingsPanel3 : UserControl
             case SignalTypes.AnalogCompDigital:
                 capabilities = compositeCapabilities;
                 InitializeLayout();
-                comboBoxTimeout.SelectedIndex = config.Timeout;
+                comboBoxTimeout.SelectedIndex = config.Timeout();
                 RefreshCompositeValues();
                 break;
         }
@@ -447,7 +447,7 @@ public sealed class SettingsPanel3 : UserControl
 
         if (SignalType != SignalTypes.Digital)
         {
-            if (analogCapabilities.IsTemplateLocked)
+            if (analogCapabilities.IsTemplateLocked())
                 comboBoxTransmitTone.Text = comboBoxReceiveTone.Text;
         }
     }
@@ -475,7 +475,7 @@ public sealed class SettingsPanel3 : UserControl
     {
         if (!checkBoxVisible.Checked)
         {
-            if (config.SignalType == SignalTypes.Analog)
+            if (config.SignalType() == SignalTypes.Analog)
             {
                 numericOffsetLevel.Enabled = numericGain.Value != numericGain.Maximum;
                 return;
@@ -493,7 +493,7 @@ public sealed class SettingsPanel3 : UserControl
             return;
 
         if (box.Visible)
-            box.Text = analogCapabilities.ToneOptions.NormalizeTone(box.Text);
+            box.Text = analogCapabilities.ToneOptions().NormalizeTone(box.Text);
     }
 
     private void checkBoxFrozen_CheckedChanged(object sender, EventArgs e)
@@ -519,12 +519,12 @@ public sealed class SettingsPanel3 : UserControl
         if (checkBoxLooped.Checked)
         {
             comboBoxSampling.Enabled = true;
-            comboBoxSampling.SelectedIndex = config.Sampling;
+            comboBoxSampling.SelectedIndex = config.Sampling();
             if (numericBias.Value == 15)
             {
                 MessageBox.Show(this, LanguageManager.GetTextById(5682));
                 numericBias.Value = 0;
-                config.Bias = 0;
+                config.Bias(0);
             }
             numericBias.Maximum = 14;
         }
@@ -731,7 +731,7 @@ public sealed class SettingsPanel3 : UserControl
         string displayMember = StringTable.GetString(1259979629);
         string valueMember = StringTable.GetString(1259979634);
 
-        if (compositeCapabilities.CapabilityFlag01)
+        if (compositeCapabilities.CapabilityFlag01())
         {
             comboBoxSignalType.Items.AddRange(new object[] {
                 LanguageManager.GetTextById(1322),
@@ -756,9 +756,9 @@ public sealed class SettingsPanel3 : UserControl
         comboBoxContact.DisplayMember = displayMember;
         comboBoxContact.ValueMember = valueMember;
 
-        if (analogCapabilities.SupportsPlayback || analogCapabilities.CapabilityFlag08)
+        if (analogCapabilities.SupportsPlayback() || analogCapabilities.CapabilityFlag08())
         {
-            if (analogCapabilities.CapabilityFlag08)
+            if (analogCapabilities.CapabilityFlag08())
             {
                 comboBoxTimeout.Items.AddRange(new object[] { '0', '1', '2', '3', '4', '5', '6', '7', '8', '9' });
             }
@@ -868,20 +868,20 @@ public sealed class SettingsPanel3 : UserControl
     {
         bool isDigital = SignalType == SignalTypes.Digital;
 
-        labelSignalType.Visible = comboBoxSignalType.Visible = capabilities.CapabilityFlag03;
-        labelContact.Visible = comboBoxContact.Visible = capabilities.CapabilityFlag04 || (digitalCapabilities.CapabilityFlag17 & isDigital);
-        checkBoxEnabled.Visible = capabilities.CapabilityFlag05;
-        checkBoxLocked.Visible = capabilities.CapabilityFlag06;
-        checkBoxVisible.Visible = capabilities.CapabilityFlag07;
-        labelTimeout.Visible = capabilities.CapabilityFlag08;
-        comboBoxTimeout.Visible = capabilities.CapabilityFlag08;
-        checkBoxActive.Visible = capabilities.CapabilityFlag09;
-        labelReceiveFrequency.Visible = textBoxReceiveFrequency.Visible = capabilities.CapabilityFlag10;
-        labelPriority.Visible = comboBoxPriority.Visible = capabilities.CapabilityFlag11;
-        labelTransmitFrequency.Visible = textBoxTransmitFrequency.Visible = capabilities.CapabilityFlag12;
-        labelSlot.Visible = comboBoxSlot.Visible = capabilities.CapabilityFlag13;
-        labelGain.Visible = numericGain.Visible = capabilities.CapabilityFlag15;
-        labelOffsetLevel.Visible = numericOffsetLevel.Visible = capabilities.CapabilityFlag16;
+        labelSignalType.Visible = comboBoxSignalType.Visible = capabilities.CapabilityFlag03();
+        labelContact.Visible = comboBoxContact.Visible = capabilities.CapabilityFlag04() || (digitalCapabilities.CapabilityFlag17() & isDigital);
+        checkBoxEnabled.Visible = capabilities.CapabilityFlag05();
+        checkBoxLocked.Visible = capabilities.CapabilityFlag06();
+        checkBoxVisible.Visible = capabilities.CapabilityFlag07();
+        labelTimeout.Visible = capabilities.CapabilityFlag08();
+        comboBoxTimeout.Visible = capabilities.CapabilityFlag08();
+        checkBoxActive.Visible = capabilities.CapabilityFlag09();
+        labelReceiveFrequency.Visible = textBoxReceiveFrequency.Visible = capabilities.CapabilityFlag10();
+        labelPriority.Visible = comboBoxPriority.Visible = capabilities.CapabilityFlag11();
+        labelTransmitFrequency.Visible = textBoxTransmitFrequency.Visible = capabilities.CapabilityFlag12();
+        labelSlot.Visible = comboBoxSlot.Visible = capabilities.CapabilityFlag13();
+        labelGain.Visible = numericGain.Visible = capabilities.CapabilityFlag15();
+        labelOffsetLevel.Visible = numericOffsetLevel.Visible = capabilities.CapabilityFlag16();
 
         if (SignalType == SignalTypes.Digital)
         {
@@ -896,15 +896,15 @@ public sealed class SettingsPanel3 : UserControl
 
         comboBoxRate.DisplayMember = StringTable.GetString(1259980181);
         comboBoxRate.ValueMember = StringTable.GetString(1259980185);
-        labelPort.Visible = comboBoxPort.Visible = capabilities.CapabilityFlag14;
+        labelPort.Visible = comboBoxPort.Visible = capabilities.CapabilityFlag14();
 
-        if (SignalType == SignalTypes.Digital && digitalCapabilities.CapabilityFlag04 && digitalCapabilities.CapabilityFlag17)
+        if (SignalType == SignalTypes.Digital && digitalCapabilities.CapabilityFlag04() && digitalCapabilities.CapabilityFlag17())
             labelContact.Text = LanguageManager.GetTextById(3682);
         else
             labelContact.Text = LanguageManager.GetTextById(3584);
 
-        checkBoxLinked.Visible = capabilities.CapabilityFlag18;
-        checkBoxDirty.Visible = capabilities.CapabilityFlag19;
+        checkBoxLinked.Visible = capabilities.CapabilityFlag18();
+        checkBoxDirty.Visible = capabilities.CapabilityFlag19();
     }
 
     /// <summary>
@@ -915,26 +915,26 @@ public sealed class SettingsPanel3 : UserControl
         bool isDigital = SignalType == SignalTypes.Digital;
         UpdateBiasMaximum(false);
 
-        labelBias.Visible = numericBias.Visible = digitalCapabilities.Supports01 & isDigital;
-        labelLevel.Visible = comboBoxLevel.Visible = digitalCapabilities.Supports02 & isDigital;
-        checkBoxRecording.Visible = digitalCapabilities.Supports03 & isDigital;
-        checkBoxMuted.Visible = digitalCapabilities.Supports04 & isDigital;
-        labelRetries.Visible = comboBoxRetries.Visible = digitalCapabilities.Supports05 & isDigital;
-        checkBoxInverted.Visible = digitalCapabilities.Supports06 & isDigital;
-        checkBoxLooped.Visible = digitalCapabilities.Supports07 & isDigital;
-        labelSequence.Visible = comboBoxSequence.Visible = digitalCapabilities.Supports08 & isDigital;
-        labelStep.Visible = comboBoxStep.Visible = digitalCapabilities.Supports09 & isDigital;
-        labelDelay.Visible = comboBoxDelay.Visible = digitalCapabilities.Supports10 & isDigital;
-        labelSampling.Visible = comboBoxSampling.Visible = digitalCapabilities.Supports11 & isDigital;
-        labelLicense.Visible = comboBoxLicense.Visible = digitalCapabilities.Supports12 & isDigital;
-        checkBoxSilent.Visible = digitalCapabilities.Supports13 & isDigital;
-        checkBoxHidden.Visible = digitalCapabilities.Supports14 & isDigital;
-        checkBoxPaused.Visible = digitalCapabilities.Supports15 & isDigital;
-        labelSignalInfo.Visible = comboBoxSignalInfo.Visible = digitalCapabilities.Supports16 & isDigital;
-        labelDeviceRecord.Visible = comboBoxDeviceRecord.Visible = digitalCapabilities.Supports17 & isDigital;
-        labelPitch.Visible = comboBoxPitch.Visible = digitalCapabilities.Supports18 & isDigital;
-        checkBoxBypassed.Visible = digitalCapabilities.Supports19 & isDigital;
-        labelRate.Visible = comboBoxRate.Visible = digitalCapabilities.Supports20 & isDigital;
+        labelBias.Visible = numericBias.Visible = digitalCapabilities.Supports01() & isDigital;
+        labelLevel.Visible = comboBoxLevel.Visible = digitalCapabilities.Supports02() & isDigital;
+        checkBoxRecording.Visible = digitalCapabilities.Supports03() & isDigital;
+        checkBoxMuted.Visible = digitalCapabilities.Supports04() & isDigital;
+        labelRetries.Visible = comboBoxRetries.Visible = digitalCapabilities.Supports05() & isDigital;
+        checkBoxInverted.Visible = digitalCapabilities.Supports06() & isDigital;
+        checkBoxLooped.Visible = digitalCapabilities.Supports07() & isDigital;
+        labelSequence.Visible = comboBoxSequence.Visible = digitalCapabilities.Supports08() & isDigital;
+        labelStep.Visible = comboBoxStep.Visible = digitalCapabilities.Supports09() & isDigital;
+        labelDelay.Visible = comboBoxDelay.Visible = digitalCapabilities.Supports10() & isDigital;
+        labelSampling.Visible = comboBoxSampling.Visible = digitalCapabilities.Supports11() & isDigital;
+        labelLicense.Visible = comboBoxLicense.Visible = digitalCapabilities.Supports12() & isDigital;
+        checkBoxSilent.Visible = digitalCapabilities.Supports13() & isDigital;
+        checkBoxHidden.Visible = digitalCapabilities.Supports14() & isDigital;
+        checkBoxPaused.Visible = digitalCapabilities.Supports15() & isDigital;
+        labelSignalInfo.Visible = comboBoxSignalInfo.Visible = digitalCapabilities.Supports16() & isDigital;
+        labelDeviceRecord.Visible = comboBoxDeviceRecord.Visible = digitalCapabilities.Supports17() & isDigital;
+        labelPitch.Visible = comboBoxPitch.Visible = digitalCapabilities.Supports18() & isDigital;
+        checkBoxBypassed.Visible = digitalCapabilities.Supports19() & isDigital;
+        labelRate.Visible = comboBoxRate.Visible = digitalCapabilities.Supports20() & isDigital;
     }
 
     /// <summary>
@@ -944,24 +944,24 @@ public sealed class SettingsPanel3 : UserControl
     {
         bool isAnalog = SignalType == SignalTypes.Analog;
 
-        labelMode.Visible = comboBoxMode.Visible = analogCapabilities.SupportsRecording & isAnalog;
-        labelPhase.Visible = comboBoxPhase.Visible = analogCapabilities.SupportsMute & isAnalog;
-        checkBoxFrozen.Visible = numericInterval.Visible = analogCapabilities.SupportsTimer & isAnalog;
-        checkBoxLast.Visible = analogCapabilities.AllowsRedial & isAnalog;
-        labelOrder.Visible = comboBoxOrder.Visible = analogCapabilities.IsReadOnlyMode & isAnalog;
-        labelBurst.Visible = comboBoxBurst.Visible = analogCapabilities.SupportsRemoteControl & isAnalog;
-        labelReceiveTone.Visible = comboBoxReceiveTone.Visible = analogCapabilities.IsTemplateLocked & isAnalog;
-        labelTier.Visible = comboBoxTier.Visible = analogCapabilities.HasExtendedRange & isAnalog;
-        labelWeight.Visible = comboBoxWeight.Visible = analogCapabilities.AllowsMultiSelect & isAnalog;
-        checkBoxCompressed.Visible = analogCapabilities.IsLegacyFormat & isAnalog;
-        labelReceiveToneKind.Visible = comboBoxReceiveToneKind.Visible = analogCapabilities.IsTemplateLocked & isAnalog;
-        labelTransmitTone.Visible = comboBoxTransmitTone.Visible = analogCapabilities.IsTemplateLocked & isAnalog;
-        labelBatch.Visible = comboBoxBatch.Visible = analogCapabilities.SupportsScheduling & isAnalog;
-        checkBoxReversed.Visible = analogCapabilities.HasEmergencyOverride & isAnalog;
-        labelTransmitToneKind.Visible = comboBoxTransmitToneKind.Visible = analogCapabilities.IsTemplateLocked & isAnalog;
+        labelMode.Visible = comboBoxMode.Visible = analogCapabilities.SupportsRecording() & isAnalog;
+        labelPhase.Visible = comboBoxPhase.Visible = analogCapabilities.SupportsMute() & isAnalog;
+        checkBoxFrozen.Visible = numericInterval.Visible = analogCapabilities.SupportsTimer() & isAnalog;
+        checkBoxLast.Visible = analogCapabilities.AllowsRedial() & isAnalog;
+        labelOrder.Visible = comboBoxOrder.Visible = analogCapabilities.IsReadOnlyMode() & isAnalog;
+        labelBurst.Visible = comboBoxBurst.Visible = analogCapabilities.SupportsRemoteControl() & isAnalog;
+        labelReceiveTone.Visible = comboBoxReceiveTone.Visible = analogCapabilities.IsTemplateLocked() & isAnalog;
+        labelTier.Visible = comboBoxTier.Visible = analogCapabilities.HasExtendedRange() & isAnalog;
+        labelWeight.Visible = comboBoxWeight.Visible = analogCapabilities.AllowsMultiSelect() & isAnalog;
+        checkBoxCompressed.Visible = analogCapabilities.IsLegacyFormat() & isAnalog;
+        labelReceiveToneKind.Visible = comboBoxReceiveToneKind.Visible = analogCapabilities.IsTemplateLocked() & isAnalog;
+        labelTransmitTone.Visible = comboBoxTransmitTone.Visible = analogCapabilities.IsTemplateLocked() & isAnalog;
+        labelBatch.Visible = comboBoxBatch.Visible = analogCapabilities.SupportsScheduling() & isAnalog;
+        checkBoxReversed.Visible = analogCapabilities.HasEmergencyOverride() & isAnalog;
+        labelTransmitToneKind.Visible = comboBoxTransmitToneKind.Visible = analogCapabilities.IsTemplateLocked() & isAnalog;
 
-        if (analogCapabilities.IsTemplateLocked)
-            FillToneItems(analogCapabilities.ToneOptions);
+        if (analogCapabilities.IsTemplateLocked())
+            FillToneItems(analogCapabilities.ToneOptions());
     }
 
     /// <summary>
@@ -971,44 +971,44 @@ public sealed class SettingsPanel3 : UserControl
     {
         UpdateBiasMaximum(false);
 
-        labelBias.Visible = numericBias.Visible = compositeCapabilities.Field01;
-        labelLevel.Visible = comboBoxLevel.Visible = compositeCapabilities.Field02;
-        checkBoxRecording.Visible = compositeCapabilities.Field03;
-        checkBoxMuted.Visible = compositeCapabilities.Field04;
-        labelRetries.Visible = comboBoxRetries.Visible = compositeCapabilities.Field05;
-        checkBoxInverted.Visible = compositeCapabilities.Field06;
-        checkBoxLooped.Visible = compositeCapabilities.Field07;
-        labelSequence.Visible = comboBoxSequence.Visible = compositeCapabilities.Field08;
-        labelStep.Visible = comboBoxStep.Visible = compositeCapabilities.Field09;
-        labelDelay.Visible = comboBoxDelay.Visible = compositeCapabilities.Field10;
-        labelSampling.Visible = comboBoxSampling.Visible = compositeCapabilities.Field07;
-        labelLicense.Visible = comboBoxLicense.Visible = compositeCapabilities.Field12;
-        checkBoxSilent.Visible = compositeCapabilities.Field13;
-        checkBoxHidden.Visible = compositeCapabilities.Field14;
-        checkBoxPaused.Visible = compositeCapabilities.Field15;
-        labelSignalInfo.Visible = comboBoxSignalInfo.Visible = compositeCapabilities.Field16;
-        labelDeviceRecord.Visible = comboBoxDeviceRecord.Visible = compositeCapabilities.Field17;
-        labelPitch.Visible = comboBoxPitch.Visible = compositeCapabilities.Field18;
-        checkBoxBypassed.Visible = compositeCapabilities.Field19;
-        labelRate.Visible = comboBoxRate.Visible = compositeCapabilities.Field20;
-        labelMode.Visible = comboBoxMode.Visible = compositeCapabilities.Field21;
-        labelPhase.Visible = comboBoxPhase.Visible = compositeCapabilities.Field22;
-        checkBoxFrozen.Visible = numericInterval.Visible = compositeCapabilities.Field23;
-        checkBoxLast.Visible = compositeCapabilities.Field24;
-        labelOrder.Visible = comboBoxOrder.Visible = compositeCapabilities.Field25;
-        labelBurst.Visible = comboBoxBurst.Visible = compositeCapabilities.Field26;
-        labelReceiveTone.Visible = comboBoxReceiveTone.Visible = compositeCapabilities.Field27;
-        labelTier.Visible = comboBoxTier.Visible = compositeCapabilities.Field28;
-        labelWeight.Visible = comboBoxWeight.Visible = compositeCapabilities.Field29;
-        checkBoxCompressed.Visible = compositeCapabilities.Field30;
-        labelReceiveToneKind.Visible = comboBoxReceiveToneKind.Visible = compositeCapabilities.Field27;
-        labelTransmitTone.Visible = comboBoxTransmitTone.Visible = compositeCapabilities.Field27;
-        labelBatch.Visible = comboBoxBatch.Visible = compositeCapabilities.Field31;
-        checkBoxReversed.Visible = compositeCapabilities.Field32;
-        labelTransmitToneKind.Visible = comboBoxTransmitToneKind.Visible = compositeCapabilities.Field27;
+        labelBias.Visible = numericBias.Visible = compositeCapabilities.Field01();
+        labelLevel.Visible = comboBoxLevel.Visible = compositeCapabilities.Field02();
+        checkBoxRecording.Visible = compositeCapabilities.Field03();
+        checkBoxMuted.Visible = compositeCapabilities.Field04();
+        labelRetries.Visible = comboBoxRetries.Visible = compositeCapabilities.Field05();
+        checkBoxInverted.Visible = compositeCapabilities.Field06();
+        checkBoxLooped.Visible = compositeCapabilities.Field07();
+        labelSequence.Visible = comboBoxSequence.Visible = compositeCapabilities.Field08();
+        labelStep.Visible = comboBoxStep.Visible = compositeCapabilities.Field09();
+        labelDelay.Visible = comboBoxDelay.Visible = compositeCapabilities.Field10();
+        labelSampling.Visible = comboBoxSampling.Visible = compositeCapabilities.Field11();
+        labelLicense.Visible = comboBoxLicense.Visible = compositeCapabilities.Field12();
+        checkBoxSilent.Visible = compositeCapabilities.Field13();
+        checkBoxHidden.Visible = compositeCapabilities.Field14();
+        checkBoxPaused.Visible = compositeCapabilities.Field15();
+        labelSignalInfo.Visible = comboBoxSignalInfo.Visible = compositeCapabilities.Field16();
+        labelDeviceRecord.Visible = comboBoxDeviceRecord.Visible = compositeCapabilities.Field17();
+        labelPitch.Visible = comboBoxPitch.Visible = compositeCapabilities.Field18();
+        checkBoxBypassed.Visible = compositeCapabilities.Field19();
+        labelRate.Visible = comboBoxRate.Visible = compositeCapabilities.Field20();
+        labelMode.Visible = comboBoxMode.Visible = compositeCapabilities.Field21();
+        labelPhase.Visible = comboBoxPhase.Visible = compositeCapabilities.Field22();
+        checkBoxFrozen.Visible = numericInterval.Visible = compositeCapabilities.Field23();
+        checkBoxLast.Visible = compositeCapabilities.Field24();
+        labelOrder.Visible = comboBoxOrder.Visible = compositeCapabilities.Field25();
+        labelBurst.Visible = comboBoxBurst.Visible = compositeCapabilities.Field26();
+        labelReceiveTone.Visible = comboBoxReceiveTone.Visible = compositeCapabilities.Field27();
+        labelTier.Visible = comboBoxTier.Visible = compositeCapabilities.Field28();
+        labelWeight.Visible = comboBoxWeight.Visible = compositeCapabilities.Field29();
+        checkBoxCompressed.Visible = compositeCapabilities.Field30();
+        labelReceiveToneKind.Visible = comboBoxReceiveToneKind.Visible = compositeCapabilities.Field27();
+        labelTransmitTone.Visible = comboBoxTransmitTone.Visible = compositeCapabilities.Field27();
+        labelBatch.Visible = comboBoxBatch.Visible = compositeCapabilities.Field31();
+        checkBoxReversed.Visible = compositeCapabilities.Field32();
+        labelTransmitToneKind.Visible = comboBoxTransmitToneKind.Visible = compositeCapabilities.Field27();
 
-        if (compositeCapabilities.Field27)
-            FillToneItems(compositeCapabilities.ToneOptions);
+        if (compositeCapabilities.Field27())
+            FillToneItems(compositeCapabilities.ToneOptions());
     }
 
     /// <summary>
@@ -1041,7 +1041,7 @@ public sealed class SettingsPanel3 : UserControl
         rateItems.Clear();
         if (SignalType == SignalTypes.Analog)
         {
-            if (analogCapabilities.IsTemplateLocked)
+            if (analogCapabilities.IsTemplateLocked())
                 rateItems.Add(new LookupEntry(0, LanguageManager.GetTextById(3656)));
             rateItems.Add(new LookupEntry(1, LanguageManager.GetTextById(3616)));
             rateItems.Add(new LookupEntry(2, LanguageManager.GetTextById(3617)));
@@ -1049,7 +1049,7 @@ public sealed class SettingsPanel3 : UserControl
         else
         {
             rateItems.Add(new LookupEntry(0, LanguageManager.GetTextById(3615)));
-            if (!digitalCapabilities.Supports04 || !checkBoxMuted.Checked)
+            if (!digitalCapabilities.Supports04() || !checkBoxMuted.Checked)
                 rateItems.Add(new LookupEntry(1, LanguageManager.GetTextById(3616)));
             rateItems.Add(new LookupEntry(2, LanguageManager.GetTextById(3617)));
         }
@@ -1095,116 +1095,116 @@ public sealed class SettingsPanel3 : UserControl
 
     private void RefreshCommonValues()
     {
-        labelTitle.Text = config.Label;
-        if (capabilities.CapabilityFlag03)
-            comboBoxSignalType.SelectedIndex = Convert.ToInt32(config.SignalType);
-        if (capabilities.CapabilityFlag05)
-            checkBoxEnabled.Checked = config.IsEnabled;
-        if (capabilities.CapabilityFlag06)
-            checkBoxLocked.Checked = config.IsLocked;
-        if (capabilities.CapabilityFlag07)
+        labelTitle.Text = config.Label();
+        if (capabilities.CapabilityFlag03())
+            comboBoxSignalType.SelectedIndex = Convert.ToInt32(config.SignalType());
+        if (capabilities.CapabilityFlag05())
+            checkBoxEnabled.Checked = config.IsEnabled();
+        if (capabilities.CapabilityFlag06())
+            checkBoxLocked.Checked = config.IsLocked();
+        if (capabilities.CapabilityFlag07())
         {
-            checkBoxVisible.Checked = config.IsVisible;
+            checkBoxVisible.Checked = config.IsVisible();
             UpdateVisibleState();
         }
-        if (capabilities.CapabilityFlag08)
-            comboBoxTimeout.SelectedIndex = config.Timeout;
-        if (capabilities.CapabilityFlag09)
-            checkBoxActive.Checked = config.IsActive;
-        if (capabilities.CapabilityFlag10)
+        if (capabilities.CapabilityFlag08())
+            comboBoxTimeout.SelectedIndex = config.Timeout();
+        if (capabilities.CapabilityFlag09())
+            checkBoxActive.Checked = config.IsActive();
+        if (capabilities.CapabilityFlag10())
         {
-            frequency = config.CurrentLevel;
+            frequency = config.CurrentLevel();
             textBoxReceiveFrequency.Text = frequency.ToString("#.##########");
         }
-        if (capabilities.CapabilityFlag11)
-            comboBoxPriority.SelectedIndex = config.Priority;
-        if (capabilities.CapabilityFlag12)
+        if (capabilities.CapabilityFlag11())
+            comboBoxPriority.SelectedIndex = config.Priority();
+        if (capabilities.CapabilityFlag12())
         {
-            frequencyOffset = config.TargetLevel;
+            frequencyOffset = config.TargetLevel();
             textBoxTransmitFrequency.Text = frequencyOffset.ToString("#.##########");
         }
-        if (capabilities.CapabilityFlag13)
-            comboBoxSlot.SelectedIndex = config.Slot;
-        if (capabilities.CapabilityFlag14)
-            comboBoxPort.SelectedIndex = config.Port;
+        if (capabilities.CapabilityFlag13())
+            comboBoxSlot.SelectedIndex = config.Slot();
+        if (capabilities.CapabilityFlag14())
+            comboBoxPort.SelectedIndex = config.Port();
         else
-            config.Port = 0;
-        if (capabilities.CapabilityFlag15)
-            numericGain.Value = config.Gain;
-        if (capabilities.CapabilityFlag16)
-            numericOffsetLevel.Value = config.Offset;
-        if (capabilities.CapabilityFlag02)
+            config.Port(0);
+        if (capabilities.CapabilityFlag15())
+            numericGain.Value = config.Gain();
+        if (capabilities.CapabilityFlag16())
+            numericOffsetLevel.Value = config.Offset();
+        if (capabilities.CapabilityFlag02())
             textBoxFrequencyOffset.Text = JALBETIX.DP015.Properties.Settings.Default.FrequencyOffset.ToString("#.##########");
 
         UpdateSameFrequencyState(frequencyOffset == frequency);
 
-        if (capabilities.CapabilityFlag18)
-            checkBoxLinked.Checked = config.IsLinked;
-        if (capabilities.CapabilityFlag19)
-            checkBoxDirty.Checked = config.IsDirty;
+        if (capabilities.CapabilityFlag18())
+            checkBoxLinked.Checked = config.IsReady();
+        if (capabilities.CapabilityFlag19())
+            checkBoxDirty.Checked = config.IsDirty();
     }
 
     private void RefreshDigitalValues()
     {
-        if (digitalCapabilities.Supports12)
+        if (digitalCapabilities.Supports12())
         {
             licenseRecords.Clear();
             licenseRecords.Add(noneLicenseRecord);
             licenseRecords.AddRange(productForm.DeviceInfo.LicenseRecords.GetLicenseRecords());
-            BindComboBox(comboBoxLicense, licenseRecords, config.Length);
+            BindComboBox(comboBoxLicense, licenseRecords, config.Length());
         }
-        if (digitalCapabilities.Supports16)
+        if (digitalCapabilities.Supports16())
         {
             signalInfos.Clear();
             signalInfos.Add(noneSignalInfo);
             signalInfos.AddRange(productForm.DeviceInfo.SignalInfos.GetSignalInfos());
-            BindComboBox(comboBoxSignalInfo, signalInfos, config.Width);
+            BindComboBox(comboBoxSignalInfo, signalInfos, config.Width());
         }
-        if (digitalCapabilities.Supports17)
+        if (digitalCapabilities.Supports17())
         {
             deviceRecords.Clear();
             deviceRecords.Add(noneDeviceRecord);
             deviceRecords.AddRange(productForm.DeviceInfo.Records.GetDeviceRecords());
-            BindComboBox(comboBoxDeviceRecord, deviceRecords, config.Height);
+            BindComboBox(comboBoxDeviceRecord, deviceRecords, config.Height());
         }
-        if (digitalCapabilities.Supports18)
+        if (digitalCapabilities.Supports18())
         {
             identifiers.Clear();
             identifiers.Add(Identifier.GetPrimary());
             identifiers.Add(Identifier.GetSecondary());
             identifiers.AddRange(productForm.DeviceInfo.Identifiers.GetIdentifiers());
-            BindComboBox(comboBoxPitch, identifiers, config.Pitch);
+            BindComboBox(comboBoxPitch, identifiers, config.Pitch());
         }
-        if (digitalCapabilities.Supports07)
-            RefreshLoopedOption(digitalCapabilities.Supports01);
-        else if (digitalCapabilities.Supports01)
-            numericBias.Value = config.Bias;
-        if (digitalCapabilities.Supports02)
-            comboBoxLevel.SelectedIndex = config.Level;
-        if (digitalCapabilities.Supports03)
+        if (digitalCapabilities.Supports07())
+            RefreshLoopedOption(digitalCapabilities.Supports01());
+        else if (digitalCapabilities.Supports01())
+            numericBias.Value = config.Bias();
+        if (digitalCapabilities.Supports02())
+            comboBoxLevel.SelectedIndex = config.Reserved();
+        if (digitalCapabilities.Supports03())
         {
-            checkBoxRecording.Checked = config.IsRecording;
+            checkBoxRecording.Checked = config.IsRecording();
             checkBoxRecording_CheckedChanged(checkBoxRecording, null);
         }
-        if (digitalCapabilities.Supports04)
+        if (digitalCapabilities.Supports04())
         {
-            checkBoxMuted.Checked = config.IsMuted;
+            checkBoxMuted.Checked = config.IsMuted();
             UpdateMutedState();
         }
-        if (digitalCapabilities.CapabilityFlag09)
-            checkBoxActive.Checked = config.IsActive;
-        if (digitalCapabilities.Supports05)
-            comboBoxRetries.SelectedIndex = config.Retries;
-        if (digitalCapabilities.Supports06)
-            checkBoxInverted.Checked = config.IsInverted;
-        if (digitalCapabilities.Supports08)
-            comboBoxSequence.SelectedIndex = config.Sequence;
-        if (digitalCapabilities.Supports09)
+        if (digitalCapabilities.CapabilityFlag09())
+            checkBoxActive.Checked = config.IsActive();
+        if (digitalCapabilities.Supports05())
+            comboBoxRetries.SelectedIndex = config.Retries();
+        if (digitalCapabilities.Supports06())
+            checkBoxInverted.Checked = config.IsInverted();
+        if (digitalCapabilities.Supports08())
+            comboBoxSequence.SelectedIndex = config.Sequence();
+        if (digitalCapabilities.Supports09())
         {
             if (comboBoxSequence.SelectedIndex == 2)
             {
                 comboBoxStep.Enabled = true;
-                comboBoxStep.SelectedIndex = config.Step;
+                comboBoxStep.SelectedIndex = config.Step();
             }
             else
             {
@@ -1212,14 +1212,14 @@ public sealed class SettingsPanel3 : UserControl
                 comboBoxStep.SelectedIndex = 0;
             }
         }
-        if (digitalCapabilities.Supports10)
-            comboBoxDelay.SelectedIndex = config.Delay;
-        if (digitalCapabilities.Supports11)
+        if (digitalCapabilities.Supports10())
+            comboBoxDelay.SelectedIndex = config.Delay();
+        if (digitalCapabilities.Supports11())
         {
             if (checkBoxLooped.Checked)
             {
                 comboBoxSampling.Enabled = true;
-                comboBoxSampling.SelectedIndex = config.Sampling;
+                comboBoxSampling.SelectedIndex = config.Sampling();
             }
             else
             {
@@ -1227,147 +1227,147 @@ public sealed class SettingsPanel3 : UserControl
                 comboBoxSampling.SelectedIndex = 0;
             }
         }
-        if (digitalCapabilities.Supports13)
+        if (digitalCapabilities.Supports13())
         {
-            checkBoxSilent.Checked = config.IsSilent;
-            if (!config.IsSilent)
+            checkBoxSilent.Checked = config.IsSilent();
+            if (!config.IsSilent())
                 checkBoxHidden.Enabled = false;
         }
-        if (digitalCapabilities.Supports14)
-            checkBoxHidden.Checked = config.IsHidden;
-        if (digitalCapabilities.Supports15)
-            checkBoxPaused.Checked = config.IsPaused;
-        if (digitalCapabilities.Supports19)
-            checkBoxBypassed.Checked = config.IsBypassed;
-        if (digitalCapabilities.Supports20)
-            FillRateItems(config.Rate);
+        if (digitalCapabilities.Supports14())
+            checkBoxHidden.Checked = config.IsHidden();
+        if (digitalCapabilities.Supports15())
+            checkBoxPaused.Checked = config.IsPaused();
+        if (digitalCapabilities.Supports19())
+            checkBoxBypassed.Checked = config.IsBypassed();
+        if (digitalCapabilities.Supports20())
+            FillRateItems(config.Rate());
     }
 
     private void RefreshAnalogValues()
     {
-        if (analogCapabilities.HasExtendedRange)
+        if (analogCapabilities.HasExtendedRange())
         {
             tierEntries.Clear();
             tierEntries.Add(noneConfigEntry);
             tierEntries.AddRange(productForm.DeviceInfo.Records.GetConfigEntries());
-            BindComboBox(comboBoxTier, tierEntries, config.Tier);
+            BindComboBox(comboBoxTier, tierEntries, config.Tier());
             comboBoxTier_SelectedValueChanged(comboBoxTier, null);
         }
-        if (analogCapabilities.SupportsScheduling)
+        if (analogCapabilities.SupportsScheduling())
         {
             batchEntries.Clear();
             batchEntries.Add(noneConfigEntry);
             batchEntries.AddRange(productForm.DeviceInfo.Records.GetConfigEntries());
-            BindComboBox(comboBoxBatch, batchEntries, config.Batch);
+            BindComboBox(comboBoxBatch, batchEntries, config.Batch());
         }
-        if (analogCapabilities.SupportsRecording)
-            comboBoxMode.SelectedIndex = config.Mode;
-        if (analogCapabilities.SupportsPlayback)
-            comboBoxTimeout.SelectedIndex = config.Timeout;
-        if (analogCapabilities.SupportsMute)
-            comboBoxPhase.SelectedIndex = config.Phase;
-        if (analogCapabilities.SupportsTimer)
+        if (analogCapabilities.SupportsRecording())
+            comboBoxMode.SelectedIndex = config.Mode();
+        if (analogCapabilities.SupportsPlayback())
+            comboBoxTimeout.SelectedIndex = config.Timeout();
+        if (analogCapabilities.SupportsMute())
+            comboBoxPhase.SelectedIndex = config.Phase();
+        if (analogCapabilities.SupportsTimer())
         {
-            checkBoxFrozen.Checked = config.IsFrozen;
-            numericInterval.Value = config.Interval;
+            checkBoxFrozen.Checked = config.IsFrozen();
+            numericInterval.Value = config.Index();
             UpdateIntervalEnabled();
         }
-        if (analogCapabilities.AllowsRedial)
-            checkBoxLast.Checked = config.IsLast;
-        if (analogCapabilities.IsReadOnlyMode)
-            comboBoxOrder.SelectedIndex = config.Order;
-        if (analogCapabilities.SupportsRemoteControl)
-            comboBoxBurst.SelectedIndex = config.Burst;
-        if (analogCapabilities.IsTemplateLocked)
+        if (analogCapabilities.AllowsRedial())
+            checkBoxLast.Checked = config.IsLast();
+        if (analogCapabilities.IsReadOnlyMode())
+            comboBoxOrder.SelectedIndex = config.Order();
+        if (analogCapabilities.SupportsRemoteControl())
+            comboBoxBurst.SelectedIndex = config.Burst();
+        if (analogCapabilities.IsTemplateLocked())
         {
-            if (analogCapabilities.ToneOptions.CustomizeEnable)
-                comboBoxReceiveTone.Text = analogCapabilities.ToneOptions.NormalizeTone(config.Tag);
-            else if (string.IsNullOrWhiteSpace(config.Tag) || !comboBoxReceiveTone.Items.Contains(config.Tag))
+            if (analogCapabilities.ToneOptions().CustomizeEnable)
+                comboBoxReceiveTone.Text = analogCapabilities.ToneOptions().NormalizeTone(config.Tag());
+            else if (string.IsNullOrWhiteSpace(config.Tag()) || !comboBoxReceiveTone.Items.Contains(config.Tag()))
                 comboBoxReceiveTone.Text = ToneOptionsBase.defaultTone;
             else
-                comboBoxReceiveTone.Text = config.Tag;
-            comboBoxReceiveToneKind.SelectedIndex = config.Kind;
+                comboBoxReceiveTone.Text = config.Tag();
+            comboBoxReceiveToneKind.SelectedIndex = config.Code();
             UpdateWeightEnabled();
         }
-        if (analogCapabilities.AllowsMultiSelect)
-            comboBoxWeight.SelectedIndex = config.Weight;
-        if (analogCapabilities.IsLegacyFormat)
-            checkBoxCompressed.Checked = config.IsCompressed;
-        if (analogCapabilities.IsTemplateLocked)
+        if (analogCapabilities.AllowsMultiSelect())
+            comboBoxWeight.SelectedIndex = config.Weight();
+        if (analogCapabilities.IsLegacyFormat())
+            checkBoxCompressed.Checked = config.IsCompressed();
+        if (analogCapabilities.IsTemplateLocked())
         {
-            if (analogCapabilities.ToneOptions.CustomizeEnable)
-                comboBoxTransmitTone.Text = analogCapabilities.ToneOptions.NormalizeTone(config.Name);
-            else if (string.IsNullOrWhiteSpace(config.Name) || !comboBoxTransmitTone.Items.Contains(config.Name))
+            if (analogCapabilities.ToneOptions().CustomizeEnable)
+                comboBoxTransmitTone.Text = analogCapabilities.ToneOptions().NormalizeTone(config.Name());
+            else if (string.IsNullOrWhiteSpace(config.Name()) || !comboBoxTransmitTone.Items.Contains(config.Name()))
                 comboBoxTransmitTone.Text = ToneOptionsBase.defaultTone;
             else
-                comboBoxTransmitTone.Text = config.Name;
-            comboBoxTransmitToneKind.SelectedIndex = config.Marker;
+                comboBoxTransmitTone.Text = config.Name();
+            comboBoxTransmitToneKind.SelectedIndex = config.Marker();
         }
-        if (analogCapabilities.HasEmergencyOverride)
-            checkBoxReversed.Checked = config.IsReversed;
+        if (analogCapabilities.HasEmergencyOverride())
+            checkBoxReversed.Checked = config.IsReversed();
     }
 
     private void RefreshCompositeValues()
     {
-        if (compositeCapabilities.Field12)
+        if (compositeCapabilities.Field12())
         {
             licenseRecords.Clear();
             licenseRecords.Add(noneLicenseRecord);
             licenseRecords.AddRange(productForm.DeviceInfo.LicenseRecords.GetLicenseRecords());
-            BindComboBox(comboBoxLicense, licenseRecords, config.Length);
+            BindComboBox(comboBoxLicense, licenseRecords, config.Length());
         }
-        if (compositeCapabilities.Field16)
+        if (compositeCapabilities.Field16())
         {
             signalInfos.Clear();
             signalInfos.Add(noneSignalInfo);
             signalInfos.AddRange(productForm.DeviceInfo.SignalInfos.GetSignalInfos());
-            BindComboBox(comboBoxSignalInfo, signalInfos, config.Width);
+            BindComboBox(comboBoxSignalInfo, signalInfos, config.Width());
         }
-        if (compositeCapabilities.Field17)
+        if (compositeCapabilities.Field17())
         {
             deviceRecords.Clear();
             deviceRecords.Add(noneDeviceRecord);
             deviceRecords.AddRange(productForm.DeviceInfo.Records.GetDeviceRecords());
-            BindComboBox(comboBoxDeviceRecord, deviceRecords, config.Height);
+            BindComboBox(comboBoxDeviceRecord, deviceRecords, config.Height());
         }
-        if (compositeCapabilities.Field18)
+        if (compositeCapabilities.Field18())
         {
             identifiers.Clear();
             identifiers.Add(Identifier.GetPrimary());
             identifiers.Add(Identifier.GetSecondary());
             identifiers.AddRange(productForm.DeviceInfo.Identifiers.GetIdentifiers());
-            BindComboBox(comboBoxPitch, identifiers, config.Pitch);
+            BindComboBox(comboBoxPitch, identifiers, config.Pitch());
         }
-        if (compositeCapabilities.Field07)
-            RefreshLoopedOption(compositeCapabilities.Field01);
-        else if (compositeCapabilities.Field01)
-            numericBias.Value = config.Bias;
-        if (compositeCapabilities.Field02)
-            comboBoxLevel.SelectedIndex = config.Level;
-        if (compositeCapabilities.Field03)
+        if (compositeCapabilities.Field07())
+            RefreshLoopedOption(compositeCapabilities.Field01());
+        else if (compositeCapabilities.Field01())
+            numericBias.Value = config.Bias();
+        if (compositeCapabilities.Field02())
+            comboBoxLevel.SelectedIndex = config.Reserved();
+        if (compositeCapabilities.Field03())
         {
-            checkBoxRecording.Checked = config.IsRecording;
+            checkBoxRecording.Checked = config.IsRecording();
             checkBoxRecording_CheckedChanged(checkBoxRecording, null);
         }
-        if (compositeCapabilities.Field04)
+        if (compositeCapabilities.Field04())
         {
-            checkBoxMuted.Checked = config.IsMuted;
+            checkBoxMuted.Checked = config.IsMuted();
             UpdateMutedState();
         }
-        if (compositeCapabilities.CapabilityFlag09)
-            checkBoxActive.Checked = config.IsActive;
-        if (compositeCapabilities.Field05)
-            comboBoxRetries.SelectedIndex = config.Retries;
-        if (compositeCapabilities.Field06)
-            checkBoxInverted.Checked = config.IsInverted;
-        if (compositeCapabilities.Field08)
-            comboBoxSequence.SelectedIndex = config.Sequence;
-        if (compositeCapabilities.Field09)
+        if (compositeCapabilities.CapabilityFlag09())
+            checkBoxActive.Checked = config.IsActive();
+        if (compositeCapabilities.Field05())
+            comboBoxRetries.SelectedIndex = config.Retries();
+        if (compositeCapabilities.Field06())
+            checkBoxInverted.Checked = config.IsInverted();
+        if (compositeCapabilities.Field08())
+            comboBoxSequence.SelectedIndex = config.Sequence();
+        if (compositeCapabilities.Field09())
         {
             if (comboBoxSequence.SelectedIndex == 2)
             {
                 comboBoxStep.Enabled = true;
-                comboBoxStep.SelectedIndex = config.Step;
+                comboBoxStep.SelectedIndex = config.Step();
             }
             else
             {
@@ -1375,13 +1375,13 @@ public sealed class SettingsPanel3 : UserControl
                 comboBoxStep.SelectedIndex = 0;
             }
         }
-        if (compositeCapabilities.Field10)
-            comboBoxDelay.SelectedIndex = config.Delay;
-        if (compositeCapabilities.Field11)
+        if (compositeCapabilities.Field10())
+            comboBoxDelay.SelectedIndex = config.Delay();
+        if (compositeCapabilities.Field11())
         {
             if (checkBoxLooped.Checked)
             {
-                comboBoxSampling.SelectedIndex = config.Sampling;
+                comboBoxSampling.SelectedIndex = config.Sampling();
             }
             else
             {
@@ -1389,88 +1389,88 @@ public sealed class SettingsPanel3 : UserControl
                 comboBoxSampling.SelectedIndex = 0;
             }
         }
-        if (compositeCapabilities.Field13)
+        if (compositeCapabilities.Field13())
         {
-            checkBoxSilent.Checked = config.IsSilent;
-            if (!config.IsSilent)
+            checkBoxSilent.Checked = config.IsSilent();
+            if (!config.IsSilent())
                 checkBoxHidden.Enabled = false;
         }
-        if (compositeCapabilities.Field14)
-            checkBoxHidden.Checked = config.IsHidden;
-        if (compositeCapabilities.Field15)
-            checkBoxPaused.Checked = config.IsPaused;
-        if (compositeCapabilities.Field19)
-            checkBoxBypassed.Checked = config.IsBypassed;
-        if (compositeCapabilities.Field20)
-            FillRateItems(config.Rate);
-        if (compositeCapabilities.Field28)
+        if (compositeCapabilities.Field14())
+            checkBoxHidden.Checked = config.IsHidden();
+        if (compositeCapabilities.Field15())
+            checkBoxPaused.Checked = config.IsPaused();
+        if (compositeCapabilities.Field19())
+            checkBoxBypassed.Checked = config.IsBypassed();
+        if (compositeCapabilities.Field20())
+            FillRateItems(config.Rate());
+        if (compositeCapabilities.Field28())
         {
             tierEntries.Clear();
             tierEntries.Add(noneConfigEntry);
             tierEntries.AddRange(productForm.DeviceInfo.Records.GetConfigEntries());
-            BindComboBox(comboBoxTier, tierEntries, config.Tier);
+            BindComboBox(comboBoxTier, tierEntries, config.Tier());
             comboBoxTier_SelectedValueChanged(comboBoxTier, null);
         }
-        if (compositeCapabilities.Field31)
+        if (compositeCapabilities.Field31())
         {
             batchEntries.Clear();
             batchEntries.Add(noneConfigEntry);
             batchEntries.AddRange(productForm.DeviceInfo.Records.GetConfigEntries());
-            BindComboBox(comboBoxBatch, batchEntries, config.Batch);
+            BindComboBox(comboBoxBatch, batchEntries, config.Batch());
         }
-        if (compositeCapabilities.Field21)
-            comboBoxMode.SelectedIndex = config.Mode;
-        if (compositeCapabilities.Field33)
-            comboBoxTimeout.SelectedIndex = config.Timeout;
-        if (compositeCapabilities.Field22)
-            comboBoxPhase.SelectedIndex = config.Phase;
-        if (compositeCapabilities.Field23)
+        if (compositeCapabilities.Field21())
+            comboBoxMode.SelectedIndex = config.Mode();
+        if (compositeCapabilities.Field33())
+            comboBoxTimeout.SelectedIndex = config.Timeout();
+        if (compositeCapabilities.Field22())
+            comboBoxPhase.SelectedIndex = config.Phase();
+        if (compositeCapabilities.Field23())
         {
-            checkBoxFrozen.Checked = config.IsFrozen;
-            numericInterval.Value = config.Interval;
+            checkBoxFrozen.Checked = config.IsFrozen();
+            numericInterval.Value = config.Index();
             UpdateIntervalEnabled();
         }
-        if (compositeCapabilities.Field24)
-            checkBoxLast.Checked = config.IsLast;
-        if (compositeCapabilities.Field25)
-            comboBoxOrder.SelectedIndex = config.Order;
-        if (compositeCapabilities.Field26)
-            comboBoxBurst.SelectedIndex = config.Burst;
-        if (compositeCapabilities.Field27)
+        if (compositeCapabilities.Field24())
+            checkBoxLast.Checked = config.IsLast();
+        if (compositeCapabilities.Field25())
+            comboBoxOrder.SelectedIndex = config.Order();
+        if (compositeCapabilities.Field26())
+            comboBoxBurst.SelectedIndex = config.Burst();
+        if (compositeCapabilities.Field27())
         {
-            if (compositeCapabilities.ToneOptions.CustomizeEnable)
+            if (compositeCapabilities.ToneOptions().CustomizeEnable)
             {
-                comboBoxReceiveTone.Text = compositeCapabilities.ToneOptions.NormalizeTone(config.Tag);
+                comboBoxReceiveTone.Text = compositeCapabilities.ToneOptions().NormalizeTone(config.Tag());
             }
             else
             {
-                if (string.IsNullOrWhiteSpace(config.Tag) || !comboBoxReceiveTone.Items.Contains(config.Tag) || config.Tag == ToneOptionsBase.defaultTone)
-                    config.Tag = StringTable.GetString(1259980214);
-                comboBoxReceiveTone.Text = config.Tag;
+                if (string.IsNullOrWhiteSpace(config.Tag()) || !comboBoxReceiveTone.Items.Contains(config.Tag()) || config.Tag() == ToneOptionsBase.defaultTone)
+                    config.Tag(StringTable.GetString(1259980214));
+                comboBoxReceiveTone.Text = config.Tag();
             }
-            comboBoxReceiveToneKind.SelectedIndex = config.Kind;
+            comboBoxReceiveToneKind.SelectedIndex = config.Code();
             UpdateWeightEnabled();
         }
-        if (compositeCapabilities.Field29)
-            comboBoxWeight.SelectedIndex = config.Weight;
-        if (compositeCapabilities.Field30)
-            checkBoxCompressed.Checked = config.IsCompressed;
-        if (compositeCapabilities.Field27)
+        if (compositeCapabilities.Field29())
+            comboBoxWeight.SelectedIndex = config.Weight();
+        if (compositeCapabilities.Field30())
+            checkBoxCompressed.Checked = config.IsCompressed();
+        if (compositeCapabilities.Field27())
         {
-            if (compositeCapabilities.ToneOptions.CustomizeEnable)
+            if (compositeCapabilities.ToneOptions().CustomizeEnable)
             {
-                comboBoxTransmitTone.Text = compositeCapabilities.ToneOptions.NormalizeTone(config.Name);
+                comboBoxTransmitTone.Text = compositeCapabilities.ToneOptions().NormalizeTone(config.Name());
             }
             else
             {
-                if (string.IsNullOrWhiteSpace(config.Name) || !comboBoxTransmitTone.Items.Contains(config.Name) || config.Name == ToneOptionsBase.defaultTone)
-                    config.Name = StringTable.GetString(1259980214);
-                comboBoxTransmitTone.Text = config.Name;
+                if (string.IsNullOrWhiteSpace(config.Name()) || !comboBoxTransmitTone.Items.Contains(config.Name()) || config.Name() == ToneOptionsBase.defaultTone)
+                    config.Name(StringTable.GetString(1259980214));
+                comboBoxTransmitTone.Text = config.Name();
             }
-            comboBoxTransmitToneKind.SelectedIndex = config.Marker;
+            comboBoxTransmitToneKind.SelectedIndex = config.Marker();
         }
-        if (compositeCapabilities.Field32)
-            checkBoxReversed.Checked = config.IsReversed;
+        if (compositeCapabilities.Field32())
+            checkBoxReversed.Checked = config.IsReversed();
     }
 
     /// <summary>
@@ -1478,14 +1478,14 @@ public sealed class SettingsPanel3 : UserControl
     /// </summary>
     private void RefreshContactList()
     {
-        if (!capabilities.CapabilityFlag04)
+        if (!capabilities.CapabilityFlag04())
             return;
 
         channels.Clear();
         List<Channel> channelList = productForm.DeviceInfo.Channels.GetChannels();
         channels.Add(noneChannel);
         channels.AddRange(channelList);
-        BindComboBox(comboBoxContact, channels, config.Frames);
+        BindComboBox(comboBoxContact, channels, config.Frames());
         UpdateContactState();
     }
     #endregion
@@ -1510,45 +1510,45 @@ public sealed class SettingsPanel3 : UserControl
 
     private void SaveCommonValues()
     {
-        if (capabilities.CapabilityFlag04)
+        if (capabilities.CapabilityFlag04())
         {
             if (comboBoxContact.SelectedValue is int)
             {
-                config.Frames = (int)comboBoxContact.SelectedValue;
+                config.Frames((int)comboBoxContact.SelectedValue);
             }
             else
             {
-                config.Frames = Channel.GetMaxId();
-                config.IsTriggered = false;
+                config.Frames(Channel.GetMaxId());
+                config.IsTriggered(false);
             }
         }
-        if (capabilities.CapabilityFlag03)
-            config.SignalType = (SignalTypes)comboBoxSignalType.SelectedIndex;
-        if (capabilities.CapabilityFlag05)
-            config.IsEnabled = checkBoxEnabled.Checked;
-        if (capabilities.CapabilityFlag06)
-            config.IsLocked = checkBoxLocked.Checked;
-        if (capabilities.CapabilityFlag07)
-            config.IsVisible = checkBoxVisible.Checked;
-        if (capabilities.CapabilityFlag08)
-            config.Timeout = comboBoxTimeout.SelectedIndex;
-        if (capabilities.CapabilityFlag09)
-            config.IsActive = checkBoxActive.Checked;
-        if (capabilities.CapabilityFlag10)
-            config.CurrentLevel = frequency;
-        if (capabilities.CapabilityFlag11)
-            config.Priority = comboBoxPriority.SelectedIndex;
-        if (capabilities.CapabilityFlag12)
-            config.TargetLevel = frequencyOffset;
-        if (capabilities.CapabilityFlag13)
-            config.Slot = comboBoxSlot.SelectedIndex;
-        if (capabilities.CapabilityFlag14)
-            config.Port = comboBoxPort.SelectedIndex;
-        if (capabilities.CapabilityFlag15)
-            config.Gain = (int)numericGain.Value;
-        if (capabilities.CapabilityFlag16)
-            config.Offset = (int)numericOffsetLevel.Value;
-        if (capabilities.CapabilityFlag02)
+        if (capabilities.CapabilityFlag03())
+            config.SignalType((SignalTypes)comboBoxSignalType.SelectedIndex);
+        if (capabilities.CapabilityFlag05())
+            config.IsEnabled(checkBoxEnabled.Checked);
+        if (capabilities.CapabilityFlag06())
+            config.IsLocked(checkBoxLocked.Checked);
+        if (capabilities.CapabilityFlag07())
+            config.IsVisible(checkBoxVisible.Checked);
+        if (capabilities.CapabilityFlag08())
+            config.Timeout(comboBoxTimeout.SelectedIndex);
+        if (capabilities.CapabilityFlag09())
+            config.IsActive(checkBoxActive.Checked);
+        if (capabilities.CapabilityFlag10())
+            config.CurrentLevel(frequency);
+        if (capabilities.CapabilityFlag11())
+            config.Priority(comboBoxPriority.SelectedIndex);
+        if (capabilities.CapabilityFlag12())
+            config.TargetLevel(frequencyOffset);
+        if (capabilities.CapabilityFlag13())
+            config.Slot(comboBoxSlot.SelectedIndex);
+        if (capabilities.CapabilityFlag14())
+            config.Port(comboBoxPort.SelectedIndex);
+        if (capabilities.CapabilityFlag15())
+            config.Gain((int)numericGain.Value);
+        if (capabilities.CapabilityFlag16())
+            config.Offset((int)numericOffsetLevel.Value);
+        if (capabilities.CapabilityFlag02())
         {
             decimal offset;
             if (decimal.TryParse(textBoxFrequencyOffset.Text, out offset))
@@ -1557,238 +1557,238 @@ public sealed class SettingsPanel3 : UserControl
                 JALBETIX.DP015.Properties.Settings.Default.Save();
             }
         }
-        if (capabilities.CapabilityFlag18)
-            config.IsLinked = checkBoxLinked.Checked;
-        if (capabilities.CapabilityFlag19)
-            config.IsDirty = checkBoxDirty.Checked;
+        if (capabilities.CapabilityFlag18())
+            config.IsReady(checkBoxLinked.Checked);
+        if (capabilities.CapabilityFlag19())
+            config.IsDirty(checkBoxDirty.Checked);
     }
 
     private void SaveDigitalValues()
     {
-        if (digitalCapabilities.Supports12)
+        if (digitalCapabilities.Supports12())
         {
             if (comboBoxLicense.SelectedValue is int)
-                config.Length = (int)comboBoxLicense.SelectedValue;
+                config.Length((int)comboBoxLicense.SelectedValue);
             else
-                config.Length = LicenseRecord.GetMaxCodeValue();
+                config.Length(LicenseRecord.GetMaxCodeValue());
         }
-        if (digitalCapabilities.Supports16)
+        if (digitalCapabilities.Supports16())
         {
             if (comboBoxSignalInfo.SelectedValue is int)
-                config.Width = (int)comboBoxSignalInfo.SelectedValue;
+                config.Width((int)comboBoxSignalInfo.SelectedValue);
             else
-                config.Width = SignalInfo.GetMaxId();
+                config.Width(SignalInfo.GetMaxId());
         }
-        if (digitalCapabilities.Supports17)
+        if (digitalCapabilities.Supports17())
         {
             if (comboBoxDeviceRecord.SelectedValue is int)
-                config.Height = (int)comboBoxDeviceRecord.SelectedValue;
+                config.Height((int)comboBoxDeviceRecord.SelectedValue);
             else
-                config.Height = DeviceRecord.GetMaxId();
+                config.Height(DeviceRecord.GetMaxId());
         }
-        if (digitalCapabilities.Supports18)
+        if (digitalCapabilities.Supports18())
         {
             if (comboBoxPitch.SelectedValue is int)
-                config.Pitch = (int)comboBoxPitch.SelectedValue;
+                config.Pitch((int)comboBoxPitch.SelectedValue);
             else
-                config.Pitch = Identifier.GetPrimary().ID;
+                config.Pitch(Identifier.GetPrimary().ID);
         }
-        if (digitalCapabilities.Supports01)
-            config.Bias = (int)numericBias.Value;
-        if (digitalCapabilities.Supports02)
-            config.Level = comboBoxLevel.SelectedIndex;
-        if (digitalCapabilities.Supports03)
-            config.IsRecording = checkBoxRecording.Checked;
-        if (digitalCapabilities.Supports04)
-            config.IsMuted = checkBoxMuted.Checked;
-        if (digitalCapabilities.Supports05)
-            config.Retries = comboBoxRetries.SelectedIndex;
-        if (digitalCapabilities.Supports06)
-            config.IsInverted = checkBoxInverted.Checked;
-        if (digitalCapabilities.Supports07)
-            config.IsLooped = checkBoxLooped.Checked;
-        if (digitalCapabilities.Supports08)
-            config.Sequence = comboBoxSequence.SelectedIndex;
-        if (digitalCapabilities.Supports09)
-            config.Step = comboBoxStep.SelectedIndex;
-        if (digitalCapabilities.Supports10)
-            config.Delay = comboBoxDelay.SelectedIndex;
-        if (digitalCapabilities.Supports11)
-            config.Sampling = comboBoxSampling.SelectedIndex;
-        if (digitalCapabilities.Supports13)
-            config.IsSilent = checkBoxSilent.Checked;
-        if (digitalCapabilities.Supports14)
-            config.IsHidden = checkBoxHidden.Checked;
-        if (digitalCapabilities.Supports15)
-            config.IsPaused = checkBoxPaused.Checked;
-        if (digitalCapabilities.Supports19)
-            config.IsBypassed = checkBoxBypassed.Checked;
-        if (digitalCapabilities.Supports20)
-            config.Rate = comboBoxRate.SelectedValue is int ? (int)comboBoxRate.SelectedValue : comboBoxRate.SelectedIndex;
+        if (digitalCapabilities.Supports01())
+            config.Bias((int)numericBias.Value);
+        if (digitalCapabilities.Supports02())
+            config.Reserved(comboBoxLevel.SelectedIndex);
+        if (digitalCapabilities.Supports03())
+            config.IsRecording(checkBoxRecording.Checked);
+        if (digitalCapabilities.Supports04())
+            config.IsMuted(checkBoxMuted.Checked);
+        if (digitalCapabilities.Supports05())
+            config.Retries(comboBoxRetries.SelectedIndex);
+        if (digitalCapabilities.Supports06())
+            config.IsInverted(checkBoxInverted.Checked);
+        if (digitalCapabilities.Supports07())
+            config.IsLooped(checkBoxLooped.Checked);
+        if (digitalCapabilities.Supports08())
+            config.Sequence(comboBoxSequence.SelectedIndex);
+        if (digitalCapabilities.Supports09())
+            config.Step(comboBoxStep.SelectedIndex);
+        if (digitalCapabilities.Supports10())
+            config.Delay(comboBoxDelay.SelectedIndex);
+        if (digitalCapabilities.Supports11())
+            config.Sampling(comboBoxSampling.SelectedIndex);
+        if (digitalCapabilities.Supports13())
+            config.IsSilent(checkBoxSilent.Checked);
+        if (digitalCapabilities.Supports14())
+            config.IsHidden(checkBoxHidden.Checked);
+        if (digitalCapabilities.Supports15())
+            config.IsPaused(checkBoxPaused.Checked);
+        if (digitalCapabilities.Supports19())
+            config.IsBypassed(checkBoxBypassed.Checked);
+        if (digitalCapabilities.Supports20())
+            config.Rate(comboBoxRate.SelectedValue is int ? (int)comboBoxRate.SelectedValue : comboBoxRate.SelectedIndex);
     }
 
     private void SaveAnalogValues()
     {
-        if (analogCapabilities.HasExtendedRange)
+        if (analogCapabilities.HasExtendedRange())
         {
             if (comboBoxTier.SelectedValue is int)
-                config.Tier = (int)comboBoxTier.SelectedValue;
+                config.Tier((int)comboBoxTier.SelectedValue);
             else
-                config.Tier = ConfigEntry.MaxValue();
+                config.Tier(ConfigEntry.MaxValue());
         }
-        if (analogCapabilities.SupportsScheduling)
+        if (analogCapabilities.SupportsScheduling())
         {
             if (comboBoxBatch.SelectedValue is int)
-                config.Batch = (int)comboBoxBatch.SelectedValue;
+                config.Batch((int)comboBoxBatch.SelectedValue);
             else
-                config.Batch = ConfigEntry.MaxValue();
+                config.Batch(ConfigEntry.MaxValue());
         }
-        if (analogCapabilities.SupportsRecording)
-            config.Mode = comboBoxMode.SelectedIndex;
-        if (analogCapabilities.SupportsPlayback)
-            config.Timeout = comboBoxTimeout.SelectedIndex;
-        if (analogCapabilities.SupportsMute)
-            config.Phase = comboBoxPhase.SelectedIndex;
-        if (analogCapabilities.SupportsTimer)
+        if (analogCapabilities.SupportsRecording())
+            config.Mode(comboBoxMode.SelectedIndex);
+        if (analogCapabilities.SupportsPlayback())
+            config.Timeout(comboBoxTimeout.SelectedIndex);
+        if (analogCapabilities.SupportsMute())
+            config.Phase(comboBoxPhase.SelectedIndex);
+        if (analogCapabilities.SupportsTimer())
         {
-            config.IsFrozen = checkBoxFrozen.Checked;
-            if (config.IsFrozen)
-                config.Interval = (int)numericInterval.Value;
+            config.IsFrozen(checkBoxFrozen.Checked);
+            if (config.IsFrozen())
+                config.Index((int)numericInterval.Value);
         }
-        if (analogCapabilities.AllowsRedial)
-            config.IsLast = checkBoxLast.Checked;
-        if (analogCapabilities.IsReadOnlyMode)
-            config.Order = comboBoxOrder.SelectedIndex;
-        if (analogCapabilities.SupportsRemoteControl)
-            config.Burst = comboBoxBurst.SelectedIndex;
-        if (analogCapabilities.IsTemplateLocked)
+        if (analogCapabilities.AllowsRedial())
+            config.IsLast(checkBoxLast.Checked);
+        if (analogCapabilities.IsReadOnlyMode())
+            config.Order(comboBoxOrder.SelectedIndex);
+        if (analogCapabilities.SupportsRemoteControl())
+            config.Burst(comboBoxBurst.SelectedIndex);
+        if (analogCapabilities.IsTemplateLocked())
         {
-            config.Tag = comboBoxReceiveTone.Text;
-            config.Kind = comboBoxReceiveToneKind.SelectedIndex;
+            config.Tag(comboBoxReceiveTone.Text);
+            config.Code(comboBoxReceiveToneKind.SelectedIndex);
         }
-        if (analogCapabilities.AllowsMultiSelect)
-            config.Weight = comboBoxWeight.SelectedIndex;
-        if (analogCapabilities.IsLegacyFormat)
-            config.IsCompressed = checkBoxCompressed.Checked;
-        if (analogCapabilities.IsTemplateLocked)
+        if (analogCapabilities.AllowsMultiSelect())
+            config.Weight(comboBoxWeight.SelectedIndex);
+        if (analogCapabilities.IsLegacyFormat())
+            config.IsCompressed(checkBoxCompressed.Checked);
+        if (analogCapabilities.IsTemplateLocked())
         {
-            config.Name = comboBoxTransmitTone.Text;
-            config.Marker = comboBoxTransmitToneKind.SelectedIndex;
+            config.Name(comboBoxTransmitTone.Text);
+            config.Marker(comboBoxTransmitToneKind.SelectedIndex);
         }
-        if (analogCapabilities.HasEmergencyOverride)
-            config.IsReversed = checkBoxReversed.Checked;
+        if (analogCapabilities.HasEmergencyOverride())
+            config.IsReversed(checkBoxReversed.Checked);
     }
 
     private void SaveCompositeValues()
     {
-        if (compositeCapabilities.Field12)
+        if (compositeCapabilities.Field12())
         {
             if (comboBoxLicense.SelectedValue is int)
-                config.Length = (int)comboBoxLicense.SelectedValue;
+                config.Length((int)comboBoxLicense.SelectedValue);
             else
-                config.Length = LicenseRecord.GetMaxCodeValue();
+                config.Length(LicenseRecord.GetMaxCodeValue());
         }
-        if (compositeCapabilities.Field16)
+        if (compositeCapabilities.Field16())
         {
             if (comboBoxSignalInfo.SelectedValue is int)
-                config.Width = (int)comboBoxSignalInfo.SelectedValue;
+                config.Width((int)comboBoxSignalInfo.SelectedValue);
             else
-                config.Width = SignalInfo.GetMaxId();
+                config.Width(SignalInfo.GetMaxId());
         }
-        if (compositeCapabilities.Field17)
+        if (compositeCapabilities.Field17())
         {
             if (comboBoxDeviceRecord.SelectedValue is int)
-                config.Height = (int)comboBoxDeviceRecord.SelectedValue;
+                config.Height((int)comboBoxDeviceRecord.SelectedValue);
             else
-                config.Height = DeviceRecord.GetMaxId();
+                config.Height(DeviceRecord.GetMaxId());
         }
-        if (compositeCapabilities.Field18)
+        if (compositeCapabilities.Field18())
         {
             if (comboBoxPitch.SelectedValue is int)
-                config.Pitch = (int)comboBoxPitch.SelectedValue;
+                config.Pitch((int)comboBoxPitch.SelectedValue);
             else
-                config.Pitch = Identifier.GetPrimary().ID;
+                config.Pitch(Identifier.GetPrimary().ID);
         }
-        if (compositeCapabilities.Field01)
-            config.Bias = (int)numericBias.Value;
-        if (compositeCapabilities.Field02)
-            config.Level = comboBoxLevel.SelectedIndex;
-        if (compositeCapabilities.Field03)
-            config.IsRecording = checkBoxRecording.Checked;
-        if (compositeCapabilities.Field04)
-            config.IsMuted = checkBoxMuted.Checked;
-        if (compositeCapabilities.Field05)
-            config.Retries = comboBoxRetries.SelectedIndex;
-        if (compositeCapabilities.Field06)
-            config.IsInverted = checkBoxInverted.Checked;
-        if (compositeCapabilities.Field07)
-            config.IsLooped = checkBoxLooped.Checked;
-        if (compositeCapabilities.Field08)
-            config.Sequence = comboBoxSequence.SelectedIndex;
-        if (compositeCapabilities.Field09)
-            config.Step = comboBoxStep.SelectedIndex;
-        if (compositeCapabilities.Field10)
-            config.Delay = comboBoxDelay.SelectedIndex;
-        if (compositeCapabilities.Field11)
-            config.Sampling = comboBoxSampling.SelectedIndex;
-        if (compositeCapabilities.Field13)
-            config.IsSilent = checkBoxSilent.Checked;
-        if (compositeCapabilities.Field14)
-            config.IsHidden = checkBoxHidden.Checked;
-        if (compositeCapabilities.Field15)
-            config.IsPaused = checkBoxPaused.Checked;
-        if (compositeCapabilities.Field19)
-            config.IsBypassed = checkBoxBypassed.Checked;
-        if (compositeCapabilities.Field20)
-            config.Rate = comboBoxRate.SelectedValue is int ? (int)comboBoxRate.SelectedValue : comboBoxRate.SelectedIndex;
-        if (compositeCapabilities.Field28)
+        if (compositeCapabilities.Field01())
+            config.Bias((int)numericBias.Value);
+        if (compositeCapabilities.Field02())
+            config.Reserved(comboBoxLevel.SelectedIndex);
+        if (compositeCapabilities.Field03())
+            config.IsRecording(checkBoxRecording.Checked);
+        if (compositeCapabilities.Field04())
+            config.IsMuted(checkBoxMuted.Checked);
+        if (compositeCapabilities.Field05())
+            config.Retries(comboBoxRetries.SelectedIndex);
+        if (compositeCapabilities.Field06())
+            config.IsInverted(checkBoxInverted.Checked);
+        if (compositeCapabilities.Field07())
+            config.IsLooped(checkBoxLooped.Checked);
+        if (compositeCapabilities.Field08())
+            config.Sequence(comboBoxSequence.SelectedIndex);
+        if (compositeCapabilities.Field09())
+            config.Step(comboBoxStep.SelectedIndex);
+        if (compositeCapabilities.Field10())
+            config.Delay(comboBoxDelay.SelectedIndex);
+        if (compositeCapabilities.Field11())
+            config.Sampling(comboBoxSampling.SelectedIndex);
+        if (compositeCapabilities.Field13())
+            config.IsSilent(checkBoxSilent.Checked);
+        if (compositeCapabilities.Field14())
+            config.IsHidden(checkBoxHidden.Checked);
+        if (compositeCapabilities.Field15())
+            config.IsPaused(checkBoxPaused.Checked);
+        if (compositeCapabilities.Field19())
+            config.IsBypassed(checkBoxBypassed.Checked);
+        if (compositeCapabilities.Field20())
+            config.Rate(comboBoxRate.SelectedValue is int ? (int)comboBoxRate.SelectedValue : comboBoxRate.SelectedIndex);
+        if (compositeCapabilities.Field28())
         {
             if (comboBoxTier.SelectedValue is int)
-                config.Tier = (int)comboBoxTier.SelectedValue;
+                config.Tier((int)comboBoxTier.SelectedValue);
             else
-                config.Tier = ConfigEntry.MaxValue();
+                config.Tier(ConfigEntry.MaxValue());
         }
-        if (compositeCapabilities.Field31)
+        if (compositeCapabilities.Field31())
         {
             if (comboBoxBatch.SelectedValue is int)
-                config.Batch = (int)comboBoxBatch.SelectedValue;
+                config.Batch((int)comboBoxBatch.SelectedValue);
             else
-                config.Batch = ConfigEntry.MaxValue();
+                config.Batch(ConfigEntry.MaxValue());
         }
-        if (compositeCapabilities.Field21)
-            config.Mode = comboBoxMode.SelectedIndex;
-        if (compositeCapabilities.Field33)
-            config.Timeout = comboBoxTimeout.SelectedIndex;
-        if (compositeCapabilities.Field22)
-            config.Phase = comboBoxPhase.SelectedIndex;
-        if (compositeCapabilities.Field23)
+        if (compositeCapabilities.Field21())
+            config.Mode(comboBoxMode.SelectedIndex);
+        if (compositeCapabilities.Field33())
+            config.Timeout(comboBoxTimeout.SelectedIndex);
+        if (compositeCapabilities.Field22())
+            config.Phase(comboBoxPhase.SelectedIndex);
+        if (compositeCapabilities.Field23())
         {
-            config.IsFrozen = checkBoxFrozen.Checked;
-            if (config.IsFrozen)
-                config.Interval = (int)numericInterval.Value;
+            config.IsFrozen(checkBoxFrozen.Checked);
+            if (config.IsFrozen())
+                config.Index((int)numericInterval.Value);
         }
-        if (compositeCapabilities.Field24)
-            config.IsLast = checkBoxLast.Checked;
-        if (compositeCapabilities.Field25)
-            config.Order = comboBoxOrder.SelectedIndex;
-        if (compositeCapabilities.Field26)
-            config.Burst = comboBoxBurst.SelectedIndex;
-        if (compositeCapabilities.Field27)
+        if (compositeCapabilities.Field24())
+            config.IsLast(checkBoxLast.Checked);
+        if (compositeCapabilities.Field25())
+            config.Order(comboBoxOrder.SelectedIndex);
+        if (compositeCapabilities.Field26())
+            config.Burst(comboBoxBurst.SelectedIndex);
+        if (compositeCapabilities.Field27())
         {
-            config.Tag = comboBoxReceiveTone.Text;
-            config.Kind = comboBoxReceiveToneKind.SelectedIndex;
+            config.Tag(comboBoxReceiveTone.Text);
+            config.Code(comboBoxReceiveToneKind.SelectedIndex);
         }
-        if (compositeCapabilities.Field29)
-            config.Weight = comboBoxWeight.SelectedIndex;
-        if (compositeCapabilities.Field30)
-            config.IsCompressed = checkBoxCompressed.Checked;
-        if (compositeCapabilities.Field27)
+        if (compositeCapabilities.Field29())
+            config.Weight(comboBoxWeight.SelectedIndex);
+        if (compositeCapabilities.Field30())
+            config.IsCompressed(checkBoxCompressed.Checked);
+        if (compositeCapabilities.Field27())
         {
-            config.Name = comboBoxTransmitTone.Text;
-            config.Marker = comboBoxTransmitToneKind.SelectedIndex;
+            config.Name(comboBoxTransmitTone.Text);
+            config.Marker(comboBoxTransmitToneKind.SelectedIndex);
         }
-        if (compositeCapabilities.Field32)
-            config.IsReversed = checkBoxReversed.Checked;
+        if (compositeCapabilities.Field32())
+            config.IsReversed(checkBoxReversed.Checked);
     }
     #endregion
 
@@ -1908,29 +1908,29 @@ public sealed class SettingsPanel3 : UserControl
 
     private void RefreshLoopedOption(bool applyValue)
     {
-        if (productForm.DeviceInfo.SignalInfos.IgnoresFrequencyMatch || config.CurrentLevel == config.TargetLevel)
+        if (productForm.DeviceInfo.SignalInfos.IgnoresFrequencyMatch || config.CurrentLevel() == config.TargetLevel())
         {
             UpdateBiasMaximum(applyValue);
             checkBoxLooped.Enabled = true;
-            checkBoxLooped.Checked = config.IsLooped;
+            checkBoxLooped.Checked = config.IsLooped();
             return;
         }
 
         checkBoxLooped.Enabled = false;
         checkBoxLooped.Checked = false;
         numericBias.Maximum = 15;
-        numericBias.Value = config.Bias;
+        numericBias.Value = config.Bias();
     }
 
     private void UpdateBiasMaximum(bool applyValue)
     {
-        if (config != null && config.IsLooped)
+        if (config != null && config.IsLooped())
             numericBias.Maximum = 14;
         else
             numericBias.Maximum = 15;
 
         if (applyValue)
-            numericBias.Value = config.Bias;
+            numericBias.Value = config.Bias();
     }
     #endregion
 

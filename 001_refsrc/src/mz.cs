@@ -162,29 +162,29 @@ internal sealed partial class ReportHost : ProductFormBase
 			// the names this product gives the general settings, by their place in the record
 			private void ModelName(string value) { SetText1(value); }
 			private void BootText(string value) { SetText2(value); }
-			private void SquelchLevel(int value) { SetNumber1(value); }
-			private void RadioId(int value) { SetNumber2(value); }
+			private void SquelchLevel(int value) { SetNumber2(value); }
+			private void RadioId(int value) { SetNumber1(value); }
 			private void ShowBootText(bool value) { SetFlag1(value); }
-			private void TimeoutSeconds(int value) { SetNumber3(value); }
+			private void TimeoutSeconds(int value) { SetNumber8(value); }
 			private void KeyToneEnabled(bool value) { SetFlag2(value); }
-			private void Volume(int value) { SetNumber4(value); }
-			private void HoldTime(int value) { SetNumber5(value); }
-			private void RepeatTime(int value) { SetNumber6(value); }
-			private void PowerSaveRatio(int value) { SetNumber7(value); }
+			private void Volume(int value) { SetNumber12(value); }
+			private void HoldTime(int value) { SetNumber9(value); }
+			private void RepeatTime(int value) { SetNumber10(value); }
+			private void PowerSaveRatio(int value) { SetNumber5(value); }
 			private void VoxEnabled(bool value) { SetFlag3(value); }
 			private void PowerSaveEnabled(bool value) { SetFlag4(value); }
 			private void LedEnabled(bool value) { SetFlag5(value); }
 			private void LockEnabled(bool value) { SetFlag6(value); }
-			private void BacklightLevel(int value) { SetNumber8(value); }
-			private void ScanMode(int value) { SetNumber9(value); }
-			private void HangTime(int value) { SetNumber10(value); }
+			private void BacklightLevel(int value) { SetNumber3(value); }
+			private void ScanMode(int value) { SetNumber4(value); }
+			private void HangTime(int value) { SetNumber16(value); }
 			private void Language(int value) { SetNumber11(value); }
 			private void SoundEnabled(bool value) { SetFlag7(value); }
-			private void LockMode(int value) { SetNumber12(value); }
+			private void LockMode(int value) { SetNumber6(value); }
 			private void PreambleTime(int value) { SetNumber13(value); }
 			private void PreambleEnabled(bool value) { SetFlag8(value); }
 			private void MonitorEnabled(bool value) { SetFlag9(value); }
-			private void Remark(string value) { SetText3(value); }
+			private void Remark(string value) { SetText4(value); }
 		}
 	}
 

@@ -35,8 +35,8 @@ public class ProductModelTests
         Assert.Same(identity, data.AppInfo.UpdateSettings());
         Assert.Equal(band, data.AppInfo.Package());
         Assert.Equal(identity.ProductName, data.Options.ModelName);
-        Assert.Equal(16776415, data.Options.GetNumber2());
-        Assert.Equal(960, data.Options.GetNumber3());
+        Assert.Equal(16776415, data.Options.Id());
+        Assert.Equal(960, data.Options.FirstTime());
         Assert.Equal(new[] { 18, 19 }, new[] { data.Buffers.Primary.MainValue(), data.Buffers.Primary.SubValue() });
         Assert.Equal(new[] { 0, 0 }, new[] { data.Buffers.Secondary.MainValue(), data.Buffers.Secondary.SubValue() });
         Assert.Equal(product.Metrics.GetRows(), data.Buffers.Channels.Length);

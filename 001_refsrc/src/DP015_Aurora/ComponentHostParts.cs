@@ -25,7 +25,7 @@ internal sealed partial class ComponentHost
 
 		internal sealed class EntryPolicy : CapabilityBase { }
 
-		internal sealed class QueuePolicy : CapabilityDefaults { }
+		internal sealed class QueuePolicy : AllCapabilities { }
 
 		internal sealed class GroupPolicy : CapabilityDefaults2 { }
 

@@ -166,29 +166,29 @@ internal sealed partial class ComponentHost : ProductFormBase
 
 			// the names this product gives the general settings, by their place in the record
 			private string RadioName { set { SetText2(value); } }
-			private int RadioId { set { SetNumber1(value); } }
-			private int MaxRadioId { set { SetNumber2(value); } }
+			private int RadioId { set { SetNumber2(value); } }
+			private int MaxRadioId { set { SetNumber1(value); } }
 			private bool AllowIdEdit { set { SetFlag1(value); } }
-			private int IdleTime { set { SetNumber3(value); } }
+			private int IdleTime { set { SetNumber8(value); } }
 			private bool BatterySave { set { SetFlag2(value); } }
-			private int VoxLevel { set { SetNumber4(value); } }
-			private int CallHangTime { set { SetNumber5(value); } }
-			private int GroupHangTime { set { SetNumber6(value); } }
-			private int SquelchLevel { set { SetNumber7(value); } }
+			private int VoxLevel { set { SetNumber12(value); } }
+			private int CallHangTime { set { SetNumber9(value); } }
+			private int GroupHangTime { set { SetNumber10(value); } }
+			private int SquelchLevel { set { SetNumber5(value); } }
 			private bool LoneWorker { set { SetFlag3(value); } }
 			private bool MonitorEnabled { set { SetFlag4(value); } }
 			private bool KeyToneEnabled { set { SetFlag5(value); } }
 			private bool KeyLock { set { SetFlag6(value); } }
-			private int PowerLevel { set { SetNumber8(value); } }
-			private int StartupMode { set { SetNumber9(value); } }
-			private int TimeoutTimer { set { SetNumber10(value); } }
+			private int PowerLevel { set { SetNumber3(value); } }
+			private int StartupMode { set { SetNumber4(value); } }
+			private int TimeoutTimer { set { SetNumber16(value); } }
 			private void SetMenuLanguage(int value) { SetNumber11(value); }
 			private bool VoiceAnnouncement { set { SetFlag7(value); } }
-			private int BacklightMode { set { SetNumber12(value); } }
+			private int BacklightMode { set { SetNumber6(value); } }
 			private int ScanHangTime { set { SetNumber13(value); } }
 			private bool ScanEnabled { set { SetFlag8(value); } }
 			private bool EncryptionEnabled { set { SetFlag9(value); } }
-			private string PowerOnPassword { set { SetText3(value); } }
+			private string PowerOnPassword { set { SetText4(value); } }
 		}
 	}
 

@@ -99,6 +99,11 @@ public sealed class ChannelList
         return lines;
     }
 
+    public List<TextRecord> GetRecords()
+    {
+        return GetActiveChannels();
+    }
+
     public TextRecord GetChannel(int indexValue)
     {
         if (indexValue < 0 || indexValue >= depth) return null;

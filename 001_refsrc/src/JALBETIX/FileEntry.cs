@@ -4,4 +4,15 @@ public sealed class AvailabilityCheck
 	{
 		return true;
 	}
+
+	// the keys of the general settings that a model may offer
+	public bool AllowsFirstSecret()
+	{
+		return IsAvailable();
+	}
+
+	public bool AllowsSecondSecret()
+	{
+		return IsAvailable();
+	}
 }

@@ -504,6 +504,10 @@ public sealed class ChannelBank
     public void SetDepth(int value) { SetSpacing(value); }
 
     public bool HasHeight() { return GetSorted(); }
+
+    public List<DeviceRecord> GetDeviceRecords() { return GetMemories(); }
+
+    public List<ConfigEntry> GetConfigEntries() { return GetChannels(); }
 }
 
 internal sealed class ToneSettings : ConfigProvider

@@ -333,6 +333,11 @@ public sealed class GroupCollection : CollectionBase
 		return null;
 	}
 
+	public List<Identifier> GetIdentifiers()
+	{
+		return this.GetAllPairs();
+	}
+
 	public List<Identifier> GetAllPairs()
 	{
 		List<Identifier> list = new List<Identifier>();

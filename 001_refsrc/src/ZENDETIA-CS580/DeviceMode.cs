@@ -53,12 +53,18 @@ public sealed class DeviceMode
 
     public double Min() { return MinimumFrequency(); }
 
+    public double GetMinFrequency() { return MinimumFrequency(); }
+
+    public double GetMaxFrequency() { return MaximumFrequency(); }
+
     public double Max() { return MaximumFrequency(); }
 
     public static DeviceMode GetDefault()
     {
         return WindowSizes.LargeSize();
     }
+
+    public static DeviceMode Default() { return GetDefault(); }
 
     public override bool Equals(object obj)
     {

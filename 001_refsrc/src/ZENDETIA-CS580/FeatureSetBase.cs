@@ -4,6 +4,28 @@
 /// </summary>
 internal abstract class FeatureSetBase
 {
+    /// <summary>
+    /// The enables object of one kind (FlagSet, ConditionChecker, ...): each product class keeps
+    /// one of each in a static field of its registry.
+    /// </summary>
+    public T Slot<T>() where T : class
+    {
+        T slot = null;
+        int nearest = int.MaxValue;
+        foreach (System.Reflection.FieldInfo field in GetType().GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic))
+        {
+            int distance = 0;
+            for (System.Type type = field.FieldType; type != null && type != typeof(T); type = type.BaseType)
+                distance++;
+            if (typeof(T).IsAssignableFrom(field.FieldType) && distance < nearest)
+            {
+                slot = (T)field.GetValue(null);
+                nearest = distance;
+            }
+        }
+        return slot;
+    }
+
     // The sections a radio may lack; every model offered here has them all.
     public virtual bool SupportsMdc { get { return true; } }
 
@@ -102,18 +124,467 @@ public sealed class HashRegistry
 /// </summary>
 public class BooleanDefaults
 {
+    public virtual bool IsFeatureAvailable()
+    {
+        return true;
+    }
+
+    public virtual bool IsModeEnabled()
+    {
+        return true;
+    }
+
+    public virtual bool IsStateChanged()
+    {
+        return true;
+    }
+}
+
+/// <summary>
+/// Enables of a model that has every channel field, with the standard tones.
+/// The product classes keep these where their files lost the class of a slot.
+/// </summary>
+public class AllCapabilities : CapabilityDefaults
+{
+    public override bool CapabilityFlag01()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag02()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag03()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag04()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag05()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag06()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag07()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag08()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag09()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag10()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag11()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag12()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag13()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag14()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag15()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag16()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag17()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag18()
+    {
+        return true;
+    }
+
+    public override bool CapabilityFlag19()
+    {
+        return true;
+    }
+
+    public override bool SupportsRecording()
+    {
+        return true;
+    }
+
+    public override bool SupportsPlayback()
+    {
+        return true;
+    }
+
+    public override bool SupportsMute()
+    {
+        return true;
+    }
+
+    public override bool SupportsAuxiliaryFeature()
+    {
+        return true;
+    }
+
+    public override bool AllowsRedial()
+    {
+        return true;
+    }
+
+    public override bool IsReadOnlyMode()
+    {
+        return true;
+    }
+
+    public override bool SupportsRemoteControl()
+    {
+        return true;
+    }
+
+    public override bool HasExtendedRange()
+    {
+        return true;
+    }
+
+    public override bool AllowsMultiSelect()
+    {
+        return true;
+    }
+
+    public override bool IsLegacyFormat()
+    {
+        return true;
+    }
+
+    public override bool SupportsScheduling()
+    {
+        return true;
+    }
+
+    public override bool HasEmergencyOverride()
+    {
+        return true;
+    }
+
+    public override bool IsTemplateLocked()
+    {
+        return true;
+    }
+
+    public override ToneOptionsBase GetToneOptions()
+    {
+        return new ToneCapabilities();
+    }
 }
 
 /// <summary>
 /// Enables of the digital channel fields.
 /// </summary>
-public class CapabilityDefaults2 : CapabilityDefaults
+public class CapabilityDefaults2 : AllCapabilities
 {
+    public virtual bool Supports01()
+    {
+        return true;
+    }
+
+    public virtual bool Supports02()
+    {
+        return true;
+    }
+
+    public virtual bool Supports03()
+    {
+        return true;
+    }
+
+    public virtual bool Supports04()
+    {
+        return true;
+    }
+
+    public virtual bool Supports05()
+    {
+        return true;
+    }
+
+    public virtual bool Supports06()
+    {
+        return true;
+    }
+
+    public virtual bool Supports07()
+    {
+        return true;
+    }
+
+    public virtual bool Supports08()
+    {
+        return true;
+    }
+
+    public virtual bool Supports09()
+    {
+        return true;
+    }
+
+    public virtual bool Supports10()
+    {
+        return true;
+    }
+
+    public virtual bool Supports11()
+    {
+        return true;
+    }
+
+    public virtual bool Supports12()
+    {
+        return true;
+    }
+
+    public virtual bool Supports13()
+    {
+        return true;
+    }
+
+    public virtual bool Supports14()
+    {
+        return true;
+    }
+
+    public virtual bool Supports15()
+    {
+        return true;
+    }
+
+    public virtual bool Supports16()
+    {
+        return true;
+    }
+
+    public virtual bool Supports17()
+    {
+        return true;
+    }
+
+    public virtual bool Supports18()
+    {
+        return true;
+    }
+
+    public virtual bool Supports19()
+    {
+        return true;
+    }
+
+    public virtual bool Supports20()
+    {
+        return true;
+    }
 }
 
 /// <summary>
 /// Enables of the mixed-mode channel fields.
 /// </summary>
-public class FieldMask : CapabilityFlags
+public class FieldMask : AllCapabilities
 {
+    public virtual bool Field01()
+    {
+        return true;
+    }
+
+    public virtual bool Field02()
+    {
+        return true;
+    }
+
+    public virtual bool Field03()
+    {
+        return true;
+    }
+
+    public virtual bool Field04()
+    {
+        return true;
+    }
+
+    public virtual bool Field05()
+    {
+        return true;
+    }
+
+    public virtual bool Field06()
+    {
+        return true;
+    }
+
+    public virtual bool Field07()
+    {
+        return true;
+    }
+
+    public virtual bool Field08()
+    {
+        return true;
+    }
+
+    public virtual bool Field09()
+    {
+        return true;
+    }
+
+    public virtual bool Field10()
+    {
+        return true;
+    }
+
+    public virtual bool Field11()
+    {
+        return true;
+    }
+
+    public virtual bool Field12()
+    {
+        return true;
+    }
+
+    public virtual bool Field13()
+    {
+        return true;
+    }
+
+    public virtual bool Field14()
+    {
+        return true;
+    }
+
+    public virtual bool Field15()
+    {
+        return true;
+    }
+
+    public virtual bool Field16()
+    {
+        return true;
+    }
+
+    public virtual bool Field17()
+    {
+        return true;
+    }
+
+    public virtual bool Field18()
+    {
+        return true;
+    }
+
+    public virtual bool Field19()
+    {
+        return true;
+    }
+
+    public virtual bool Field20()
+    {
+        return true;
+    }
+
+    public virtual bool Field21()
+    {
+        return true;
+    }
+
+    public virtual bool Field22()
+    {
+        return true;
+    }
+
+    public virtual bool Field23()
+    {
+        return true;
+    }
+
+    public virtual bool Field24()
+    {
+        return true;
+    }
+
+    public virtual bool Field25()
+    {
+        return true;
+    }
+
+    public virtual bool Field26()
+    {
+        return true;
+    }
+
+    public virtual bool Field27()
+    {
+        return true;
+    }
+
+    public virtual bool Field28()
+    {
+        return true;
+    }
+
+    public virtual bool Field29()
+    {
+        return true;
+    }
+
+    public virtual bool Field30()
+    {
+        return true;
+    }
+
+    public virtual bool Field31()
+    {
+        return true;
+    }
+
+    public virtual bool Field32()
+    {
+        return true;
+    }
+
+    public virtual bool Field33()
+    {
+        return true;
+    }
 }

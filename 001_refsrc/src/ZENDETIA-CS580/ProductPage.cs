@@ -165,31 +165,31 @@ internal sealed partial class ProductPage : ProductFormBase
 
             // the names this product gives the general settings, by their place in the record
             private string DisplayText { set { SetText2(value); } }
-            private int ModelCode { set { SetNumber1(value); } }
-            private int DisplayColor { set { SetNumber2(value); } }
+            private int ModelCode { set { SetNumber2(value); } }
+            private int DisplayColor { set { SetNumber1(value); } }
             private bool DisplayEnabled { set { SetFlag1(value); } }
-            private int Width { set { SetNumber3(value); } }
+            private int Width { set { SetNumber8(value); } }
             private bool Resizable { set { SetFlag2(value); } }
-            private int Level { set { SetNumber4(value); } }
-            private int SendDelay { set { SetNumber5(value); } }
-            private int ReceiveDelay { set { SetNumber6(value); } }
-            private int RetryCount { set { SetNumber7(value); } }
+            private int Level { set { SetNumber12(value); } }
+            private int SendDelay { set { SetNumber9(value); } }
+            private int ReceiveDelay { set { SetNumber10(value); } }
+            private int RetryCount { set { SetNumber5(value); } }
             private bool LogEnabled { set { SetFlag3(value); } }
             private bool RetryEnabled { set { SetFlag4(value); } }
             private bool AutoConnect { set { SetFlag5(value); } }
             private bool BeepEnabled { set { SetFlag6(value); } }
-            private int Mode { set { SetNumber8(value); } }
-            private int Offset { set { SetNumber9(value); } }
-            private int Interval { set { SetNumber10(value); } }
+            private int Mode { set { SetNumber3(value); } }
+            private int Offset { set { SetNumber4(value); } }
+            private int Interval { set { SetNumber16(value); } }
             private void SetLanguageIndex(int value) { SetNumber11(value); }
             private bool LevelEnabled { set { SetFlag7(value); } }
-            private int BeepMode { set { SetNumber12(value); } }
+            private int BeepMode { set { SetNumber6(value); } }
             private int PollInterval { set { SetNumber13(value); } }
             private bool PollEnabled { set { SetFlag8(value); } }
             private bool ModelLocked { set { SetFlag9(value); } }
-            private string LogPath { set { SetText3(value); } }
+            private string LogPath { set { SetText4(value); } }
             private bool ReceiveDelayEnabled { set { SetFlag10(value); } }
-            private string LevelText { set { SetText4(value); } }
+            private string LevelText { set { SetText5(value); } }
         }
     }
 }

@@ -23,7 +23,7 @@ internal sealed partial class ProductPage
 
         internal sealed class StyleEntryE : CapabilityBase { }
 
-        internal sealed class StyleEntryF : CapabilityDefaults { }
+        internal sealed class StyleEntryF : AllCapabilities { }
 
         internal sealed class StyleEntryC : CapabilityDefaults2 { }
 

@@ -314,4 +314,15 @@ public class FlagSet
 	{
 		return false;
 	}
+
+	// the names the general settings panel uses for two of the switches above
+	public bool SupportsSecondId()
+	{
+		return SupportsCaching();
+	}
+
+	public bool SupportsLockPassword()
+	{
+		return SupportsFiltering();
+	}
 }

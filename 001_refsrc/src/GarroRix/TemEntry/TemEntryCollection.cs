@@ -130,6 +130,11 @@ public sealed class NamedItemList : CollectionBase
 		return null;
 	}
 
+	public List<Channel> GetChannels()
+	{
+		return ToList();
+	}
+
 	public List<Channel> ToList()
 	{
 		List<Channel> list = new List<Channel>();

@@ -25,7 +25,7 @@ internal sealed partial class AppHost
 
         internal sealed class BankPolicy : CapabilityBase { }
 
-        internal sealed class NumberPolicy : CapabilityDefaults { }
+        internal sealed class NumberPolicy : AllCapabilities { }
 
         internal sealed class DisplayPolicy : CapabilityDefaults2 { }
 

@@ -168,29 +168,29 @@ internal sealed partial class AppHost : ProductFormBase
             // the names this product gives the general settings, by their place in the record
             private void ModelName(string value) { SetText1(value); }
             private void Password(string value) { SetText2(value); }
-            private void DeviceId(int value) { SetNumber1(value); }
-            private void HighlightColor(int value) { SetNumber2(value); }
+            private void DeviceId(int value) { SetNumber2(value); }
+            private void HighlightColor(int value) { SetNumber1(value); }
             private void ShowHighlight(bool value) { SetFlag1(value); }
-            private void PanelWidth(int value) { SetNumber3(value); }
+            private void PanelWidth(int value) { SetNumber8(value); }
             private void AutoRead(bool value) { SetFlag2(value); }
-            private void MaxRetries(int value) { SetNumber4(value); }
-            private void ReadTimeout(int value) { SetNumber5(value); }
-            private void WriteTimeout(int value) { SetNumber6(value); }
-            private void BaudRateIndex(int value) { SetNumber7(value); }
+            private void MaxRetries(int value) { SetNumber12(value); }
+            private void ReadTimeout(int value) { SetNumber9(value); }
+            private void WriteTimeout(int value) { SetNumber10(value); }
+            private void BaudRateIndex(int value) { SetNumber5(value); }
             private void SavePassword(bool value) { SetFlag3(value); }
             private void UseParity(bool value) { SetFlag4(value); }
             private void ShowToolbar(bool value) { SetFlag5(value); }
             private void ShowStatus(bool value) { SetFlag6(value); }
-            private void PortIndex(int value) { SetNumber8(value); }
-            private void ThemeIndex(int value) { SetNumber9(value); }
-            private void HeaderHeight(int value) { SetNumber10(value); }
+            private void PortIndex(int value) { SetNumber3(value); }
+            private void ThemeIndex(int value) { SetNumber4(value); }
+            private void HeaderHeight(int value) { SetNumber16(value); }
             private void LanguageIndex(int value) { SetNumber11(value); }
             private void EnableRetries(bool value) { SetFlag7(value); }
-            private void StatusIndex(int value) { SetNumber12(value); }
+            private void StatusIndex(int value) { SetNumber6(value); }
             private void PollInterval(int value) { SetNumber13(value); }
             private void EnablePolling(bool value) { SetFlag8(value); }
             private void IsDemo(bool value) { SetFlag9(value); }
-            private void LastPath(string value) { SetText3(value); }
+            private void LastPath(string value) { SetText4(value); }
         }
     }
 

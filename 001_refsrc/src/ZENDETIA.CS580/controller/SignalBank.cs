@@ -454,4 +454,27 @@ public abstract class SignalBank {
             return -1;
         }
     }
+
+    #region 信道界面使用的名称
+
+    public SignalInfo CreateSignalInfo(SignalTypes signalType, CallTypes callType) {
+        return this.CreateSignal(signalType, callType);
+    }
+
+    /// <summary>
+    /// 信道可选的联系人: 数字信号。
+    /// </summary>
+    public System.Collections.Generic.List<SignalInfo> GetSignalInfos() {
+        return this.digitalSignals;
+    }
+
+    public bool SupportsIdentifiers {
+        get { return true; }
+    }
+
+    public bool IgnoresFrequencyMatch {
+        get { return false; }
+    }
+
+    #endregion
 }

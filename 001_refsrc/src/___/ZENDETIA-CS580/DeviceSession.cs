@@ -147,29 +147,29 @@ internal sealed partial class DeviceSession : ProductFormBase
             // the names this product gives the general settings, by their place in the record
             private string ProductName { set { SetText1(value); } }
             private string Password { set { SetText2(value); } }
-            private int ModelIndex { set { SetNumber1(value); } }
-            private int RadioId { set { SetNumber2(value); } }
+            private int ModelIndex { set { SetNumber2(value); } }
+            private int RadioId { set { SetNumber1(value); } }
             private bool PasswordEnabled { set { SetFlag1(value); } }
-            private int PreambleTime { set { SetNumber3(value); } }
+            private int PreambleTime { set { SetNumber8(value); } }
             private bool KeyToneEnabled { set { SetFlag2(value); } }
-            private int SquelchLevel { set { SetNumber4(value); } }
-            private int GroupHangTime { set { SetNumber5(value); } }
-            private int PrivateHangTime { set { SetNumber6(value); } }
-            private int VoxLevel { set { SetNumber7(value); } }
+            private int SquelchLevel { set { SetNumber12(value); } }
+            private int GroupHangTime { set { SetNumber9(value); } }
+            private int PrivateHangTime { set { SetNumber10(value); } }
+            private int VoxLevel { set { SetNumber5(value); } }
             private bool MessageEnabled { set { SetFlag3(value); } }
             private bool VoxEnabled { set { SetFlag4(value); } }
             private bool PowerSaveEnabled { set { SetFlag5(value); } }
             private bool ScanEnabled { set { SetFlag6(value); } }
-            private int BacklightMode { set { SetNumber8(value); } }
-            private int StartupMode { set { SetNumber9(value); } }
-            private int TimeoutTime { set { SetNumber10(value); } }
+            private int BacklightMode { set { SetNumber3(value); } }
+            private int StartupMode { set { SetNumber4(value); } }
+            private int TimeoutTime { set { SetNumber16(value); } }
             private void SetLanguage(int value) { SetNumber11(value); }
             private bool SquelchEnabled { set { SetFlag7(value); } }
-            private int ScanMode { set { SetNumber12(value); } }
+            private int ScanMode { set { SetNumber6(value); } }
             private int ReplyDelay { set { SetNumber13(value); } }
             private bool ReplyEnabled { set { SetFlag8(value); } }
             private bool ModelLocked { set { SetFlag9(value); } }
-            private string MessageText { set { SetText3(value); } }
+            private string MessageText { set { SetText4(value); } }
         }
     }
 

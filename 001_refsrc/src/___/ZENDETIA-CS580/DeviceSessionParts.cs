@@ -25,7 +25,7 @@ internal sealed partial class DeviceSession
 
         internal sealed class SplitFeatures : CapabilityBase { }
 
-        internal sealed class PowerFeatures : CapabilityDefaults { }
+        internal sealed class PowerFeatures : AllCapabilities { }
 
         internal sealed class ScanFeatures : CapabilityDefaults2 { }
 

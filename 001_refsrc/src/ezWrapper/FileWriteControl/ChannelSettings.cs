@@ -67,6 +67,14 @@ public sealed class ChannelSettings : ICloneable
     private bool isVariant;
     private int threshold;
 
+    /// <summary>
+    /// A channel with the shortest transmit timeout the channel panel offers above its minimum (60 s).
+    /// </summary>
+    public ChannelSettings()
+    {
+        this.gain = 60;
+    }
+
     public CellCollection Device() { return this.device; }
     public void Device(CellCollection f)
     {

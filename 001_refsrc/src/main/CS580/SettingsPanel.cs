@@ -707,7 +707,7 @@ public sealed class SettingsPanel : UserControl {
 			if(flags.IndexingTwo()) {
 				values.SectionThreeMode(sectionThreeModeComboBox.SelectedIndex);
 			}
-			if (flags.BufferingTwo()) {
+			if (flags.BufferingOne()) {
 				values.TimeZoneHours((int)timeZoneHoursUpDown.Value);
 			}
 			if (flags.BufferingTwo()) {

@@ -295,5 +295,10 @@ public class ConditionChecker
     {
         return false;
     }
+
+    public bool IsPiPrime()
+    {
+        return IsFallbackThree();
+    }
 }
 #endregion

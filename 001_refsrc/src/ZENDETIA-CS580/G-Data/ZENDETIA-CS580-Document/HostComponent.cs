@@ -206,4 +206,57 @@ internal abstract class HostComponent
     /// The sections the model has.
     /// </summary>
     public FeatureSetBase Features { get { return Host.Features; } }
+
+    // the names the editor panels use for the sections and the model's enables
+    public ConditionChecker GetConditionChecker() { return Features.Slot<ConditionChecker>(); }
+
+    public FlagSet2 GetFlagSet2() { return Diagnostics; }
+
+    public FirmwareInfo GetModel() { return AppInfo; }
+
+    public FirmwareInfo GetSettings() { return AppInfo; }
+
+    /// <summary>
+    /// Asks to be told (on the caller's thread) when the data is shown again after a read or load.
+    /// </summary>
+    public void BeginInvokeOnUi(MethodInvoker handler) { AddRefreshHandler(handler); }
+
+    public ValueHolder Values() { return Options; }
+
+    public FlagSet Flags() { return Features.Slot<FlagSet>(); }
+
+    public FirmwareInfo Model() { return AppInfo; }
+
+    public AvailabilityCheck Permissions() { return Features.Slot<AvailabilityCheck>(); }
+
+    public SignalMap GetSignalMap() { return Buffers; }
+
+    public SignalBank GetSignalBank() { return Limits; }
+
+    public ChannelList GetTextTable() { return Layout2; }
+
+    public BooleanDefaults GetBooleanDefaults() { return Features.Slot<BooleanDefaults>(); }
+
+    public RuleSetBase GetRuleSet() { return Features.Slot<RuleSetBase>(); }
+
+    public void RegisterDataLoaded(MethodInvoker handler) { AddRefreshHandler(handler); }
+
+    // the names the channel panel uses
+    public FirmwareInfo ModelSettings { get { return AppInfo; } }
+
+    public CapabilityDefaults AnalogCapabilities { get { return Features.Slot<CapabilityDefaults>(); } }
+
+    public CapabilityDefaults2 DigitalCapabilities { get { return Features.Slot<CapabilityDefaults2>(); } }
+
+    public FieldMask CompositeCapabilities { get { return Features.Slot<FieldMask>(); } }
+
+    public SignalBank SignalInfos { get { return Limits; } }
+
+    public ChannelBank Records { get { return Timeouts; } }
+
+    public UniqueNameList LicenseRecords { get { return Retries; } }
+
+    public NamedItemList Channels { get { return Schedules; } }
+
+    public GroupCollection Identifiers { get { return Endpoints; } }
 }

@@ -147,29 +147,29 @@ internal sealed partial class SessionHost : ProductFormBase
             // the names this product gives the general settings, by their place in the record
             private string productName { set { SetText1(value); } }
             private string productAlias { set { SetText2(value); } }
-            private int modelIndex { set { SetNumber1(value); } }
-            private int idlBackColor { set { SetNumber2(value); } }
+            private int modelIndex { set { SetNumber2(value); } }
+            private int idlBackColor { set { SetNumber1(value); } }
             private bool sysBarEnabled { set { SetFlag1(value); } }
-            private int idlChangePageInterval { set { SetNumber3(value); } }
+            private int idlChangePageInterval { set { SetNumber8(value); } }
             private bool idlPageEnabled { set { SetFlag2(value); } }
-            private int bkTextLength { set { SetNumber4(value); } }
-            private int fn021Timeout { set { SetNumber5(value); } }
-            private int fn022Timeout { set { SetNumber6(value); } }
-            private int cl012RetryCount { set { SetNumber7(value); } }
+            private int bkTextLength { set { SetNumber12(value); } }
+            private int fn021Timeout { set { SetNumber9(value); } }
+            private int fn022Timeout { set { SetNumber10(value); } }
+            private int cl012RetryCount { set { SetNumber5(value); } }
             private bool installToHardDisk { set { SetFlag3(value); } }
             private bool autoReadEnabled { set { SetFlag4(value); } }
             private bool checkHashCode { set { SetFlag5(value); } }
             private bool showTipsEnabled { set { SetFlag6(value); } }
-            private int readRetryCount { set { SetNumber8(value); } }
-            private int lockdownEnabled { set { SetNumber9(value); } }
-            private int btnDownloadTimeoutCount { set { SetNumber10(value); } }
+            private int readRetryCount { set { SetNumber3(value); } }
+            private int lockdownEnabled { set { SetNumber4(value); } }
+            private int btnDownloadTimeoutCount { set { SetNumber16(value); } }
             private void SetLanguage(int value) { SetNumber11(value); }
             private bool takeOutBkText { set { SetFlag7(value); } }
-            private int btvStyle { set { SetNumber12(value); } }
+            private int btvStyle { set { SetNumber6(value); } }
             private int btvInterval { set { SetNumber13(value); } }
             private bool btvEnabled { set { SetFlag8(value); } }
             private bool format18 { set { SetFlag9(value); } }
-            private string imagePath { set { SetText3(value); } }
+            private string imagePath { set { SetText4(value); } }
         }
     }
 

@@ -93,29 +93,29 @@ internal sealed class SessionHost2 : ProductFormBase
             {
                 ModelName = DeviceProfiles.GetProfile05().ProductName;
                 SetText2(string.Empty);
-                SetNumber1(1);
-                SetNumber2(16776415);
+                SetNumber2(1);
+                SetNumber1(16776415);
                 SetFlag1(true);
-                SetNumber3(960);
+                SetNumber8(960);
                 SetFlag2(true);
-                SetNumber4(6);
-                SetNumber5(2000);
-                SetNumber6(2000);
-                SetNumber7(2);
+                SetNumber12(6);
+                SetNumber9(2000);
+                SetNumber10(2000);
+                SetNumber5(2);
                 SetFlag3(false);
                 SetFlag4(false);
                 SetFlag5(true);
                 SetFlag6(false);
-                SetNumber8(2);
-                SetNumber9(0);
-                SetNumber10(120);
+                SetNumber3(2);
+                SetNumber4(0);
+                SetNumber16(120);
                 SetNumber11(Settings.Default.Language == StringTable.GetString(1259985871) ? 0 : 1);
                 SetFlag7(true);
-                SetNumber12(0);
+                SetNumber6(0);
                 SetNumber13(500);
                 SetFlag8(true);
                 SetFlag9(false);
-                SetText3(string.Empty);
+                SetText4(string.Empty);
             }
         }
     }

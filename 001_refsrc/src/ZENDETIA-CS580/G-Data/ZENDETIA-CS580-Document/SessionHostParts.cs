@@ -25,7 +25,7 @@ internal sealed partial class SessionHost
 
         internal sealed class PolicySetFour : CapabilityBase { }
 
-        internal sealed class PolicySetFive : CapabilityDefaults { }
+        internal sealed class PolicySetFive : AllCapabilities { }
 
         internal sealed class PolicySetSix : CapabilityDefaults2 { }
 

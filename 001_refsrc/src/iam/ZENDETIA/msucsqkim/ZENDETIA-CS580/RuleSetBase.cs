@@ -120,4 +120,28 @@ public abstract class RuleSetBase {
     }
 
     #endregion
+
+    #region 'names the key panel uses'
+
+    public ChannelPair GetPrimaryState() { return mf_enuL50HK(); }
+
+    public ChannelPair GetSecondaryState() { return mf_enuL50Main(); }
+
+    public ChannelPair GetTertiaryState() { return mf_enuL50Fin(); }
+
+    public ChannelPair GetAuxiliaryState() { return mf_enuModifyMail(); }
+
+    public ChannelPair GetAuxiliaryChannelState() { return mf_enuSystem(); }
+
+    public List<IdNamePair> GetOptions( QueryFilter filter ) { return mp_GetSubItemAuth( filter ); }
+
+    public List<CallTypeItem> GetCallTypeItems( CallTypes callType, bool withMessages ) { return mf_GetActionAuth( callType, withMessages ); }
+
+    public int GetTriggerValue() { return mi_LoginType(); }
+
+    public int GetLinkedValue() { return mi_FormType(); }
+
+    public int GetResetValue() { return mi_LogonThumbType(); }
+
+    #endregion
 }

@@ -82,4 +82,15 @@ public class CapabilityDefaults : CapabilityFlags
 	{
 		return null;
 	}
+
+	// the names the channel panel uses
+	public ToneOptionsBase ToneOptions()
+	{
+		return GetToneOptions();
+	}
+
+	public bool SupportsTimer()
+	{
+		return SupportsAuxiliaryFeature();
+	}
 }

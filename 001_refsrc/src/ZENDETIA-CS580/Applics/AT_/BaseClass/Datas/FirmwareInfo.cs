@@ -32,6 +32,9 @@ internal sealed class FirmwareInfo
         package = value;
     }
     public DeviceMode GetMode() { return Package(); }
+    public DeviceIdentity GetProfile() { return UpdateSettings(); }
+    public DeviceMode GetDeviceMode() { return Package(); }
+    public string GetIdentifier() { return VersionText; }
     public string VersionText
     {
         get { return versionText; }

@@ -43,5 +43,11 @@ public sealed class OneTouchCallConfig
     public void SetTargetId(int value) { Identifier = value; }
     public void SetCallType(OneTouchCallTypes value) { CallType = value; }
     public void SetMessageId(int value) { Priority = value; }
+
+    // the names the key panel uses
+    public int SignalId() { return Identifier; }
+    public void SignalId(int value) { Identifier = value; }
+    public int MessageId() { return Priority; }
+    public void MessageId(int value) { Priority = value; }
 }
 #endregion
