@@ -15,6 +15,8 @@ public sealed class Channel : IComparable
 	private int hangTime;
 	private bool talkback;
 	private int returnChannel;
+	private bool cached;
+	private int mode;
 
 	/// <summary>
 	/// The id that stands for "none" where a record is referred to.
@@ -96,4 +98,34 @@ public sealed class Channel : IComparable
 		}
 		return Name.CompareTo(other.Name);
 	}
+
+	// the names the scan list view (LinkEditor) uses
+	public int LinkCount() { return GetMarkerCount(); }
+
+	public bool AddLink(int channel) { return AddMember(channel); }
+
+	public void ClearLinks() { members.Clear(); }
+
+	internal NamedItemList GetModel() { return owner; }
+
+	public bool GetImportable() { return HasInterval(); }
+	public void SetImportable(bool value) { SetTalkback(value); }
+
+	public bool GetCached() { return cached; }
+	public void SetCached(bool value) { cached = value; }
+
+	public int GetPrimaryLink() { return GetLowerMask(); }
+	public void SetPrimaryLink(int value) { SetFirstPriority(value); }
+
+	public int GetSecondaryLink() { return GetUpperMask(); }
+	public void SetSecondaryLink(int value) { SetSecondPriority(value); }
+
+	public int GetMode() { return mode; }
+	public void SetMode(int value) { mode = value; }
+
+	public int GetGroup() { return GetLowerValue(); }
+	public void SetGroup(int value) { SetReturnChannel(value); }
+
+	public int GetLevel() { return GetTotalSamples(); }
+	public void SetLevel(int value) { SetHangTime(value); }
 }

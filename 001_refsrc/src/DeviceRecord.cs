@@ -22,6 +22,16 @@ public sealed class DeviceRecord : IComparable
 		return 255;
 	}
 
+	// a new record starts as a new MDC entry does (ConfigEntry): no timeout identifier,
+	// 15 retries, sort order 5; and the shortest repeat its view allows
+	public DeviceRecord()
+	{
+		slot = ChannelSettings.MaxValue();
+		point = 15;
+		group = 5;
+		mode = 10;
+	}
+
 	public int ID { get; set; }
 
 	public string Name { get; set; }
@@ -52,4 +62,18 @@ public sealed class DeviceRecord : IComparable
 
 		return Name.CompareTo(other.Name);
 	}
+
+	// the names the red-alert view (OptionsPanel) gives rows 1 to 6
+	public int GetOption4() { return kind; }
+	public void SetOption4(int value) { kind = value; }
+	public int Option5() { return rack; }
+	public void Option5(int value) { rack = value; }
+	public int Option6() { return slot; }
+	public void Option6(int value) { slot = value; }
+	public int Option7() { return point; }
+	public void Option7(int value) { point = value; }
+	public int Option8() { return group; }
+	public void Option8(int value) { group = value; }
+	public int Option9() { return mode; }
+	public void Option9(int value) { mode = value; }
 }

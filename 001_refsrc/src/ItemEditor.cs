@@ -80,7 +80,7 @@ public sealed class ItemEditor : UserControl
     internal ItemEditor(ref ProductFormBase form)
     {
         productForm = form;
-        featureFlags = productForm.GetDeviceInfo().GetFeatureFlags();
+        featureFlags = productForm.GetDeviceInfo().GetEntryFeatureFlags();
         InitializeComponent();
     }
 
@@ -218,10 +218,11 @@ public sealed class ItemEditor : UserControl
             {
                 paddingLabel.Text = LanguageManager.GetTextById(2561);
                 paddingComboBox.Items.Clear();
-                paddingComboBox.Items.AddRange(new object[2]
+                paddingComboBox.Items.AddRange(new object[3]
                 {
                     LanguageManager.GetTextById(2570),
-                    LanguageManager.GetTextById(2571)
+                    LanguageManager.GetTextById(2571),
+                    LanguageManager.GetTextById(2572)
                 });
             }
             timeoutLabel.Visible = timeoutComboBox.Visible = featureFlags.IsUnsupported15();

@@ -17,7 +17,7 @@ public class PanelTests
         product = ProductFormBase.Create(DeviceProfiles.GetProfile07(), WindowSizes.LargeSize(), true);
     }
 
-    private static Form Show(Control panel)
+    internal static Form Show(Control panel)
     {
         Form form = new Form();
         panel.Dock = DockStyle.Fill;
@@ -27,18 +27,25 @@ public class PanelTests
         return form;
     }
 
-    private static T Field<T>(object owner, string name)
+    internal static T Field<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
     }
 
     // what the framework does when focus leaves a control
-    private static void Validated(Control control)
+    internal static void Validated(Control control)
     {
         typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty });
     }
 
-    private static bool Refused(Control control)
+    // what a number box does with what was typed in it when focus leaves
+    internal static void Typed(NumericUpDown box, string text)
+    {
+        box.Text = text;
+        typeof(UpDownBase).GetMethod("ValidateEditText", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, null);
+    }
+
+    internal static bool Refused(Control control)
     {
         CancelEventArgs e = new CancelEventArgs();
         typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e });

@@ -178,9 +178,9 @@ public sealed class RowOrderGrid : UserControl {
 				DataGridViewRow row = this.table.Rows[index];
 				if (item != null) {
 					row.DefaultCellStyle.BackColor = Color.White;
-					row.Cells[this.pageNumberColumn.Name].Value = item.Label;
-					row.Cells[this.printedPageNumberOnPaperColumn.Name].Value = item.CurrentLevel.ToString (StringTable.blo (1259980207));
-					row.Cells[this.printedPageNumberOfDocumentColumn.Name].Value = item.TargetLevel.ToString (StringTable.blo (1259980207));
+					row.Cells[this.pageNumberColumn.Name].Value = item.Label ();
+					row.Cells[this.printedPageNumberOnPaperColumn.Name].Value = item.CurrentLevel ().ToString (StringTable.blo (1259980207));
+					row.Cells[this.printedPageNumberOfDocumentColumn.Name].Value = item.TargetLevel ().ToString (StringTable.blo (1259980207));
 					continue;
 				}
 				row.DefaultCellStyle.BackColor = this.BackColor;
@@ -205,7 +205,7 @@ public sealed class RowOrderGrid : UserControl {
 				if (row.Cells[this.pageNumberColumn.Name].Value is string) {
 					ChannelSettings item = this.book.GetItems ().bai (row.Cells[this.pageNumberColumn.Name].Value.ToString ());
 					if (item != null) {
-						item.Depth = row.Index + 1;
+						item.Depth (row.Index + 1);
 					}
 				}
 			}
@@ -292,17 +292,17 @@ public sealed class RowOrderGrid : UserControl {
 			if (source != null) {
 				ChannelSettings target = this.book.GetItems ().bak (to);
 				if (target != null) {
-					target.Depth = from;
+					target.Depth (from);
 					if (!this.parent.DeviceInfo.__n8684ab9e2f5423ab3465a353 ().__n638a081f6fe4c99115cbd469 ()) {
-						target.Channel = from;
-						target.Label = from.ToString (target.SessionInfo.dzx ());
+						target.Channel (from);
+						target.Label (from.ToString (target.SessionInfo ().dzx ()));
 						this.OnPageAdded (this, new ResultEventArgs (target));
 					}
 				}
-				source.Depth = to;
+				source.Depth (to);
 				if (!this.parent.DeviceInfo.__n8684ab9e2f5423ab3465a353 ().__n638a081f6fe4c99115cbd469 ()) {
-					source.Channel = to;
-					source.Label = to.ToString (source.SessionInfo.dzx ());
+					source.Channel (to);
+					source.Label (to.ToString (source.SessionInfo ().dzx ()));
 					this.OnPageAdded (this, new ResultEventArgs (source));
 				}
 				this.UpdateLayout ();
@@ -359,10 +359,10 @@ public sealed class RowOrderGrid : UserControl {
 		ChannelSettings item = this.book.GetItems ().bak (this.table.CurrentCell.RowIndex + 1);
 		if (item == null) {
 			item = this.book.GetItems ().__n39f53dbff56bb384b4aee055 ();
-			item.Channel = this.table.CurrentCell.RowIndex;
-			item.Depth = this.table.CurrentCell.RowIndex + 1;
+			item.Channel (this.table.CurrentCell.RowIndex);
+			item.Depth (this.table.CurrentCell.RowIndex + 1);
 			int number = this.table.CurrentCell.RowIndex + 1;
-			item.Label = number.ToString (this.book.GetGroup ().dzx ());
+			item.Label (number.ToString (this.book.GetGroup ().dzx ()));
 			if (this.book.GetItems ().bai (item)) {
 				this.OnPageRemoved (this);
 				this.UpdateLayout ();
@@ -396,9 +396,9 @@ public sealed class RowOrderGrid : UserControl {
 				return;
 			}
 			item = this.book.GetItems ().__n39f53dbff56bb384b4aee055 ();
-			item.Channel = rowIndex;
-			item.Depth = rowIndex + 1;
-			item.Label = (rowIndex + 1).ToString (this.book.GetGroup ().dzx ());
+			item.Channel (rowIndex);
+			item.Depth (rowIndex + 1);
+			item.Label ((rowIndex + 1).ToString (this.book.GetGroup ().dzx ()));
 			if (this.book.GetItems ().bai (item)) {
 				this.OnPageRemoved (this);
 				this.OnPageChanged (this, new ResultEventArgs (item));

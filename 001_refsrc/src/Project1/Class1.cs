@@ -508,6 +508,8 @@ public sealed class ChannelBank
     public List<DeviceRecord> GetDeviceRecords() { return GetMemories(); }
 
     public List<ConfigEntry> GetConfigEntries() { return GetChannels(); }
+
+    public List<ConfigEntry> GetAnalogs() { return GetChannels(); }
 }
 
 internal sealed class ToneSettings : ConfigProvider

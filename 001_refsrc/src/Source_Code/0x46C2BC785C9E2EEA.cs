@@ -338,6 +338,47 @@ public sealed class GroupCollection : CollectionBase
 		return this.GetAllPairs();
 	}
 
+	// a model's channels, as the entry and red-alert views list them, with the "selected channel" choice
+	internal List<Identifier> GetIdentifiers(FirmwareInfo model)
+	{
+		return this.GetAllPairs();
+	}
+
+	public List<Identifier> GetIdentifiers(string modelCode)
+	{
+		return this.GetAllPairs();
+	}
+
+	internal bool HasSecondary(FirmwareInfo model)
+	{
+		return true;
+	}
+
+	public bool IncludesSecondary(string modelCode)
+	{
+		return true;
+	}
+
+	public List<Identifier> GetGroups()
+	{
+		return this.GetAllPairs();
+	}
+
+	public ChannelSettings FindSettings(int channel)
+	{
+		return this.GetChildAt(channel);
+	}
+
+	public string dzx()
+	{
+		return this.GetDisplayName();
+	}
+
+	public bool ccl(ChannelRecord record)
+	{
+		return this.CanRemoveItem(record);
+	}
+
 	public List<Identifier> GetAllPairs()
 	{
 		List<Identifier> list = new List<Identifier>();

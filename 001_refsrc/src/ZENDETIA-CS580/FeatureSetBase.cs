@@ -106,6 +106,22 @@ public class DisplayOptions
     {
         return false;
     }
+
+    // the names the GPS and message views use
+    public bool ShowsTimeZone()
+    {
+        return IsVisible();
+    }
+
+    public bool HasExtendedModes()
+    {
+        return IsHidden();
+    }
+
+    public bool SupportsOneTouchCall()
+    {
+        return IsVisible();
+    }
 }
 
 /// <summary>

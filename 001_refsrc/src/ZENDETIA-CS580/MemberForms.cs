@@ -35,4 +35,22 @@ internal static class MemberForms
     public static JALBETIX.DP015.BaseClass.Datas.OneTouchCallTypes CallType(this OneTouchCallConfig call) { return call.CallType; }
 
     public static void CallType(this OneTouchCallConfig call, JALBETIX.DP015.BaseClass.Datas.OneTouchCallTypes value) { call.CallType = value; }
+
+    public static HostComponent GetDeviceInfo(this ProductFormBase product) { return product.DeviceInfo; }
+
+    public static HostComponent __nec0564ad733988eafc8287c9(this ProductFormBase product) { return product.DeviceInfo; }
+
+    public static string VersionText(this FirmwareInfo firmware) { return firmware.VersionText; }
+
+    public static void VersionText(this FirmwareInfo firmware, string value) { firmware.VersionText = value; }
+
+    public static string Checksum(this FirmwareInfo firmware) { return firmware.Checksum; }
+
+    public static int Identifier(this OneTouchCallConfig call) { return call.Identifier; }
+
+    public static void Identifier(this OneTouchCallConfig call, int value) { call.Identifier = value; }
+
+    public static int Priority(this OneTouchCallConfig call) { return call.Priority; }
+
+    public static void Priority(this OneTouchCallConfig call, int value) { call.Priority = value; }
 }

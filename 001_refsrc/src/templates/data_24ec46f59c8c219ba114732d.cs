@@ -108,6 +108,17 @@ return 0xffff;
 return 0xffffff;
 }
 
+internal SignalTypes SignalType
+{
+get { return this.GetSignalType(); }
+}
+
+internal int Address
+{
+get { return this.GetCallId(); }
+set { this.SetCallId(value); }
+}
+
 internal void SetNumber(int value)
 {
 this.SetCallId(value);

@@ -69,4 +69,8 @@ public class CapabilityBase {
 		return false;
 	}
 
+	public bool HasVersionText ()
+	{
+		return CanImport ();
+	}
 }

@@ -33,6 +33,11 @@ public sealed class NamedItemList : CollectionBase
 		return baseValue;
 	}
 
+	internal int GetMaxLinks()
+	{
+		return GetBaseValue();
+	}
+
 	public bool TryAdd(Channel a)
 	{
 		int num;

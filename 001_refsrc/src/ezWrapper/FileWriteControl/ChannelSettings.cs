@@ -655,6 +655,8 @@ public sealed class ChannelSettings : ICloneable
     #region 接口函数 ICloneable
     // the names the record reader and writer use: the type and place, and the fields each names by its own word
     public SignalTypes GetSignalType() { return SignalType(); }
+    public int GetChannel() { return Channel(); }
+    public string GetLabel() { return Label(); }
     public int GetDepth() { return Depth(); }
     public int Filter() { return this.variant; }
     public void Variant(int v) { this.variant = v; }

@@ -17,7 +17,7 @@ public sealed class ConfigurationPanel : UserControl
     internal ConfigurationPanel(ref ProductFormBase parent)
     {
         owner = parent;
-        flags = parent.DeviceInfo().Flags();
+        flags = parent.DeviceInfo().GetValueFlags();
 
         InitializeComponent();
     }
@@ -72,7 +72,7 @@ public sealed class ConfigurationPanel : UserControl
 
     private void LoadValues()
     {
-        options = owner.DeviceInfo().Options();
+        options = owner.DeviceInfo().Telemetry;
         if (InvokeRequired)
         {
             MethodInvoker method = delegate

@@ -259,4 +259,56 @@ internal abstract class HostComponent
     public NamedItemList Channels { get { return Schedules; } }
 
     public GroupCollection Identifiers { get { return Endpoints; } }
+
+    // the names the other editor panels use
+    public GroupCollection __n7f56301f1ee5f1382f7d64ec() { return Endpoints; }
+
+    public int __nd8e4fd1c6b25291d3c746341() { return MaxSubgroups; }
+
+    public ProjectCapabilities __n8684ab9e2f5423ab3465a353() { return ProjectCapabilities.Instance; }
+
+    public int GetTextCount() { return Layout2.GetChannelCount(); }
+
+    public ChannelList GetChannelList() { return Layout2; }
+
+    public HostComponent GetSignalTable() { return this; }
+
+    public OneTouchCallConfig[] GetOneTouchCalls() { return Buffers.Details; }
+
+    public SignalInfo FindSignal(JALBETIX.DP015.BaseClass.Datas.SignalTypes signalType, int id) { return Limits.FindById(signalType, id); }
+
+    public DisplayOptions GetDisplayOptions() { return Features.Slot<DisplayOptions>(); }
+
+    public LocaleSettings GetLocaleSettings() { return Security; }
+
+    public FeatureFlags GetFeatureFlags() { return Features.Slot<FeatureFlags>(); }
+
+    public FeatureFlags3 GetEntryFeatureFlags() { return Features.Slot<FeatureFlags3>(); }
+
+    public ValueFlags GetValueFlags() { return Features.Slot<ValueFlags>(); }
+
+    public CapabilityBase Capabilities() { return Features.Slot<CapabilityBase>(); }
+
+    public FirmwareInfo Firmware() { return AppInfo; }
+
+    public string GetModelCode() { return AppInfo.UpdateSettings().ModelCode(); }
+
+    public GroupCollection GetIdentifierRegistry() { return Endpoints; }
+
+    public GroupCollection GetIdentifierCatalog() { return Endpoints; }
+
+    public ChannelBank AnalogCollection { get { return Timeouts; } }
+
+    public void RegisterRefresh(MethodInvoker handler) { AddRefreshHandler(handler); }
+
+    public void RegisterChangeCallback(MethodInvoker handler) { AddRefreshHandler(handler); }
+
+    public FeatureFlags2 GetFeatures() { return Features.Slot<FeatureFlags2>(); }
+
+    public GroupCollection GetCatalog() { return Endpoints; }
+
+    /// <summary>
+    /// True if fewer zones may be enabled than there are: the zone list then shows the enabled column.
+    /// </summary>
+    public bool cpn() { return LimitsEnabledGroups(); }
 }

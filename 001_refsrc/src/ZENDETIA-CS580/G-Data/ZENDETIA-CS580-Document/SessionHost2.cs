@@ -12,7 +12,7 @@ internal sealed class SessionHost2 : ProductFormBase
 
     public SessionHost2(DeviceMode mode, bool configure)
     {
-        rules = new ValidationRules();
+        rules = SessionHost.CreateRules();
         metrics = new ProductMetrics();
         module = new ModuleWiring(this, mode);
         byteProvider = new ProductByteProvider();
@@ -118,10 +118,6 @@ internal sealed class SessionHost2 : ProductFormBase
                 SetText4(string.Empty);
             }
         }
-    }
-
-    private sealed class ValidationRules : FeatureSetBase
-    {
     }
 
     private sealed class ProductMetrics : StandardMetrics

@@ -8,6 +8,12 @@ internal sealed partial class SessionHost
     {
     }
 
+    // SessionHost2 (profiles 05, 17) has this product's design, and so its enables
+    internal static FeatureSetBase CreateRules()
+    {
+        return new ValidationRules();
+    }
+
     private sealed class ProductByteProvider : DefaultByteProvider
     {
         public ProductByteProvider() : base(2, 1, 0, 2, 0, 1, 1, 0, 0, 0, 0, 2, 4, 0, 1)

@@ -188,7 +188,7 @@ public sealed class SpeedDialPanel : UserControl
 			OneTouchCallConfig a = this.form.DeviceInfo().GetSignalTable().GetOneTouchCalls()[i];
 			if (messageInfo.Count <= 0)
 			{
-				a.Priority(0);
+				a.Priority(TextRecord.MaxByteValue());
 			}
 			else
 			{
@@ -207,7 +207,7 @@ public sealed class SpeedDialPanel : UserControl
 					// 該当メッセージがなれば「送信しない」を設定
 					if (!flag)
 					{
-						a.Priority(0);
+						a.Priority(TextRecord.MaxByteValue());
 						var statusMessage = this.form.DeviceInfo().GetSignalTable().FindSignal(JALBETIX.DP015.BaseClass.Datas.SignalTypes.Digital, a.Identifier());
 						if (statusMessage != null)
 						{

@@ -145,8 +145,8 @@ public sealed class TimeZonePanel : UserControl
 					});
 			}
 
-			this.zoneComboBox.DisplayMember = "TimeZoneID";
-			this.zoneComboBox.ValueMember = "TimeZoneID";
+			this.zoneComboBox.DisplayMember = "DisplayName";
+			this.zoneComboBox.ValueMember = "Id";
 			this.zoneComboBox.DataSource = this.timeZones;
 
 			this.zoneLabel.Visible = this.zoneComboBox.Visible = this.options.ShowsTimeZone();

@@ -1,0 +1,17 @@
+using System;
+
+/// <summary>
+/// The zone a view's user picked.
+/// </summary>
+public sealed class GroupEventArgs : EventArgs {
+
+    private readonly ChannelRecord group;
+
+    public GroupEventArgs( ChannelRecord group ) {
+        this.group = group;
+    }
+
+    public ChannelRecord bmb() {
+        return group;
+    }
+}
