@@ -128,4 +128,19 @@ public sealed class Channel : IComparable
 
 	public int GetLevel() { return GetTotalSamples(); }
 	public void SetLevel(int value) { SetHangTime(value); }
+
+	// the names the XML import and export use, by the switch (FeatureFlags2) that shows each field in the scan list view
+	public int MemberCount() { return GetMarkerCount(); }
+	public bool CachedState() { return GetCached(); }
+	public void SetState(bool value) { SetCached(value); }
+	public int ReadOnlyState() { return GetPrimaryLink(); }
+	public void SetPriority(int value) { SetPrimaryLink(value); }
+	public int DeletedState() { return GetSecondaryLink(); }
+	public void SetState(int value) { SetSecondaryLink(value); }
+	public int HiddenState() { return GetMode(); }
+	public int ArchivedState() { return GetLevel(); }
+	public void SetSlot(int value) { SetLevel(value); }
+	public bool ImportableState() { return GetImportable(); }
+	public int LockedState() { return GetGroup(); }
+	public void SetLockLevel(int value) { SetGroup(value); }
 }

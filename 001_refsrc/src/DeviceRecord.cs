@@ -76,4 +76,18 @@ public sealed class DeviceRecord : IComparable
 	public void Option8(int value) { group = value; }
 	public int Option9() { return mode; }
 	public void Option9(int value) { mode = value; }
+
+	// the names the XML export and import give the same rows, by the switch (FeatureFlags) of each
+	public int GetAlignment() { return kind; }
+	public void SetHastingZJYX(int value) { kind = value; }
+	public int GetPadding() { return rack; }
+	public void SetHastingAccuracy(int value) { rack = value; }
+	public int GetTimeout() { return slot; }
+	public void SetHastingReserved10(int value) { slot = value; }
+	public int GetRetryCount() { return point; }
+	public void SetHastingED1(int value) { point = value; }
+	public int GetSortOrder() { return group; }
+	public void SetHastingResistance(int value) { group = value; }
+	public int GetRange() { return mode; }
+	public void SetHastingZJDJ(int value) { mode = value; }
 }

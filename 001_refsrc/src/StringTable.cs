@@ -6,7 +6,7 @@ using System.Text;
 
 /// <summary>
 /// The program's literal strings by id. The table is the data file StringTable.txt,
-/// embedded in the assembly: one line an entry, "id&lt;TAB&gt;text", with \t, \n, \r and \\ escaped.
+/// embedded in the assembly: one line an entry, "id&lt;TAB&gt;text", with \t, \n, \r, \0 and \\ escaped.
 /// </summary>
 internal static class StringTable
 {
@@ -38,7 +38,7 @@ internal static class StringTable
             if (c == '\\' && i + 1 < text.Length)
             {
                 c = text[++i];
-                c = c == 't' ? '\t' : c == 'n' ? '\n' : c == 'r' ? '\r' : c;
+                c = c == 't' ? '\t' : c == 'n' ? '\n' : c == 'r' ? '\r' : c == '0' ? '\0' : c;
             }
             result.Append(c);
         }

@@ -243,4 +243,165 @@ public partial class ValueHolder {
 	public void Second(short value) { this.SetShortValue6(value); }
 	public short GetThirdSlaveAddress() { return this.GetShortValue6(); }
 	public void SetCalibration6(short value) { this.SetShortValue6(value); }
+
+	// the names the XML import and export give the same fields, joined to the panel's by the switch that shows each
+	// (FlagSet); the frequencies are whole hertz there
+	public bool ScalingEnabled {
+		get { return this.Automatic(); }
+		set { this.Automatic(value); }
+	}
+	public int MappingValue {
+		get { return this.Selection(); }
+		set { this.Selection(value); }
+	}
+	public string FoldingText {
+		get { return this.FirstSecret(); }
+		set { this.FirstSecret(value); }
+	}
+	public int PagingValue {
+		get { return this.Id(); }
+		set { this.Id(value); }
+	}
+	public string SortingText {
+		get { return this.Name(); }
+		set { this.Name(value); }
+	}
+	public bool StreamingEnabled {
+		get { return this.FourthOption(); }
+		set { this.FourthOption(value); }
+	}
+	public bool HashingEnabled {
+		get { return this.FirstOption(); }
+		set { this.FirstOption(value); }
+	}
+	public bool DefaultEnabled {
+		get { return this.SixthOption(); }
+		set { this.SixthOption(value); }
+	}
+	public bool SizingEnabled {
+		get { return this.SecondOption(); }
+		set { this.SecondOption(value); }
+	}
+	public bool BlendingEnabled {
+		get { return this.FirstSwitch(); }
+		set { this.FirstSwitch(value); }
+	}
+	public int LockingValue {
+		get { return this.SecondTime(); }
+		set { this.SecondTime(value); }
+	}
+	public int MaskingValue {
+		get { return this.SecondMode(); }
+		set { this.SecondMode(value); }
+	}
+	public bool TracingEnabled {
+		get { return this.FifthOption(); }
+		set { this.FifthOption(value); }
+	}
+	public int TilingValue {
+		get { return this.ManualValue(); }
+		set { this.ManualValue(value); }
+	}
+	public int RoutingValue {
+		get { return this.ThirdMode(); }
+		set { this.ThirdMode(value); }
+	}
+	public string SerialNumber {
+		get { return this.Password; }
+		set { this.Password = value; }
+	}
+	public string PaddingText {
+		get { return this.MasterSecret(); }
+		set { this.MasterSecret(value); }
+	}
+	public int QueuingValue {
+		get { return this.ThirdTime(); }
+		set { this.ThirdTime(value); }
+	}
+	public bool TimingEnabled {
+		get { return this.ThirdOption(); }
+		set { this.ThirdOption(value); }
+	}
+	public int CachingValue {
+		get { return this.SecondId(); }
+		set { this.SecondId(value); }
+	}
+	public int PoolingValue {
+		get { return this.FirstTime(); }
+		set { this.FirstTime(value); }
+	}
+	public string TaggingText {
+		get { return this.SecondSecret(); }
+		set { this.SecondSecret(value); }
+	}
+	public string WrappingText {
+		get { return this.LockPassword(); }
+		set { this.LockPassword(value); }
+	}
+	public int MergingValue {
+		get { return this.LockMode(); }
+		set { this.LockMode(value); }
+	}
+	public int PruningValue {
+		get { return this.Interval(); }
+		set { this.Interval(value); }
+	}
+	public int LoggingValue {
+		get { return this.Level(); }
+		set { this.Level(value); }
+	}
+	public int FlagLevel {
+		get { return (int)(this.FrequencyOffset() * 1000000m); }
+		set { this.FrequencyOffset(value / 1000000m); }
+	}
+	public int BindingFourLevel {
+		get { return (int)(this.StartFrequency() * 1000000m); }
+		set { this.StartFrequency(value / 1000000m); }
+	}
+	public int BindingTwoLevel {
+		get { return (int)(this.EndFrequency() * 1000000m); }
+		set { this.EndFrequency(value / 1000000m); }
+	}
+	public int BindingThreeValue {
+		get { return this.Step(); }
+		set { this.Step(value); }
+	}
+	public int IndexingTwoValue {
+		get { return this.SectionThreeMode(); }
+		set { this.SectionThreeMode(value); }
+	}
+	public bool IndexingOneEnabled {
+		get { return this.SectionThreeEnabled(); }
+		set { this.SectionThreeEnabled(value); }
+	}
+	public bool FilterThreeEnabled {
+		get { return this.SectionOneThird(); }
+		set { this.SectionOneThird(value); }
+	}
+	public bool FilterOneEnabled {
+		get { return this.SectionOneMaster(); }
+		set { this.SectionOneMaster(value); }
+	}
+	public bool FilterTwoEnabled {
+		get { return this.SectionOneFirst(); }
+		set { this.SectionOneFirst(value); }
+	}
+	public int FilterSixValue {
+		get { return this.SectionOneLimit(); }
+		set { this.SectionOneLimit(value); }
+	}
+	public int FilterFourValue {
+		get { return this.SectionOneMode(); }
+		set { this.SectionOneMode(value); }
+	}
+	public bool FallbackEnabled {
+		get { return this.SectionOneSecond(); }
+		set { this.SectionOneSecond(value); }
+	}
+	public int FilterFiveValue {
+		get { return this.SectionOneOffset(); }
+		set { this.SectionOneOffset(value); }
+	}
+
+	public void SetFraming(int value) { this.Mode(value); }
 }

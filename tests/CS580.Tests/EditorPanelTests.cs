@@ -234,4 +234,37 @@ public class EditorPanelTests
             Assert.False(Field<TextBox>(panel, "numberTextBox").Visible);
         }
     }
+
+    [Fact]
+    public void AnRxGroupSavesItsMemberContacts()
+    {
+        SignalInfo contact = product.DeviceInfo.Limits.CreateSignal(SignalTypes.Digital, CallTypes.Group);
+        Assert.True(product.DeviceInfo.Limits.AddSignal(contact));
+        LicenseRecord group = new LicenseRecord();
+        Assert.True(product.DeviceInfo.Retries.TryAdd(group));
+        SignalAssignmentPanel panel = new SignalAssignmentPanel(ref product);
+        using (Form form = Show(panel))
+        {
+            panel.Group = group;
+            ListBox available = Field<ListBox>(panel, "availableListBox");
+            available.SelectedItem = contact;
+            Field<Button>(panel, "addButton").PerformClick();
+            Validated(panel);
+            Assert.Equal(1, group.GetCount());
+            Assert.Equal(contact.ID, group[0]);
+        }
+    }
+
+    [Fact]
+    public void TheSignallingSystemSavesItsSwitches()
+    {
+        ModulesPanel panel = new ModulesPanel(ref product);
+        using (Form form = Show(panel))
+        {
+            CheckBox enabled = Field<TableLayoutPanel>(panel, "table").Controls[0] as CheckBox;
+            enabled.Checked = !product.DeviceInfo.Timeouts.GetEnabled();
+            Validated(panel);
+            Assert.Equal(enabled.Checked, product.DeviceInfo.Timeouts.GetEnabled());
+        }
+    }
 }

@@ -29,25 +29,57 @@ internal static class TestHost
     /// </summary>
     public static System.Collections.Generic.List<string> MessagesDuring(System.Action action)
     {
+        return DialogsDuring(null, null, action);
+    }
+
+    /// <summary>
+    /// Runs an action as a user at the screen would: message boxes are closed (their texts returned), a file dialog
+    /// is given the file, the new-project dialog is accepted as it stands, the password dialog is given the password
+    /// (or cancelled if there is none).
+    /// </summary>
+    public static System.Collections.Generic.List<string> DialogsDuring(string file, string password, System.Action action)
+    {
+        const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
         System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
+        System.Collections.Generic.HashSet<Form> answered = new System.Collections.Generic.HashSet<Form>();
         using (Timer timer = new Timer { Interval = 50 })
         {
             timer.Tick += (sender, e) =>
             {
                 foreach (Form form in new System.Collections.Generic.List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
                 {
-                    if (!form.GetType().Name.Contains("MessageBox"))
+                    if (!form.Visible || !answered.Add(form))
                         continue;
-                    foreach (System.Reflection.FieldInfo field in form.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic))
+                    string type = form.GetType().Name;
+                    if (type.Contains("MessageBox"))
                     {
-                        string text = field.FieldType == typeof(string) ? (string)field.GetValue(form) : null;
-                        if (!string.IsNullOrEmpty(text) && text != form.Text)
+                        foreach (System.Reflection.FieldInfo field in form.GetType().GetFields(hidden))
                         {
-                            texts.Add(text);
-                            break;
+                            string text = field.FieldType == typeof(string) ? (string)field.GetValue(form) : null;
+                            if (!string.IsNullOrEmpty(text) && text != form.Text)
+                            {
+                                texts.Add(text);
+                                break;
+                            }
                         }
+                        form.Close();
                     }
-                    form.Close();
+                    else if (type == "DialogForm")
+                    {
+                        object dialog = form.GetType().GetField("owner", hidden).GetValue(form);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", hidden).GetValue(dialog)).Text = file;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", hidden).GetValue(dialog)).PerformClick();
+                    }
+                    else if (type == "NewSettingsDialog")
+                        form.DialogResult = DialogResult.OK;
+                    else if (type == "PasswordDialog")
+                    {
+                        if (password != null)
+                            ((TextBox)form.GetType().GetField("passwordBox", hidden).GetValue(form)).Text = password;
+                        ((Button)form.GetType().GetField(password != null ? "okButton" : "cancelButton", hidden).GetValue(form)).PerformClick();
+                    }
+                    else
+                        answered.Remove(form);
                 }
             };
             timer.Start();

@@ -104,6 +104,11 @@ public sealed class ChannelList
         return GetActiveChannels();
     }
 
+    public List<TextRecord> GetTexts()
+    {
+        return GetActiveChannels();
+    }
+
     public TextRecord GetChannel(int indexValue)
     {
         if (indexValue < 0 || indexValue >= depth) return null;

@@ -44,4 +44,16 @@ public class BufferItem
     public void StartIndex(int value) { MainValue(value); }
 
     public void EndIndex(int value) { SubValue(value); }
+
+    public void SetIndex(int value) { MainValue(value); }
+
+    public void SetLanguage2Index(int value) { SubValue(value); }
+
+    public int GetLowValue() { return MainValue(); }
+
+    public int GetHighValue() { return SubValue(); }
+
+    public int Minimum() { return MainValue(); }
+
+    public int Maximum() { return SubValue(); }
 }

@@ -56,4 +56,9 @@ public class SignalMap
     public OneTouchCallConfig[] GetDetails() { return Details; }
 
     public BufferItem GetPrimary() { return Primary; }
+
+    // and the XML import
+    public BufferItem GetSecondary() { return Secondary; }
+
+    public BufferItem[] GetAlternates() { return Alternates; }
 }

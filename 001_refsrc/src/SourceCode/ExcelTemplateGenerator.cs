@@ -55,159 +55,159 @@ internal sealed partial class ConfigXmlImporter
 			if (flagSet.SupportsScaling())
 			{
 				name = StringTable.Get(1259968450);
-				bool switchValue = valueHolder.GetSwitch();
+				bool switchValue = valueHolder.ScalingEnabled;
 				WriteLeaf(xmlWriter, name, switchValue.ToString());
 			}
 			if (flagSet.SupportsMapping())
 			{
 				name = StringTable.Get(1259968479);
-				int index = valueHolder.GetIndex();
+				int index = valueHolder.MappingValue;
 				WriteLeaf(xmlWriter, name, index.ToString());
 			}
 			if (flagSet.SupportsFolding())
 			{
 				name = StringTable.Get(1259968492);
-				WriteLeaf(xmlWriter, name, valueHolder.ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.FoldingText);
 			}
 			if (flagSet.SupportsPaging())
 			{
 				name = StringTable.Get(1259968262);
-				WriteLeaf(xmlWriter, name, valueHolder.GetOption().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.PagingValue.ToString());
 			}
 			if (flagSet.SupportsSorting())
 			{
 				name = StringTable.Get(1259979629);
-				WriteLeaf(xmlWriter, name, valueHolder.GetOption().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.SortingText);
 			}
 			if (flagSet.SupportsStreaming())
 			{
 				name = StringTable.Get(1259968279);
-				WriteLeaf(xmlWriter, name, valueHolder.GetLevel().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.StreamingEnabled.ToString());
 			}
 			if (flagSet.SupportsHashing())
 			{
 				name = StringTable.Get(1259968294);
-				WriteLeaf(xmlWriter, name, valueHolder.GetName().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.HashingEnabled.ToString());
 			}
-			WriteLeaf(xmlWriter, StringTable.Get(1259968305), valueHolder.GetCount().ToString());
+			WriteLeaf(xmlWriter, StringTable.Get(1259968305), valueHolder.DefaultEnabled.ToString());
 			if (flagSet.SupportsSizing())
 			{
 				name = StringTable.Get(1259968334);
-				WriteLeaf(xmlWriter, name, valueHolder.GetSize().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.SizingEnabled.ToString());
 			}
 			if (flagSet.SupportsBlending())
 			{
 				name = StringTable.Get(1259993857);
-				WriteLeaf(xmlWriter, name, valueHolder.GetMode().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.BlendingEnabled.ToString());
 			}
 			if (flagSet.SupportsLocking())
 			{
 				name = StringTable.Get(1259968348);
-				WriteLeaf(xmlWriter, name, valueHolder.GetCount().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.LockingValue.ToString());
 			}
 			if (flagSet.SupportsMasking())
 			{
 				name = StringTable.Get(1259968372);
-				WriteLeaf(xmlWriter, name, valueHolder.GetDelay().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.MaskingValue.ToString());
 			}
 			if (flagSet.SupportsFraming())
 			{
 				name = StringTable.Get(1259968129);
-				WriteLeaf(xmlWriter, name, valueHolder.GetFrame().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.Mode().ToString());
 			}
 			if (flagSet.SupportsTracing())
 			{
 				name = StringTable.Get(1259968148);
-				WriteLeaf(xmlWriter, name, valueHolder.GetTimeout().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.TracingEnabled.ToString());
 			}
 			if (flagSet.SupportsTiling())
 			{
 				name = StringTable.Get(1259968172);
-				WriteLeaf(xmlWriter, name, valueHolder.GetSize().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.TilingValue.ToString());
 			}
 			if (flagSet.SupportsRouting())
 			{
 				name = StringTable.Get(1259968190);
-				WriteLeaf(xmlWriter, name, valueHolder.GetLevel().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.RoutingValue.ToString());
 			}
 			if (flagSet.SupportsNesting())
 			{
 				name = StringTable.Get(1259968204);
-				WriteLeaf(xmlWriter, name, valueHolder.GetMode().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.SerialNumber);
 			}
 			if (flagSet.SupportsPadding())
 			{
 				name = StringTable.Get(1259968221);
-				string paddedName = valueHolder.GetName().Replace(StringTable.Get(1259962391), string.Empty);
+				string paddedName = valueHolder.PaddingText.Replace(StringTable.Get(1259962391), string.Empty);
 				WriteLeaf(xmlWriter, name, paddedName);
 			}
 			if (flagSet.SupportsQueuing())
 			{
 				name = StringTable.Get(1259968236);
-				WriteLeaf(xmlWriter, name, valueHolder.GetQueue().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.QueuingValue.ToString());
 			}
 			if (flagSet.SupportsTiming())
 			{
 				name = StringTable.Get(1259968002);
-				WriteLeaf(xmlWriter, name, valueHolder.GetDelay().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.TimingEnabled.ToString());
 			}
 			if (flagSet.SupportsCaching())
 			{
 				name = StringTable.Get(1259968026);
-				WriteLeaf(xmlWriter, name, valueHolder.GetMode().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.CachingValue.ToString());
 			}
 			if (flagSet.SupportsPooling())
 			{
 				name = StringTable.Get(1259968041);
-				WriteLeaf(xmlWriter, name, valueHolder.GetTimeout().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.PoolingValue.ToString());
 			}
 			if (flagSet.SupportsTagging())
 			{
 				name = StringTable.Get(1259968069);
-				WriteLeaf(xmlWriter, name, valueHolder.GetDelay().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.TaggingText);
 			}
 			if (flagSet.SupportsTrimming())
 			{
 				name = StringTable.Get(1259968081);
-				string trimmedLabel = valueHolder.GetLabel().Replace(StringTable.Get(1259962391), string.Empty);
+				string trimmedLabel = valueHolder.WrappingText.Replace(StringTable.Get(1259962391), string.Empty);
 				WriteLeaf(xmlWriter, name, trimmedLabel);
 			}
 			if (flagSet.SupportsMerging())
 			{
 				name = StringTable.Get(1259968104);
-				WriteLeaf(xmlWriter, name, valueHolder.GetLabel().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.MergingValue.ToString());
 			}
 			if (flagSet.SupportsPruning())
 			{
 				name = StringTable.Get(1259967886);
-				WriteLeaf(xmlWriter, name, valueHolder.GetPriority().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.PruningValue.ToString());
 			}
 			if (flagSet.SupportsLogging())
 			{
 				name = StringTable.Get(1259967903);
-				WriteLeaf(xmlWriter, name, valueHolder.GetLogLevel().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.LoggingValue.ToString());
 			}
 			if (flagSet.ReadFlag() && flagSet.ReadFlagValue())
 			{
 				name = StringTable.Get(1259967906);
-				WriteLeaf(xmlWriter, name, valueHolder.GetLabel().ToString());
+				WriteLeaf(xmlWriter, name, valueHolder.FlagLevel.ToString());
 			}
 			if (flagSet.CheckMode())
 			{
 				if (flagSet.BindingOne())
 				{
 					name = StringTable.Get(1259967948);
-					WriteLeaf(xmlWriter, name, valueHolder.GetOption().ToString());
+					WriteLeaf(xmlWriter, name, valueHolder.BindingFourLevel.ToString());
 				}
 				if (flagSet.BindingTwo())
 				{
 					name = StringTable.Get(1259967935);
-					WriteLeaf(xmlWriter, name, valueHolder.GetMode().ToString());
+					WriteLeaf(xmlWriter, name, valueHolder.BindingTwoLevel.ToString());
 				}
 				if (flagSet.BindingThree())
 				{
 					name = StringTable.Get(1259967961);
-					WriteLeaf(xmlWriter, name, valueHolder.GetBinding().ToString());
+					WriteLeaf(xmlWriter, name, valueHolder.BindingThreeValue.ToString());
 				}
 			}
 			if (flagSet.MatchesAnyRuleOne())
@@ -215,37 +215,37 @@ internal sealed partial class ConfigXmlImporter
 				if (flagSet.MatchesFilterThree())
 				{
 					name = StringTable.Get(1259967769);
-					WriteLeaf(xmlWriter, name, valueHolder.GetLogLevel().ToString());
+					WriteLeaf(xmlWriter, name, valueHolder.FilterThreeEnabled.ToString());
 				}
 				if (flagSet.MatchesFilterOne())
 				{
 					name = StringTable.Get(1259967805);
-					WriteLeaf(xmlWriter, name, valueHolder.GetIndex().ToString());
+					WriteLeaf(xmlWriter, name, valueHolder.FilterOneEnabled.ToString());
 				}
 				if (flagSet.MatchesFilterTwo())
 				{
 					name = StringTable.Get(1259967831);
-					WriteLeaf(xmlWriter, name, valueHolder.GetFilter().ToString());
+					WriteLeaf(xmlWriter, name, valueHolder.FilterTwoEnabled.ToString());
 				}
 				if (flagSet.MatchesFilterSix())
 				{
 					name = StringTable.Get(1259967832);
-					WriteLeaf(xmlWriter, name, valueHolder.GetFilterMask().ToString());
+					WriteLeaf(xmlWriter, name, valueHolder.FilterSixValue.ToString());
 				}
 				if (flagSet.MatchesFilterFour())
 				{
 					name = StringTable.Get(1259967869);
-					WriteLeaf(xmlWriter, name, valueHolder.GetFilterRange().ToString());
+					WriteLeaf(xmlWriter, name, valueHolder.FilterFourValue.ToString());
 				}
 				if (flagSet.MatchesFallback())
 				{
 					name = StringTable.Get(1259967634);
-					WriteLeaf(xmlWriter, name, valueHolder.GetPriority().ToString());
+					WriteLeaf(xmlWriter, name, valueHolder.FallbackEnabled.ToString());
 				}
 				if (flagSet.MatchesFilterFive())
 				{
 					name = StringTable.Get(1259967660);
-					WriteLeaf(xmlWriter, name, valueHolder.GetFilterDefault().ToString());
+					WriteLeaf(xmlWriter, name, valueHolder.FilterFiveValue.ToString());
 				}
 			}
 			xmlWriter.WriteEndElement();

@@ -64,6 +64,8 @@ public sealed class DeviceIdentity
 
     public string GetCode() { return ModelCode(); }
 
+    public string GetValue() { return ModelCode(); }
+
     public string GetModelName() { return ModelCode(); }
 
     /// <summary>

@@ -24,6 +24,11 @@ public sealed class DeviceMode
         return variant;
     }
 
+    // the names the XML export gives the two numbers
+    public int GetNumber() { return RegionCode(); }
+
+    public int GetBuild() { return VariantCode(); }
+
     /// <summary>
     /// The band as it stands in the header record: region and variant, two bytes each, low byte first.
     /// </summary>

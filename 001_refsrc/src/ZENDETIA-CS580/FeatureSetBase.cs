@@ -432,6 +432,13 @@ public class CapabilityDefaults2 : AllCapabilities
     {
         return true;
     }
+
+    // the names the XML export gives three of them
+    public bool SupportsRecordingFlag() { return Supports03(); }
+
+    public bool SupportsGain() { return Supports04(); }
+
+    public bool SupportsPitch() { return Supports05(); }
 }
 
 /// <summary>
@@ -603,4 +610,51 @@ public class FieldMask : AllCapabilities
     {
         return true;
     }
+
+    // the names the XML import (Has) and export (Includes) give the checks, by the field the channel view shows under each;
+    // the offset, the identity and the scale no view shows, and every model has them
+    public bool HasRecording() { return Field03(); }
+    public bool IncludesRecording() { return Field03(); }
+    public bool HasBias() { return Field01(); }
+    public bool IncludesBias() { return Field01(); }
+    public bool HasWidth() { return Field16(); }
+    public bool IncludesWidth() { return Field16(); }
+    public bool HasMute() { return Field04(); }
+    public bool IncludesGain() { return Field04(); }
+    public bool HasPitch() { return Field18(); }
+    public bool IncludesPitch() { return Field18(); }
+    public bool HasBypass() { return Field19(); }
+    public bool IncludesDelay() { return Field19(); }
+    public bool HasHeight() { return Field17(); }
+    public bool IncludesHeight() { return Field17(); }
+    public bool HasLength() { return Field12(); }
+    public bool IncludesLength() { return Field12(); }
+    public bool HasPhase() { return Field22(); }
+    public bool IncludesPhase() { return Field22(); }
+    public bool HasMode() { return Field21(); }
+    public bool IncludesMode() { return Field21(); }
+    public bool HasBurst() { return Field26(); }
+    public bool IncludesBurst() { return Field26(); }
+    public bool HasLastFlag() { return Field24(); }
+    public bool IncludesLastFlag() { return Field24(); }
+    public bool HasCompression() { return Field30(); }
+    public bool IncludesCompression() { return Field30(); }
+    public bool HasWeight() { return Field29(); }
+    public bool IncludesWeight() { return Field29(); }
+    public bool HasTier() { return Field28(); }
+    public bool IncludesTier() { return Field28(); }
+    public bool HasFreeze() { return Field23(); }
+    public bool IncludesSampling() { return Field23(); }
+    public bool HasOrder() { return Field25(); }
+    public bool IncludesOrder() { return Field25(); }
+    public bool HasBatch() { return Field31(); }
+    public bool IncludesBatch() { return Field31(); }
+    public bool HasReverse() { return Field32(); }
+    public bool IncludesReversal() { return Field32(); }
+    public bool HasOffset() { return true; }
+    public bool IncludesSpacing() { return true; }
+    public bool HasIdentity() { return true; }
+    public bool IncludesIdentity() { return true; }
+    public bool HasScale() { return true; }
+    public bool IncludesScale() { return true; }
 }

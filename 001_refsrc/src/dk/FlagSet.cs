@@ -325,4 +325,20 @@ public class FlagSet
 	{
 		return SupportsFiltering();
 	}
+
+	// and the names the XML import and export use for the lock password's and the start frequency's
+	public bool SupportsWrapping()
+	{
+		return SupportsFiltering();
+	}
+
+	public bool SupportsTrimming()
+	{
+		return SupportsFiltering();
+	}
+
+	public bool BindingFour()
+	{
+		return BindingOne();
+	}
 }

@@ -22,7 +22,7 @@ internal sealed partial class ConfigXmlImporter
 			}
 			if (mask.IncludesGain())
 			{
-				WriteLeaf(writer, StringTable.Lookup(1259968305), settings.Gain().ToString());
+				WriteLeaf(writer, StringTable.Lookup(1259968305), settings.IsMuted().ToString());
 			}
 			if (mask.IncludesPitch())
 			{
@@ -30,7 +30,7 @@ internal sealed partial class ConfigXmlImporter
 			}
 			if (mask.IncludesDelay())
 			{
-				WriteLeaf(writer, StringTable.Lookup(1259963260), settings.Delay().ToString());
+				WriteLeaf(writer, StringTable.Lookup(1259963260), settings.IsBypassed().ToString());
 			}
 			if (mask.IncludesHeight())
 			{
@@ -81,7 +81,7 @@ internal sealed partial class ConfigXmlImporter
 			}
 			if (mask.IncludesSampling())
 			{
-				WriteLeaf(writer, StringTable.Lookup(1259963359), settings.Sampling().ToString());
+				WriteLeaf(writer, StringTable.Lookup(1259963359), settings.IsFrozen().ToString());
 				WriteLeaf(writer, StringTable.Lookup(1259963369), settings.Threshold().ToString());
 			}
 			if (mask.IncludesOrder())

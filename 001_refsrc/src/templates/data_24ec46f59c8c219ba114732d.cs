@@ -124,6 +124,17 @@ internal void SetNumber(int value)
 this.SetCallId(value);
 }
 
+// the names the XML export and import give the call id
+internal int GetSignalCode()
+{
+return this.GetCallId();
+}
+
+internal void SetRange(int value)
+{
+this.SetCallId(value);
+}
+
 internal void SetCallId(int newCallId)
 {
 if (this.GetCallType() == CallTypes.All)

@@ -94,4 +94,20 @@ public class CapabilityFlags
     {
         return false;
     }
+
+    // the names the XML export gives three of the checks
+    public bool HasEnableSwitch()
+    {
+        return CapabilityFlag03();
+    }
+
+    public bool HasPriority()
+    {
+        return CapabilityFlag04();
+    }
+
+    public bool HasFrameCount()
+    {
+        return CapabilityFlag05();
+    }
 }

@@ -174,9 +174,9 @@ internal sealed partial class ConfigXmlImporter
                                 ChannelSettings channelSettings = product.DeviceInfo.Endpoints.GetSettings(index);
                                 if (channelSettings != null)
                                 {
-                                    channelSettings.Label = ReadChildText(node, StringTable.Get(1259979629));
-                                    channelSettings.SignalType = (SignalTypes)Enum.Parse(typeof(SignalTypes), ReadChildText(node, StringTable.Get(1259966710)));
-                                    if (channelSettings.SignalType == SignalTypes.Digital)
+                                    channelSettings.Label(ReadChildText(node, StringTable.Get(1259979629)));
+                                    channelSettings.SignalType((SignalTypes)Enum.Parse(typeof(SignalTypes), ReadChildText(node, StringTable.Get(1259966710))));
+                                    if (channelSettings.SignalType() == SignalTypes.Digital)
                                     {
                                         if (product.DeviceInfo.Flags.SupportsChannelSettings)
                                         {
@@ -187,7 +187,7 @@ internal sealed partial class ConfigXmlImporter
                                             channelSettings.Detach();
                                         }
                                     }
-                                    else if (channelSettings.SignalType == SignalTypes.Analog)
+                                    else if (channelSettings.SignalType() == SignalTypes.Analog)
                                     {
                                         if (product.DeviceInfo.Flags.SupportsChannelSettings)
                                         {
@@ -403,150 +403,150 @@ internal sealed partial class ConfigXmlImporter
             XmlElement xmlElement = xmlNode2[StringTable.Get(1259966940)];
             _ = xmlElement.InnerText;
             string text = null;
-            if (flags.SupportsScaling)
+            if (flags.SupportsScaling())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968450));
                 settings.ScalingEnabled = Convert.ToBoolean(text);
             }
-            if (flags.SupportsMapping)
+            if (flags.SupportsMapping())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968479));
                 settings.MappingValue = Convert.ToInt32(text);
             }
-            if (flags.SupportsFolding)
+            if (flags.SupportsFolding())
             {
                 settings.FoldingText = ReadChildText(xmlNode2, StringTable.Get(1259968492));
             }
-            if (flags.SupportsPaging)
+            if (flags.SupportsPaging())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968262));
                 settings.PagingValue = Convert.ToInt32(text);
             }
-            if (flags.SupportsSorting)
+            if (flags.SupportsSorting())
             {
                 settings.SortingText = ReadChildText(xmlNode2, StringTable.Get(1259979629));
             }
-            if (flags.SupportsStreaming)
+            if (flags.SupportsStreaming())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968279));
                 settings.StreamingEnabled = Convert.ToBoolean(text);
             }
-            if (flags.SupportsHashing)
+            if (flags.SupportsHashing())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968294));
                 settings.HashingEnabled = Convert.ToBoolean(text);
             }
             text = ReadChildText(xmlNode2, StringTable.Get(1259968305));
             settings.DefaultEnabled = Convert.ToBoolean(text);
-            if (flags.SupportsSizing)
+            if (flags.SupportsSizing())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968334));
                 settings.SizingEnabled = Convert.ToBoolean(text);
             }
-            if (flags.SupportsBlending)
+            if (flags.SupportsBlending())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259993857));
                 settings.BlendingEnabled = Convert.ToBoolean(text);
             }
-            if (flags.SupportsLocking)
+            if (flags.SupportsLocking())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968348));
                 settings.LockingValue = Convert.ToInt32(text);
             }
-            if (flags.SupportsMasking)
+            if (flags.SupportsMasking())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968372));
                 settings.MaskingValue = Convert.ToInt32(text);
             }
-            if (flags.SupportsFraming)
+            if (flags.SupportsFraming())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968129));
                 settings.SetFraming(Convert.ToInt32(text));
             }
-            if (flags.SupportsTracing)
+            if (flags.SupportsTracing())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968148));
                 settings.TracingEnabled = Convert.ToBoolean(text);
             }
-            if (flags.SupportsTiling)
+            if (flags.SupportsTiling())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968172));
                 settings.TilingValue = Convert.ToInt32(text);
             }
-            if (flags.SupportsRouting)
+            if (flags.SupportsRouting())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968190));
                 settings.RoutingValue = Convert.ToInt32(text);
             }
-            if (flags.SupportsNesting)
+            if (flags.SupportsNesting())
             {
                 settings.SerialNumber = ReadChildText(xmlNode2, StringTable.Get(1259968204));
             }
-            if (flags.SupportsPadding)
+            if (flags.SupportsPadding())
             {
                 settings.PaddingText = ReadChildText(xmlNode2, StringTable.Get(1259968221));
             }
-            if (flags.SupportsQueuing)
+            if (flags.SupportsQueuing())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968236));
                 settings.QueuingValue = Convert.ToInt32(text);
             }
-            if (flags.SupportsTiming)
+            if (flags.SupportsTiming())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968002));
                 settings.TimingEnabled = Convert.ToBoolean(text);
             }
-            if (flags.SupportsCaching)
+            if (flags.SupportsCaching())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968026));
                 settings.CachingValue = Convert.ToInt32(text);
             }
-            if (flags.SupportsPooling)
+            if (flags.SupportsPooling())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968041));
                 settings.PoolingValue = Convert.ToInt32(text);
             }
-            if (flags.SupportsTagging)
+            if (flags.SupportsTagging())
             {
                 settings.TaggingText = ReadChildText(xmlNode2, StringTable.Get(1259968069));
             }
-            if (flags.SupportsWrapping)
+            if (flags.SupportsWrapping())
             {
                 settings.WrappingText = ReadChildText(xmlNode2, StringTable.Get(1259968081));
             }
-            if (flags.SupportsMerging)
+            if (flags.SupportsMerging())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259968104));
                 settings.MergingValue = Convert.ToInt32(text);
             }
-            if (flags.SupportsPruning)
+            if (flags.SupportsPruning())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259967886));
                 settings.PruningValue = Convert.ToInt32(text);
             }
-            if (flags.SupportsLogging)
+            if (flags.SupportsLogging())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259967903));
                 settings.LoggingValue = Convert.ToInt32(text);
             }
-            if (flags.ReadFlag() && flags.ReadFlagValue)
+            if (flags.ReadFlag() && flags.ReadFlagValue())
             {
                 text = ReadChildText(xmlNode2, StringTable.Get(1259967906));
                 settings.FlagLevel = Convert.ToInt32(text);
             }
             if (flags.CheckMode())
             {
-                if (flags.BindingTwo)
+                if (flags.BindingTwo())
                 {
                     text = ReadChildText(xmlNode2, StringTable.Get(1259967935));
                     settings.BindingTwoLevel = Convert.ToInt32(text);
                 }
-                if (flags.BindingFour)
+                if (flags.BindingFour())
                 {
                     text = ReadChildText(xmlNode2, StringTable.Get(1259967948));
                     settings.BindingFourLevel = Convert.ToInt32(text);
                 }
-                if (flags.BindingThree)
+                if (flags.BindingThree())
                 {
                     text = ReadChildText(xmlNode2, StringTable.Get(1259967961));
                     settings.BindingThreeValue = Convert.ToInt32(text);
@@ -554,12 +554,12 @@ internal sealed partial class ConfigXmlImporter
             }
             if (flags.CheckState())
             {
-                if (flags.IndexingTwo)
+                if (flags.IndexingTwo())
                 {
                     text = ReadChildText(xmlNode2, StringTable.Get(1259967988));
                     settings.IndexingTwoValue = Convert.ToInt32(text);
                 }
-                if (flags.IndexingOne)
+                if (flags.IndexingOne())
                 {
                     text = ReadChildText(xmlNode2, StringTable.Get(1259967756));
                     settings.IndexingOneEnabled = Convert.ToBoolean(text);
@@ -567,37 +567,37 @@ internal sealed partial class ConfigXmlImporter
             }
             if (flags.MatchesAnyRuleOne())
             {
-                if (flags.MatchesFilterThree)
+                if (flags.MatchesFilterThree())
                 {
                     text = ReadChildText(xmlNode2, StringTable.Get(1259967769));
                     settings.FilterThreeEnabled = Convert.ToBoolean(text);
                 }
-                if (flags.MatchesFilterOne)
+                if (flags.MatchesFilterOne())
                 {
                     text = ReadChildText(xmlNode2, StringTable.Get(1259967805));
                     settings.FilterOneEnabled = Convert.ToBoolean(text);
                 }
-                if (flags.MatchesFilterTwo)
+                if (flags.MatchesFilterTwo())
                 {
                     text = ReadChildText(xmlNode2, StringTable.Get(1259967831));
                     settings.FilterTwoEnabled = Convert.ToBoolean(text);
                 }
-                if (flags.MatchesFilterSix)
+                if (flags.MatchesFilterSix())
                 {
                     text = ReadChildText(xmlNode2, StringTable.Get(1259967832));
                     settings.FilterSixValue = Convert.ToInt32(text);
                 }
-                if (flags.MatchesFilterFour)
+                if (flags.MatchesFilterFour())
                 {
                     text = ReadChildText(xmlNode2, StringTable.Get(1259967869));
                     settings.FilterFourValue = Convert.ToInt32(text);
                 }
-                if (flags.MatchesFallback)
+                if (flags.MatchesFallback())
                 {
                     text = ReadChildText(xmlNode2, StringTable.Get(1259967634));
                     settings.FallbackEnabled = Convert.ToBoolean(text);
                 }
-                if (flags.MatchesFilterFive)
+                if (flags.MatchesFilterFive())
                 {
                     text = ReadChildText(xmlNode2, StringTable.Get(1259967660));
                     settings.FilterFiveValue = Convert.ToInt32(text);

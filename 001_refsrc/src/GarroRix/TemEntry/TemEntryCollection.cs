@@ -162,4 +162,41 @@ public sealed class NamedItemList : CollectionBase
 	{
 		InnerList.Remove(a);
 	}
+
+	// the names the XML import uses
+	public Channel Find(int id)
+	{
+		return FindById(id);
+	}
+
+	public bool Add(Channel channel)
+	{
+		return TryAdd(channel);
+	}
+
+	// the names the project window uses
+	public Channel dxx(string name)
+	{
+		return FindByName(name);
+	}
+
+	public bool ble()
+	{
+		return CanAdd();
+	}
+
+	public bool ble(Channel channel)
+	{
+		return TryAdd(channel);
+	}
+
+	public void dxw(Channel channel)
+	{
+		RemoveItem(channel);
+	}
+
+	public void dxv()
+	{
+		SortItems();
+	}
 }

@@ -87,6 +87,21 @@ public sealed class CellCollection : System.Collections.CollectionBase
         return NewAutoNamedItem();
     }
 
+    public void dwa(ChannelSettings item)
+    {
+        RemoveItem(item);
+    }
+
+    public void dvt()
+    {
+        SortByName();
+    }
+
+    public void dvy()
+    {
+        SortByOrdinal();
+    }
+
     public ChannelSettings NewAutoNamedItem()
     {
         if (Table() == null || Table().GetGroup() == null)

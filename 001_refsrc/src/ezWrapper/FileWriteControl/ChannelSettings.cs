@@ -666,6 +666,14 @@ public sealed class ChannelSettings : ICloneable
     public void IsVariant(bool v) { this.isVariant = v; }
     public int Threshold() { return this.threshold; }
     public void Threshold(int v) { this.threshold = v; }
+    // the names the XML import and export give the offset, the index and the threshold
+    public int Spacing() { return Offset(); }
+    public int Volume() { return Offset(); }
+    public void Cutoff(int v) { Offset(v); }
+    public int Level() { return Index(); }
+    public int Interval() { return Threshold(); }
+    public void Interval(int v) { Threshold(v); }
+    public void Ratio(int v) { Threshold(v); }
 
     public object Clone()
     {

@@ -109,7 +109,7 @@ public sealed class SettingsPanel : UserControl {
 	private ComboBox hiddenComboBox;
 	internal SettingsPanel(ref ProductFormBase form) {
 		productForm = form;
-		flags = form.DeviceInfo().Flags();
+		flags = form.DeviceInfo().Flags;
 		InitializeComponent();
 	}
 	private DeviceMode CurrentDeviceMode() {

@@ -84,4 +84,25 @@ public class Capabilities
   {
     return false;
   }
+
+  // the names the XML reader and writer of the signalling system give the flags of its two groups, by place
+  public bool CanRename()
+  {
+    return CanView();
+  }
+
+  public bool CanMove()
+  {
+    return CanList();
+  }
+
+  public bool CanImport()
+  {
+    return CanShare();
+  }
+
+  public bool CanArchive()
+  {
+    return CanLock();
+  }
 }

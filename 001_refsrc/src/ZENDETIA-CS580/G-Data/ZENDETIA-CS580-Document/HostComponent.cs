@@ -223,7 +223,7 @@ internal abstract class HostComponent
 
     public ValueHolder Values() { return Options; }
 
-    public FlagSet Flags() { return Features.Slot<FlagSet>(); }
+    public ProjectCapabilities Flags { get { return new ProjectCapabilities(Features); } }
 
     public FirmwareInfo Model() { return AppInfo; }
 
@@ -265,7 +265,7 @@ internal abstract class HostComponent
 
     public int __nd8e4fd1c6b25291d3c746341() { return MaxSubgroups; }
 
-    public ProjectCapabilities __n8684ab9e2f5423ab3465a353() { return ProjectCapabilities.Instance; }
+    public ProjectCapabilities __n8684ab9e2f5423ab3465a353() { return Flags; }
 
     public int GetTextCount() { return Layout2.GetChannelCount(); }
 
@@ -287,7 +287,7 @@ internal abstract class HostComponent
 
     public ValueFlags GetValueFlags() { return Features.Slot<ValueFlags>(); }
 
-    public CapabilityBase Capabilities() { return Features.Slot<CapabilityBase>(); }
+    public ProjectCapabilities Capabilities() { return Flags; }
 
     public FirmwareInfo Firmware() { return AppInfo; }
 
@@ -306,6 +306,103 @@ internal abstract class HostComponent
     public FeatureFlags2 GetFeatures() { return Features.Slot<FeatureFlags2>(); }
 
     public GroupCollection GetCatalog() { return Endpoints; }
+
+    // the names the project window uses: its sections, its model, and its update and refresh events
+    public ChannelBank __n7b21b3ddcc1fa9244e892596() { return Timeouts; }
+
+    public SignalBank __nc1f44c954bf7d8de80196e45() { return Limits; }
+
+    public UniqueNameList __n5b628e60220dc2ef183016e6() { return Retries; }
+
+    public NamedItemList __nd8c12a4331e3ee32638e2d82() { return Schedules; }
+
+    public FirmwareInfo __nf45427d7beb559ab1dc6f414() { return AppInfo; }
+
+    public void awk(MethodInvoker handler) { AddUpdateHandler(handler); }
+
+    public void awn(MethodInvoker handler) { RemoveUpdateHandler(handler); }
+
+    public void awl(MethodInvoker handler) { AddRefreshHandler(handler); }
+
+    public void awm(MethodInvoker handler) { RemoveRefreshHandler(handler); }
+
+    /// <summary>
+    /// Before a save on closing: the update handlers take focus to the tree, so that the open view saves what it shows.
+    /// </summary>
+    public void awn() { Start(); }
+
+    // the format version of each section in the XML export, as the import names them; a section's version is its
+    // record version (ByteProvider), and the zones' count of enabled ones is where the import stops enabling
+    public byte OptionsVersion { get { return Host.ByteProvider.GetGeneralByte(); } }
+
+    public byte BuffersVersion { get { return Host.ByteProvider.GetDefaultByte05(); } }
+
+    public byte LayoutVersion { get { return Host.ByteProvider.GetDefaultByte06(); } }
+
+    public byte DiagnosticsVersion { get { return Host.ByteProvider.GetDefaultByte07(); } }
+
+    public byte SharedVersion { get { return Host.ByteProvider.GetGpsByte(); } }
+
+    public byte TimeoutsId { get { return Host.ByteProvider.GetDefaultByte08(); } }
+
+    public byte BasicDataVersion { get { return Host.ByteProvider.GetDefaultByte09(); } }
+
+    public byte DataItemsVersion { get { return Host.ByteProvider.GetDefaultByte10(); } }
+
+    public byte PrimarySignalsVersion { get { return Host.ByteProvider.GetDefaultByte12(); } }
+
+    public byte SecondarySignalsVersion { get { return Host.ByteProvider.GetDefaultByte11(); } }
+
+    public byte RetriesVersion { get { return Host.ByteProvider.GetDefaultByte13(); } }
+
+    public byte SchedulesId { get { return Host.ByteProvider.GetDefaultByte17(); } }
+
+    public int ChannelCount { get { return MaxEnabledGroups; } }
+
+    // the same, and the sections, as the export names them
+    public byte ComponentInfoVersion() { return 0; }
+
+    public byte PropertyVersion() { return OptionsVersion; }
+
+    public byte ValueVersion() { return BuffersVersion; }
+
+    public byte GroupItemsVersion() { return LayoutVersion; }
+
+    public byte OptionVersion() { return DiagnosticsVersion; }
+
+    public byte SummaryVersion() { return SharedVersion; }
+
+    public byte GroupsVersion() { return BasicDataVersion; }
+
+    public byte ItemsVersion() { return DataItemsVersion; }
+
+    public byte SignalsVersion() { return PrimarySignalsVersion; }
+
+    public byte LicenseVersion() { return RetriesVersion; }
+
+    public byte ChannelRecordsVersion() { return Host.ByteProvider.GetDefaultByte14(); }
+
+    public byte EntryVersion() { return Host.ByteProvider.GetDefaultByte15(); }
+
+    public byte ZoneVersion() { return Host.ByteProvider.GetDefaultByte16(); }
+
+    public byte ChannelsVersion() { return SchedulesId; }
+
+    public FirmwareInfo ComponentInfo() { return AppInfo; }
+
+    public ValueHolder PropertyData() { return Options; }
+
+    public ChannelList GroupItems() { return Layout2; }
+
+    public LocaleSettings SummaryData() { return Security; }
+
+    public ChannelBank DataItems() { return Timeouts; }
+
+    public UniqueNameList Licenses() { return Retries; }
+
+    public GroupCollection ChannelRecords() { return Endpoints; }
+
+    public SizeOptions ZoneData() { return Telemetry; }
 
     /// <summary>
     /// True if fewer zones may be enabled than there are: the zone list then shows the enabled column.

@@ -933,23 +933,23 @@ public sealed class ProjectForm : Form
     /// <returns>一个树节点。</returns>
     private TreeNode CreateSettingsNode(ChannelSettings settings)
     {
-        TreeNode node = new TreeNode(settings.Label);
+        TreeNode node = new TreeNode(settings.Label());
         node.ImageIndex = 12;
         node.SelectedImageIndex = 12;
 
-        if (settings.SignalType == SignalTypes.Analog)
+        if (settings.SignalType() == SignalTypes.Analog)
         {
             node.ToolTipText = LanguageManager.GetTextById(1323);
         }
-        else if (settings.SignalType == SignalTypes.Digital)
+        else if (settings.SignalType() == SignalTypes.Digital)
         {
             node.ToolTipText = LanguageManager.GetTextById(1322);
         }
-        else if (settings.SignalType == SignalTypes.DigitalCompAnalog)
+        else if (settings.SignalType() == SignalTypes.DigitalCompAnalog)
         {
             node.ToolTipText = LanguageManager.GetTextById(1324);
         }
-        else if (settings.SignalType == SignalTypes.AnalogCompDigital)
+        else if (settings.SignalType() == SignalTypes.AnalogCompDigital)
         {
             node.ToolTipText = LanguageManager.GetTextById(1325);
         }
@@ -1118,7 +1118,7 @@ public sealed class ProjectForm : Form
                                 }
                                 if (signal != null)
                                 {
-                                    m_signalEditor.Signal = signal;
+                                    m_signalEditor.Signal(signal);
                                     m_currentView = m_signalEditor;
                                 }
                                 else
@@ -1861,12 +1861,12 @@ public sealed class ProjectForm : Form
         bool hasAll;
         if (type == SignalTypes.Digital)
         {
-            callTypes = m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nb28dfa45374d8c6c7f9b4d14();
+            callTypes = m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().GetAllCallTypes();
             hasAll = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().bee(type);
         }
         else
         {
-            callTypes = m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nebc5449c811c6474c2c966ab();
+            callTypes = m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().GetCallTypes();
             hasAll = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().bee(type);
         }
         ShowMenuItem(m_miInsert);
@@ -1983,7 +1983,7 @@ public sealed class ProjectForm : Form
             if (channel != null)
             {
                 ChannelSettings settings = channel.GetItems().__n39f53dbff56bb384b4aee055();
-                settings.SignalType = SignalTypes.Digital;
+                settings.SignalType(SignalTypes.Digital);
                 if (settings != null && channel.GetItems().bai(settings))
                 {
                     TreeNode node = CreateSettingsNode(settings);
@@ -2124,11 +2124,11 @@ public sealed class ProjectForm : Form
             ChannelSettings settings = channel.GetItems().__n39f53dbff56bb384b4aee055();
             if (item.Equals(m_miInsertAnalogSetting))
             {
-                settings.SignalType = SignalTypes.Analog;
+                settings.SignalType(SignalTypes.Analog);
             }
             else
             {
-                settings.SignalType = SignalTypes.Digital;
+                settings.SignalType(SignalTypes.Digital);
             }
             if (settings != null && channel.GetItems().bai(settings))
             {
@@ -2540,11 +2540,11 @@ public sealed class ProjectForm : Form
                 {
                     ChannelSettings settings = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[e.Node.Parent.Text]
                         .GetItems().bai(e.Node.Text);
-                    if (settings != null && settings.Label != newName)
+                    if (settings != null && settings.Label() != newName)
                     {
-                        if (!settings.SessionInfo.eag(newName))
+                        if (!settings.SessionInfo().eag(newName))
                         {
-                            settings.Label = newName;
+                            settings.Label(newName);
                             e.Node.Text = newName;
                             e.CancelEdit = true;
                         }
@@ -2845,11 +2845,11 @@ public sealed class ProjectForm : Form
         {
             foreach (TreeNode channelNode in m_nodeChannels.Nodes)
             {
-                if (channelNode.Text == e.Result.Session.GetName())
+                if (channelNode.Text == e.Result.Session().GetName())
                 {
                     foreach (TreeNode settingsNode in channelNode.Nodes)
                     {
-                        if (settingsNode.Text == e.Result.Label)
+                        if (settingsNode.Text == e.Result.Label())
                         {
                             m_tree.SelectedNode = settingsNode;
                             break;
@@ -2872,7 +2872,7 @@ public sealed class ProjectForm : Form
         {
             foreach (TreeNode channelNode in m_nodeChannels.Nodes)
             {
-                if (channelNode.Text == e.Result.Session.GetName())
+                if (channelNode.Text == e.Result.Session().GetName())
                 {
                     FillNode(channelNode);
                     break;
@@ -2915,7 +2915,7 @@ public sealed class ProjectForm : Form
             return;
         }
         ChannelSettings settings = panel.GetSignalData();
-        ChannelRecord channel = settings.Session;
+        ChannelRecord channel = settings.Session();
         TreeNode channelNode = null;
         TreeNode settingsNode = null;
         foreach (TreeNode node in m_nodeChannels.Nodes)
@@ -2932,7 +2932,7 @@ public sealed class ProjectForm : Form
         }
         foreach (TreeNode node in channelNode.Nodes)
         {
-            if (settings.Label == node.Text)
+            if (settings.Label() == node.Text)
             {
                 settingsNode = node;
                 break;
@@ -2942,19 +2942,19 @@ public sealed class ProjectForm : Form
         {
             return;
         }
-        if (settings.SignalType == SignalTypes.Analog)
+        if (settings.SignalType() == SignalTypes.Analog)
         {
             settingsNode.ToolTipText = LanguageManager.GetTextById(1323);
         }
-        else if (settings.SignalType == SignalTypes.Digital)
+        else if (settings.SignalType() == SignalTypes.Digital)
         {
             settingsNode.ToolTipText = LanguageManager.GetTextById(1322);
         }
-        else if (settings.SignalType == SignalTypes.DigitalCompAnalog)
+        else if (settings.SignalType() == SignalTypes.DigitalCompAnalog)
         {
             settingsNode.ToolTipText = LanguageManager.GetTextById(1324);
         }
-        else if (settings.SignalType == SignalTypes.AnalogCompDigital)
+        else if (settings.SignalType() == SignalTypes.AnalogCompDigital)
         {
             settingsNode.ToolTipText = LanguageManager.GetTextById(1325);
         }

@@ -17,11 +17,11 @@ internal sealed partial class ConfigXmlImporter
 			if (paraCaps.CanWrite()) WriteLeaf(paraOutput, StringTable.GetString(1259968693), paraSet.GetEnabled().ToString());
 			if (paraCaps.CanRead()) WriteLeaf(paraOutput, StringTable.GetString(1259968708), paraSet.GetVisible().ToString());
 			if (paraCaps.CanCreate()) WriteLeaf(paraOutput, StringTable.GetString(1259968733), paraSet.GetLocked().ToString());
-			if (paraCaps.CanDelete()) WriteLeaf(paraOutput, StringTable.GetString(1259968755), paraSet.GetLocked().ToString());
+			if (paraCaps.CanDelete()) WriteLeaf(paraOutput, StringTable.GetString(1259968755), paraSet.GetPriority().ToString());
 
 			if (paraCaps.HasAnyAccess())
 			{
-				if (paraCaps.HasAnyAccess()) WriteLeaf(paraOutput, StringTable.GetString(1259968535), paraSet.GetWidth().ToString());
+				if (paraCaps.HasAnyAccess()) WriteLeaf(paraOutput, StringTable.GetString(1259968535), paraSet.GetDirty().ToString());
 				if (paraCaps.CanRename()) WriteLeaf(paraOutput, StringTable.GetString(1259968558), paraSet.GetWidth().ToString());
 				if (paraCaps.CanMove()) WriteLeaf(paraOutput, StringTable.GetString(1259968578), paraSet.GetHeight().ToString());
 				if (paraCaps.CanAdminister()) WriteLeaf(paraOutput, StringTable.GetString(1259968602), paraSet.GetSpacing().ToString());
@@ -29,7 +29,7 @@ internal sealed partial class ConfigXmlImporter
 
 			if (paraCaps.HasPrivilege())
 			{
-				if (paraCaps.CanOpen()) WriteLeaf(paraOutput, StringTable.GetString(1259968633), paraSet.GetHeight().ToString());
+				if (paraCaps.CanOpen()) WriteLeaf(paraOutput, StringTable.GetString(1259968633), paraSet.GetSorted().ToString());
 				if (paraCaps.CanPrint()) WriteLeaf(paraOutput, StringTable.GetString(1259970455), paraSet.GetOffset().ToString());
 				if (paraCaps.CanShare()) WriteLeaf(paraOutput, StringTable.GetString(1259970470), paraSet.GetStep().ToString());
 				if (paraCaps.CanArchive()) WriteLeaf(paraOutput, StringTable.GetString(1259970486), paraSet.GetGap().ToString());
@@ -215,7 +215,7 @@ internal sealed partial class ConfigXmlImporter
 			if (paraFlags.CapabilityFlag06()) WriteLeaf(paraOutput, StringTable.GetString(1259969886), paraSet.IsLocked().ToString());
 			if (paraFlags.CapabilityFlag14()) WriteLeaf(paraOutput, StringTable.GetString(1259969902), paraSet.Port().ToString());
 			if (paraFlags.CapabilityFlag07()) WriteLeaf(paraOutput, StringTable.GetString(1259969919), paraSet.IsVisible().ToString());
-			if (paraFlags.CapabilityFlag10()) WriteLeaf(paraOutput, StringTable.GetString(1259969677), paraSet.Channel().ToString());
+			if (paraFlags.CapabilityFlag10()) WriteLeaf(paraOutput, StringTable.GetString(1259969677), paraSet.CurrentLevel().ToString());
 			if (paraFlags.HasPriority()) WriteLeaf(paraOutput, StringTable.GetString(1259969691), paraSet.Priority().ToString());
 			if (paraFlags.HasFrameCount()) WriteLeaf(paraOutput, StringTable.GetString(1259969718), paraSet.Frames().ToString());
 			if (paraFlags.CapabilityFlag08()) WriteLeaf(paraOutput, StringTable.GetString(1259969735), paraSet.Timeout().ToString());
@@ -224,7 +224,7 @@ internal sealed partial class ConfigXmlImporter
 
 			if (paraFlags.CapabilityFlag15()) WriteLeaf(paraOutput, StringTable.GetString(1259969760), paraSet.Gain().ToString());
 			if (paraFlags.CapabilityFlag16()) WriteLeaf(paraOutput, StringTable.GetString(1259969782), paraSet.Offset().ToString());
-			if (paraFlags.CapabilityFlag12()) WriteLeaf(paraOutput, StringTable.GetString(1259969538), paraSet.Depth().ToString());
+			if (paraFlags.CapabilityFlag12()) WriteLeaf(paraOutput, StringTable.GetString(1259969538), paraSet.TargetLevel().ToString());
 			if (paraFlags.CapabilityFlag13()) WriteLeaf(paraOutput, StringTable.GetString(1259969552), paraSet.Slot().ToString());
 		}
 		catch (Exception er)

@@ -373,7 +373,7 @@ internal sealed partial class ConfigXmlImporter
                         writer.Flush();
                         writer.Close();
 
-                        UsbProgrammer.SetKey(frmChild.GetProject().DeviceInfo().DeviceData().SerialNumber());
+                        UsbProgrammer.SetKey(frmChild.GetProject().DeviceInfo().PropertyData().SerialNumber);
                         List<byte> buffer = new List<byte>();
                         buffer.AddRange(EncryptionKey);
                         byte[] memBuffer = new byte[temporaryMemoryStream.Length];
@@ -421,13 +421,13 @@ internal sealed partial class ConfigXmlImporter
                 return false;
             }
 
-            if (project.DeviceInfo().Capabilities().HasOptionSection() && !WriteOptionSection(writer, project.DeviceInfo().DeviceData(), project.DeviceInfo().Capabilities(), project.DeviceInfo().OptionVersion()))
+            if (project.DeviceInfo().Capabilities().HasOptionSection() && !WriteOptionSection(writer, project.DeviceInfo().Diagnostics, project.DeviceInfo().Capabilities(), project.DeviceInfo().OptionVersion()))
             {
                 Logger.WriteDetail(StringTable.GetString(1259962646));
                 return false;
             }
 
-            if (project.DeviceInfo().Capabilities().HasValueSection() && !WriteValueSection(writer, project.DeviceInfo().DeviceData(), project.DeviceInfo().Capabilities(), project.DeviceInfo().Capabilities(), project.DeviceInfo().ValueVersion()))
+            if (project.DeviceInfo().Capabilities().HasValueSection() && !WriteValueSection(writer, project.DeviceInfo().Buffers, project.DeviceInfo().Capabilities(), project.DeviceInfo().Capabilities(), project.DeviceInfo().ValueVersion()))
             {
                 Logger.WriteDetail(StringTable.GetString(1259962668));
                 return false;
@@ -455,7 +455,7 @@ internal sealed partial class ConfigXmlImporter
             {
                 bool ret = true;
                 writer.WriteStartElement(StringTable.GetString(1259966914));
-                ret = WriteDocument(writer, project.DeviceInfo().DataItems(), project.DeviceInfo().Capabilities(), project.DeviceInfo().DataItemsVersion());
+                ret = WriteDocument(writer, project.DeviceInfo().DataItems(), project.DeviceInfo().Capabilities(), project.DeviceInfo().TimeoutsId);
                 if (!ret)
                 {
                     Logger.WriteDetail(StringTable.GetString(1259962734));
@@ -503,7 +503,7 @@ internal sealed partial class ConfigXmlImporter
                 {
                     writer.WriteStartElement(StringTable.GetString(1259966766));
                     WriteLeaf(writer, StringTable.GetString(1259966940), project.DeviceInfo().SignalsVersion().ToString());
-                    foreach (SignalInfo signal in project.DeviceInfo().DeviceData().GetPrimarySignals())
+                    foreach (SignalInfo signal in project.DeviceInfo().Limits.GetAnalogSignals())
                     {
                         if (!WriteContainer(writer, signal))
                         {
@@ -517,7 +517,7 @@ internal sealed partial class ConfigXmlImporter
                 {
                     writer.WriteStartElement(StringTable.GetString(1259966814));
                     WriteLeaf(writer, StringTable.GetString(1259966940), project.DeviceInfo().SignalsVersion().ToString());
-                    foreach (SignalInfo signal in project.DeviceInfo().DeviceData().GetSecondarySignals())
+                    foreach (SignalInfo signal in project.DeviceInfo().Limits.GetDigitalSignals())
                     {
                         if (!WriteContainer(writer, signal))
                         {
@@ -571,7 +571,7 @@ internal sealed partial class ConfigXmlImporter
                             if (project.DeviceInfo().Capabilities().CapabilityFlag01())
                             {
                                 writer.WriteStartElement(StringTable.GetString(1259966692));
-                                WriteEntry(writer, settings, project.DeviceInfo().Capabilities());
+                                WriteConfig(writer, settings, project.DeviceInfo().Capabilities());
                                 writer.WriteEndElement();
                             }
                         }
@@ -580,14 +580,14 @@ internal sealed partial class ConfigXmlImporter
                             if (project.DeviceInfo().Capabilities().CapabilityFlag01())
                             {
                                 writer.WriteStartElement(StringTable.GetString(1259966692));
-                                WriteEntry(writer, settings, project.DeviceInfo().Capabilities());
+                                WriteConfig(writer, settings, project.DeviceInfo().Capabilities());
                                 writer.WriteEndElement();
                             }
                         }
                         else if (project.DeviceInfo().Capabilities().CapabilityFlag01())
                         {
                             writer.WriteStartElement(StringTable.GetString(1259966692));
-                            WriteEntry(writer, settings, project.DeviceInfo().Capabilities());
+                            WriteConfig(writer, settings, project.DeviceInfo().Capabilities());
                             writer.WriteEndElement();
                         }
                     }
@@ -610,7 +610,7 @@ internal sealed partial class ConfigXmlImporter
             {
                 writer.WriteStartElement(StringTable.GetString(1259966495));
                 WriteLeaf(writer, StringTable.GetString(1259966940), project.DeviceInfo().ChannelsVersion().ToString());
-                foreach (Channel channel in project.DeviceInfo().Channels())
+                foreach (Channel channel in project.DeviceInfo().Channels)
                 {
                     if (!WriteChannel(writer, channel, project.DeviceInfo().Capabilities()))
                     {

@@ -42,7 +42,7 @@ internal sealed partial class ConfigXmlImporter
                     m.ID = Convert.ToInt32(_temp);
                     db.AddChannel(m);
                 }
-                m.Name = ReadChildText(module, "模块名");
+                m.Name = ReadChildText(module, StringTable.Get(1259979629));
                 if (md.IsUnsupported13())
                 {
                     _temp = ReadChildText(module, "最近要修");
@@ -137,7 +137,7 @@ internal sealed partial class ConfigXmlImporter
         try
         {
             string _temp = null;
-            XmlNode jingzhun = node.SelectSingleNode("精准");
+            XmlNode jingzhun = node.SelectSingleNode(StringTable.Get(1259970302));
             XmlElement md5 = (XmlElement)jingzhun["代号机型5固"];
             string myValue = md5.InnerText;
             if (jx5gz.ToString() != myValue)
@@ -156,7 +156,7 @@ internal sealed partial class ConfigXmlImporter
                     m.ID = Convert.ToInt32(_temp);
                     db.AddMemory(m);
                 }
-                m.Name = ReadChildText(module, "模块名");
+                m.Name = ReadChildText(module, StringTable.Get(1259979629));
                 if (md.IsOption4Enabled())
                 {
                     _temp = ReadChildText(module, "最近要修");
@@ -228,7 +228,7 @@ internal sealed partial class ConfigXmlImporter
                     m.ID = Convert.ToInt32(_temp);
                     db.TryAdd(m);
                 }
-                _temp = ReadChildText(module, "模块名");
+                _temp = ReadChildText(module, StringTable.Get(1259979629));
                 m.Name = _temp;
                 XmlNode zhouQiJi = module.SelectSingleNode("周期集");
                 XmlNodeList zhouQis = zhouQiJi.SelectNodes("周期");
@@ -281,7 +281,7 @@ internal sealed partial class ConfigXmlImporter
                     db.AddSignal(m);
                 }
                 m.SetSignalType(signalType);
-                m.Name = ReadChildText(module, "模块名");
+                m.Name = ReadChildText(module, StringTable.Get(1259979629));
                 _temp = ReadChildText(module, "模块集");
                 m.SetSortOrder(Convert.ToInt32(_temp));
                 _temp = ReadChildText(module, "量程");
@@ -319,7 +319,7 @@ internal sealed partial class ConfigXmlImporter
                     m.SetIndex(Convert.ToInt32(_temp));
                     db.TryAddItem(m);
                 }
-                _temp = ReadChildText(module, "模块名");
+                _temp = ReadChildText(module, StringTable.Get(1259979629));
                 m.SetName(_temp);
                 if (tmpAddr < startAddr)
                 {

@@ -28,6 +28,15 @@ public class ChannelPair {
     public bool dku() {
         return supported || hasSubOption;
     }
+
+    // the names the XML import and export use
+    public bool NeedsSave() { return IsSupported(); }
+
+    public bool IsEnabled() { return IsSupported(); }
+
+    public bool NeedsSaveLanguage2() { return HasSubOption(); }
+
+    public bool HasHighValue() { return HasSubOption(); }
 }
 
 /// <summary>

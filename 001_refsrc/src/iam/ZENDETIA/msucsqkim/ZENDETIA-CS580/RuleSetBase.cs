@@ -133,6 +133,12 @@ public abstract class RuleSetBase {
 
     public ChannelPair GetAuxiliaryChannelState() { return mf_enuSystem(); }
 
+    public ChannelPair GetAlternateState() { return mf_enuModifyMail(); }
+
+    public ChannelPair GetAlternateFirstState() { return mf_enuSystem(); }
+
+    public ChannelPair GetBranchState() { return mf_enuSystem(); }
+
     public List<IdNamePair> GetOptions( QueryFilter filter ) { return mp_GetSubItemAuth( filter ); }
 
     public List<CallTypeItem> GetCallTypeItems( CallTypes callType, bool withMessages ) { return mf_GetActionAuth( callType, withMessages ); }

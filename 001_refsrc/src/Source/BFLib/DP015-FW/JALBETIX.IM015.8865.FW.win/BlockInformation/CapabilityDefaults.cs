@@ -93,4 +93,15 @@ public class CapabilityDefaults : CapabilityFlags
 	{
 		return SupportsAuxiliaryFeature();
 	}
+
+	// the names the XML import and export give the same check
+	public bool SupportsMonitoring()
+	{
+		return SupportsAuxiliaryFeature();
+	}
+
+	public bool SupportsSampling()
+	{
+		return SupportsAuxiliaryFeature();
+	}
 }

@@ -43,6 +43,8 @@ public sealed class OneTouchCallConfig
     public void SetTargetId(int value) { Identifier = value; }
     public void SetCallType(OneTouchCallTypes value) { CallType = value; }
     public void SetMessageId(int value) { Priority = value; }
+    public void SetCallId(int value) { Identifier = value; }
+    public void SetLineType(int value) { Priority = value; }
 
     // the names the key panel uses
     public int SignalId() { return Identifier; }

@@ -114,7 +114,7 @@ internal sealed partial class ConfigXmlImporter
 					FirmwareInfo firmware;
 					if (PacketParser.TryParseFirmwareInfo(array7, out firmware))
 					{
-						project = ProductFormBase.Create(firmware.UpdateSettings, firmware.Package, false);
+						project = ProductFormBase.Create(firmware.UpdateSettings(), firmware.Package(), false);
 						project.DeviceInfo.AppInfo = firmware;
 						byte[] array8 = new byte[data.Length - 48];
 						Array.Copy(data, 48, array8, 0, array8.Length);
@@ -180,7 +180,7 @@ internal sealed partial class ConfigXmlImporter
 			try
 			{
 				List<byte> list = new List<byte>();
-				DefaultByteProvider defaults = project.DeviceInfo;
+				DefaultByteProvider defaults = project.ByteProvider;
 				byte[] array = PacketSerializer.SerializeStringBlock(project.DeviceInfo.AppInfo.VersionText);
 				array = PacketBuilder.BuildPacketWithPayload(ConfigSection.IdentityInfo, 0, array);
 				array = PacketBuilder.BuildLongPacketWithPayload(CommandCodes.GetCodeSixtyEight(), array);
@@ -211,14 +211,14 @@ internal sealed partial class ConfigXmlImporter
 				{
 					((IDisposable)enumerator).Dispose();
 				}
-				if (project.DeviceInfo.Capabilities.MenuEnabled)
+				if (project.DeviceInfo.Capabilities().MenuEnabled)
 				{
 					array = PacketSerializer.SerializeByTypeFlags(defaults.GetDefaultByte07(), project.DeviceInfo.Diagnostics);
 					array = PacketBuilder.BuildPacketWithPayload(ConfigSection.MenuSettings, defaults.GetDefaultByte07(), array);
 					array = PacketBuilder.BuildLongPacketWithPayload(CommandCodes.GetCodeSixtyEight(), array);
 					list.AddRange(array);
 				}
-				if (project.DeviceInfo.Capabilities.GpsEnabled)
+				if (project.DeviceInfo.Capabilities().GpsEnabled)
 				{
 					array = PacketSerializer.SerializeByTypeTime(defaults.GetGpsByte(), project.DeviceInfo.Security);
 					array = PacketBuilder.BuildPacketWithPayload(ConfigSection.GPSSettings, defaults.GetGpsByte(), array);
@@ -383,7 +383,7 @@ internal sealed partial class ConfigXmlImporter
 		if (owner != null && owner.IsMdiContainer)
 		{
 			ProductFormBase save = form.GetProject();
-			string text = GenerateUniqueFileName(owner, save.DeviceInfo.AppInfo.UpdateSettings.ProductName);
+			string text = GenerateUniqueFileName(owner, save.DeviceInfo.AppInfo.UpdateSettings().ProductName);
 			form.MdiParent = owner;
 			form.SetFilePath(text);
 			form.ApplyFont();
@@ -536,7 +536,7 @@ internal sealed partial class ConfigXmlImporter
 				foreach (Form form in mdiChildren)
 				{
 					ProjectForm p = (ProjectForm)form;
-					if (p.GetFilePath() == fileName && p.GetProject().DeviceInfo.AppInfo.UpdateSettings.ModelCode == loaded.DeviceInfo.AppInfo.UpdateSettings.ModelCode && p.GetProject().DeviceInfo.AppInfo.Package.Equals(loaded.DeviceInfo.AppInfo.Package) && p.GetProject().DeviceInfo.Bind(loaded.DeviceInfo))
+					if (p.GetFilePath() == fileName && p.GetProject().DeviceInfo.AppInfo.UpdateSettings().ModelCode() == loaded.DeviceInfo.AppInfo.UpdateSettings().ModelCode() && p.GetProject().DeviceInfo.AppInfo.Package().Equals(loaded.DeviceInfo.AppInfo.Package()) && p.GetProject().DeviceInfo.Bind(loaded.DeviceInfo))
 					{
 						p.GetProject().DeviceInfo.Options.Password = loaded.DeviceInfo.Options.Password;
 						p.Select();

@@ -43,4 +43,9 @@ internal sealed class TaggedValue
     }
 
 
+
+    // the names the project window uses
+    public object dyg() { return GetPayload(); }
+    internal ClipboardMode bsp() { return GetKind(); }
+    public void bsp(ClipboardMode mode, object payload) { SetKindAndPayload(mode, payload); }
 }
