@@ -16,9 +16,19 @@ internal sealed class SimulatedRadio
     private enum Session { None, Read, Write, Upload }
 
     /// <summary>
-    /// The radio on the cable; null when none is connected.
+    /// The radio on the cable; null when none is connected. A run of the program connects one when the environment
+    /// variable CS580_SIMULATED_RADIO gives its model code and password, as "CS580001:1234".
     /// </summary>
-    public static SimulatedRadio Connected;
+    public static SimulatedRadio Connected = FromEnvironment();
+
+    private static SimulatedRadio FromEnvironment()
+    {
+        string setting = Environment.GetEnvironmentVariable("CS580_SIMULATED_RADIO");
+        DeviceIdentity model = setting == null ? null : DeviceProfiles.FindProfile(setting.Split(':')[0]);
+        if (model == null)
+            return null;
+        return new SimulatedRadio(model, model.Bands()[0], new Version(1, 0, 0), setting.Substring(setting.IndexOf(':') + 1));
+    }
 
     private readonly AESsvr aes = new AESsvr();
     private readonly byte[] header;

@@ -32,6 +32,31 @@ public sealed class FontPickerForm : Form
 
     private Label charsetLabel;
 
+    /// <summary>
+    /// The dialog on the current interface font, with the character sets a font may have.
+    /// </summary>
+    public FontPickerForm(Font font)
+    {
+        currentFont = font;
+        charsetEntries = new List<GdiEntry>();
+        charsetEntries.Add(new GdiEntry(0, "ANSI"));
+        charsetEntries.Add(new GdiEntry(1, "Default"));
+        charsetEntries.Add(new GdiEntry(2, "Symbol"));
+        charsetEntries.Add(new GdiEntry(128, "Shift JIS"));
+        charsetEntries.Add(new GdiEntry(129, "Hangul"));
+        charsetEntries.Add(new GdiEntry(134, "GB2312"));
+        charsetEntries.Add(new GdiEntry(136, "Big5"));
+        charsetEntries.Add(new GdiEntry(161, "Greek"));
+        charsetEntries.Add(new GdiEntry(162, "Turkish"));
+        charsetEntries.Add(new GdiEntry(177, "Hebrew"));
+        charsetEntries.Add(new GdiEntry(178, "Arabic"));
+        charsetEntries.Add(new GdiEntry(186, "Baltic"));
+        charsetEntries.Add(new GdiEntry(204, "Russian"));
+        charsetEntries.Add(new GdiEntry(222, "Thai"));
+        charsetEntries.Add(new GdiEntry(238, "Eastern Europe"));
+        InitializeComponent();
+    }
+
     public void AddFontChosen(FontChosenHandler handler)
     {
         FontChosenHandler current = fontChosen;

@@ -51,6 +51,8 @@ public partial class ValueHolder {
 	public int Id() { return this.GetNumber1(); }
 	public void Id(int value) { this.SetNumber1(value); }
 	public int GetScale() { return this.GetNumber1(); }
+	public int RadioId() { return this.GetNumber1(); }
+	public void RadioId(int value) { this.SetNumber1(value); }
 	public void SetRadioId(int value) { this.SetNumber1(value); }
 
 	public int SecondId() { return this.GetNumber2(); }

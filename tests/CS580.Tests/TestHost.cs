@@ -35,9 +35,9 @@ internal static class TestHost
     /// <summary>
     /// Runs an action as a user at the screen would: message boxes are closed (their texts returned), a file dialog
     /// is given the file, the new-project dialog is accepted as it stands, the password dialog is given the password
-    /// (or cancelled if there is none).
+    /// (or cancelled if there is none), and any other dialog is handed to `other`.
     /// </summary>
-    public static System.Collections.Generic.List<string> DialogsDuring(string file, string password, System.Action action)
+    public static System.Collections.Generic.List<string> DialogsDuring(string file, string password, System.Action action, System.Action<Form> other = null)
     {
         const System.Reflection.BindingFlags hidden = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
         System.Collections.Generic.List<string> texts = new System.Collections.Generic.List<string>();
@@ -78,6 +78,8 @@ internal static class TestHost
                             ((TextBox)form.GetType().GetField("passwordBox", hidden).GetValue(form)).Text = password;
                         ((Button)form.GetType().GetField(password != null ? "okButton" : "cancelButton", hidden).GetValue(form)).PerformClick();
                     }
+                    else if (other != null && form.Modal)
+                        form.BeginInvoke(new MethodInvoker(() => other(form)));
                     else
                         answered.Remove(form);
                 }

@@ -124,7 +124,7 @@ public sealed class UsbDeviceForm : Form
 		Settings.Default.Save();
 		if (GetMode() == NewOrExisting.Existing && initialRadioId != 0)
 		{
-			projectForm.GetProject().DeviceInfo().Buffers().RadioId(initialRadioId);
+			projectForm.GetProject().DeviceInfo().Values().RadioId(initialRadioId);
 		}
 	}
 
@@ -197,7 +197,7 @@ public sealed class UsbDeviceForm : Form
 			if (projectForm != null)
 			{
 				projectForm.GetProject().DeviceInfo().Start();
-				initialRadioId = projectForm.GetProject().DeviceInfo().Buffers().RadioId();
+				initialRadioId = projectForm.GetProject().DeviceInfo().Values().RadioId();
 				SetRadioId(initialRadioId);
 				autoIncrementCheckBox.Enabled = true;
 				autoIncrementCheckBox.Checked = Settings.Default.IDIncrement;
@@ -418,7 +418,7 @@ public sealed class UsbDeviceForm : Form
 				settings.AppInfo(new FirmwareInfo(DeviceProfiles.GetProfile29()));
 				settings.AppInfo().Package(info.Package());
 			}
-			settings.Buffers().Password(password);
+			settings.Values().Password(password);
 			settings.AppInfo().PackageVersion(info.PackageVersion());
 			string versionText;
 			if (UsbProgrammer.ReadIdentity(usb, out versionText, true))
@@ -487,7 +487,7 @@ public sealed class UsbDeviceForm : Form
 	{
 		radioId = value;
 		radioIdLabel.Text = radioIdPrefix + radioId.ToString();
-		projectForm.GetProject().DeviceInfo().Buffers().RadioId(radioId);
+		projectForm.GetProject().DeviceInfo().Values().RadioId(radioId);
 	}
 
 	private void IncrementRadioId()

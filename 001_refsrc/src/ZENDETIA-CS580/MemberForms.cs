@@ -10,6 +10,8 @@ internal static class MemberForms
 
     public static FirmwareInfo AppInfo(this HostComponent data) { return data.AppInfo; }
 
+    public static void AppInfo(this HostComponent data, FirmwareInfo value) { data.AppInfo = value; }
+
     public static Version PackageVersion(this FirmwareInfo firmware) { return firmware.PackageVersion; }
 
     public static void PackageVersion(this FirmwareInfo firmware, Version value) { firmware.PackageVersion = value; }
