@@ -247,7 +247,7 @@ public partial class ValueHolder {
 	public void SetCalibration6(short value) { this.SetShortValue6(value); }
 
 	// the names the XML import and export give the same fields, joined to the panel's by the switch that shows each
-	// (FlagSet); the frequencies are whole hertz there
+	// (FlagSet); the frequencies are whole hertz there, and the master secret the panel clears to none is empty
 	public bool ScalingEnabled {
 		get { return this.Automatic(); }
 		set { this.Automatic(value); }
@@ -313,7 +313,7 @@ public partial class ValueHolder {
 		set { this.Password = value; }
 	}
 	public string PaddingText {
-		get { return this.MasterSecret(); }
+		get { return this.MasterSecret() ?? string.Empty; }
 		set { this.MasterSecret(value); }
 	}
 	public int QueuingValue {

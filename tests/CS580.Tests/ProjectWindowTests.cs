@@ -133,6 +133,7 @@ public class ProjectWindowTests : IDisposable
     public void AnXmlExportImportsBackEqual()
     {
         product.DeviceInfo.Options.Name("Base");
+        product.DeviceInfo.Options.MasterSecret(null);
         product.DeviceInfo.Layout2.GetChannel(2).Text = "On my way";
         product.DeviceInfo.Limits.AddSignal(product.DeviceInfo.Limits.CreateSignal(JALBETIX.DP015.BaseClass.Datas.SignalTypes.Digital, JALBETIX.DP015.BaseClass.Datas.CallTypes.Group));
         product.DeviceInfo.Endpoints.GetItemAt(0).GetItems().GetChannel(1).CurrentLevel(145.5m);

@@ -188,11 +188,22 @@ public sealed class MainForm : Form
 
 	private void HandleEvent4(object sender, EventArgs e)
 	{
+		// as the project window does before it saves: the open view keeps its edits, and the saved state is taken
+		ProjectForm project = ActiveMdiChild as ProjectForm;
+		if (project != null)
+		{
+			project.GetProject().DeviceInfo.awn();
+		}
 		ConfigXmlImporter.SaveDocument(this);
 	}
 
 	private void HandleEvent5(object sender, EventArgs e)
 	{
+		ProjectForm project = ActiveMdiChild as ProjectForm;
+		if (project != null)
+		{
+			project.GetProject().DeviceInfo.awn();
+		}
 		ConfigXmlImporter.SaveDocumentAs(this);
 	}
 
