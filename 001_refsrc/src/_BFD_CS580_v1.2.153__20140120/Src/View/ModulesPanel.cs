@@ -89,7 +89,7 @@ public sealed class ModulesPanel : UserControl
         titleLabel.Height = 30;
         titleLabel.Text = LanguageManager.GetTextById(1314);
         titleLabel.TextAlign = ContentAlignment.MiddleCenter;
-        table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoScroll = true };
+        table = new TableLayoutPanel { Dock = DockStyle.Top, ColumnCount = 2, AutoSize = true };
 
         AddFlag(caps.CanWrite(), 0x1530, b => b.GetEnabled(), (b, v) => b.SetEnabled(v));
         AddFlag(caps.CanRead(), 0x1531, b => b.GetVisible(), (b, v) => b.SetVisible(v));
