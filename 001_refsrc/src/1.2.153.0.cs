@@ -659,18 +659,15 @@ internal sealed class ConfigRecord : ICloneableState
 		this.payload = value;
 	}
 
-	public override ValueKind Kind
+	public override ValueKind Kind()
 	{
-		get
-		{
-			return ValueKind.Record;
-		}
+		return ValueKind.Record;
 	}
 
 	public override TypedValue Assign(TypedValue value)
 	{
 		this.Label(value.Label());
-		ValueKind kind = value.Kind;
+		ValueKind kind = value.Kind();
 		if (kind == ValueKind.Record)
 		{
 			this.SetPayload(((ConfigRecord)value).Payload());

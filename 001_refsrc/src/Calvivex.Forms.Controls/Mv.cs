@@ -77,7 +77,7 @@ internal sealed class UIntValue : TypedValue {
 			this.SetValue ((uint)((ByteValue)source).qk ());
 			break;
 		case ValueKind.Int16:
-			this.SetValue ((uint)((ShortValue)source).Value);
+			this.SetValue ((uint)((ShortValue)source).Value ());
 			break;
 		case ValueKind.Int32:
 			this.SetValue ((uint)((IntValue)source).GetValue ());

@@ -36,11 +36,8 @@ internal sealed class RecordEntry : ConfigProvider
 		_isActive = value;
 	}
 
-	public override ChannelCategory CreateConfig
+	public override ChannelCategory CreateConfig()
 	{
-		get
-		{
-			return ChannelCategory.Digital;
-		}
+		return ChannelCategory.Digital;
 	}
 }

@@ -23,8 +23,8 @@ internal sealed class CharValue : TypedValue
 		return clone;
 	}
 
-	public override ValueKind Kind
+	public override ValueKind Kind()
 	{
-		get { return ValueKind.Char; }
+		return ValueKind.Char;
 	}
 }

@@ -23,8 +23,8 @@ internal sealed class ArrayValue : TypedValue
 		return clone;
 	}
 
-	public override ValueKind Kind
+	public override ValueKind Kind()
 	{
-		get { return ValueKind.Array; }
+		return ValueKind.Array;
 	}
 }

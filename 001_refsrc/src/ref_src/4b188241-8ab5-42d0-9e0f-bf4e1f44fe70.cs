@@ -23,8 +23,14 @@ internal sealed class BoolValue : TypedValue
 		return clone;
 	}
 
-	public override ValueKind Kind
+	public override ValueKind Kind()
 	{
-		get { return ValueKind.Bool; }
+		return ValueKind.Bool;
+	}
+
+	// the name the other values read it by
+	public bool ayd()
+	{
+		return data;
 	}
 }

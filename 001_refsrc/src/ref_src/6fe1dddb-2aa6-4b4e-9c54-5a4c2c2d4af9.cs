@@ -23,8 +23,14 @@ internal sealed class FloatValue : TypedValue
 		return clone;
 	}
 
-	public override ValueKind Kind
+	public override ValueKind Kind()
 	{
-		get { return ValueKind.Float; }
+		return ValueKind.Float;
+	}
+
+	// the name the other values read it by
+	public float cvg()
+	{
+		return data;
 	}
 }

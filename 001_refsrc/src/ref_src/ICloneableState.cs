@@ -16,5 +16,5 @@ internal enum ValueKind
 {
 	Null, Bool, Boolean, Char, SByte, Byte, Short, UShort, Int, UInt, Long, Float, Single, Double, Real, Decimal,
 	NativeInt, IntPtr, UIntPtr, Enum, String, StringInstance, Object, Array, Struct, ValueInstance, Reference,
-	Field, Method, Record, Counter, Custom
+	Field, Method, Record, Counter, Custom, Int16, UInt16, Int32, UInt32, Int64, UInt64, Double2
 }

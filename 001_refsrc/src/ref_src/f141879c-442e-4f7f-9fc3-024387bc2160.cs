@@ -23,8 +23,14 @@ internal sealed class DoubleValue2 : TypedValue
 		return clone;
 	}
 
-	public override ValueKind Kind
+	public override ValueKind Kind()
 	{
-		get { return ValueKind.Double; }
+		return ValueKind.Double;
+	}
+
+	// the name the other values read it by
+	public double cjq()
+	{
+		return data;
 	}
 }

@@ -67,15 +67,15 @@ internal sealed class UInt16Variant : TypedValue
     return copy;
   }
 
-  public override ValueKind Kind
+  public override ValueKind Kind()
   {
-    get { return ValueKind.UShort; }
+    return ValueKind.UShort;
   }
 
   public override TypedValue Assign(TypedValue source)
   {
     SetTag(source.GetTag());
-    switch (source.Kind)
+    switch (source.Kind())
     {
       case ValueKind.Bool:
         SetRawValue((ushort)Convert.ToByte(((BoolValue)source).GetValue()));

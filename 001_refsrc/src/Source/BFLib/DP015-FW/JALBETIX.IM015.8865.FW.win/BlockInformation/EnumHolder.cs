@@ -36,4 +36,12 @@ internal sealed class EnumHolder : TypedValue
 	}
 
 	#endregion
+
+	/// <summary>
+	/// 保持している Enum 値 (the name the other values read it by)
+	/// </summary>
+	public Enum bfs()
+	{
+		return this.enumType;
+	}
 }

@@ -27,9 +27,9 @@ internal sealed class CounterState : ICloneableState
     /// <summary>
     /// 数据类型.
     /// </summary>
-    public override ValueKind Kind
+    public override ValueKind Kind()
     {
-        get { return ValueKind.Counter; }
+        return ValueKind.Counter;
     }
     #endregion
     #endregion
@@ -55,7 +55,7 @@ internal sealed class CounterState : ICloneableState
     public override TypedValue CopyFrom(TypedValue source)
     {
         Version = source.Version;
-        switch (source.Kind)
+        switch (source.Kind())
         {
             case ValueKind.Counter:
                 Counter = ((CounterState)source).Counter;
