@@ -549,6 +549,41 @@ internal sealed partial class PageCacheHost : ProductFormBase
 		internal sealed class DefaultPolicy : RuleSetBase
 		{
 			private ChannelPair m_Pair = new ChannelPair(true, true);
+
+			public override ChannelPair mf_enuL50HK()
+			{
+				return this.m_Pair;
+			}
+
+			public override ChannelPair mf_enuL50Main()
+			{
+				return this.m_Pair;
+			}
+
+			public override ChannelPair mf_enuL50Fin()
+			{
+				return this.m_Pair;
+			}
+
+			public override ChannelPair mf_enuModifyMail()
+			{
+				return this.m_Pair;
+			}
+
+			public override ChannelPair mf_enuSystem()
+			{
+				return this.m_Pair;
+			}
+
+			public override ChannelPair GetRootState()
+			{
+				return this.m_Pair;
+			}
+
+			public override ChannelPair GetFallbackState()
+			{
+				return this.m_Pair;
+			}
 		}
 
 		internal sealed class ExtensionFlags : ValueFlags

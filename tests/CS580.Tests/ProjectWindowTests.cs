@@ -130,6 +130,26 @@ public class ProjectWindowTests : IDisposable
     }
 
     [Fact]
+    public void AFunctionChosenForTheCallKeyReachesTheSignalMapAndTheProjectFile()
+    {
+        ProjectForm window = Open(product);
+        Field<TreeView>(window, "m_tree").SelectedNode = Field<TreeNode>(window, "m_nodeOneTouch");
+        OneTouchSettingsPanel keys = Field<OneTouchSettingsPanel>(window, "m_oneTouchView");
+        ComboBox call = Field<ComboBox>(keys, "cboCallMain");
+        Assert.Equal(18, call.SelectedValue);
+
+        call.SelectedValue = 5;
+        Validated(keys);
+        Assert.Equal(5, product.DeviceInfo.Buffers.Primary.MainValue());
+
+        byte[] file;
+        ProductFormBase reopened;
+        Assert.True(ConfigXmlImporter.PackSettings(product, out file));
+        Assert.True(ConfigXmlImporter.TryUnpackSettings(main, string.Empty, file, out reopened));
+        Assert.Equal(5, reopened.DeviceInfo.Buffers.Primary.MainValue());
+    }
+
+    [Fact]
     public void AnXmlExportImportsBackEqual()
     {
         product.DeviceInfo.Options.Name("Base");

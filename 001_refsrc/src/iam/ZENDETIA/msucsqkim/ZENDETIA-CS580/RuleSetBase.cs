@@ -40,15 +40,15 @@ public abstract class RuleSetBase {
     #region '权限'
 
     public virtual List<IdNamePair> mp_GetSubItemAuth(QueryFilter enuCallType ) {
-        // 按键功能: 编号写入电台, 名称取自语言文件 (0x1500 起)
+        // 按键功能: 编号写入电台, 名称取自语言文件 (0x1550 起)
         List<IdNamePair> functions = new List<IdNamePair>();
         for ( int code = 0; code < KeyFunctionCount; code++ ) {
-            functions.Add( new IdNamePair( code, LanguageManager.GetTextById( 0x1500 + code ) ) );
+            functions.Add( new IdNamePair( code, LanguageManager.GetTextById( 0x1550 + code ) ) );
         }
         return functions;
     }
 
-    private const int KeyFunctionCount = 10;
+    private const int KeyFunctionCount = 27;
 
     public virtual List<CallTypeItem> mf_GetActionAuth( CallTypes enuCallType, bool blnClientAuthSource ) {
         // 一键呼叫可用的方式: 个呼/组呼, 有短信功能时另加呼叫提示和短信
