@@ -268,7 +268,7 @@ internal sealed partial class ConfigXmlImporter
     {
         try
         {
-            FileStream stream = new FileStream(fileName, FileMode.Open);
+            FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
             byte[] data = new byte[stream.Length];
             byte[] data2 = null;
             stream.Read(data, 0, (int)stream.Length);

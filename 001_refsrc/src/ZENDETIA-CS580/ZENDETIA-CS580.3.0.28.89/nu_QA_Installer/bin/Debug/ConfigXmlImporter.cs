@@ -492,7 +492,7 @@ internal sealed partial class ConfigXmlImporter
 			if (openFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				string fileName = openFileDialog.FileName;
-				FileStream fileStream = new FileStream(fileName, FileMode.Open);
+				FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 				long num = fileStream.Length;
 				int num2 = 0;
 				byte[] array = new byte[num];
