@@ -13,7 +13,7 @@ internal sealed partial class ConfigXmlImporter
         string strValue = null;
         try
         {
-            ImportBaseNodeSettings(node, settings, mask);
+            if (!ImportBaseNodeSettings(node, settings, mask)) return false;
             if (mask.HasRecording())
             {
                 strValue = ReadChildText(node, StringTable.GetString(1259982601));

@@ -454,7 +454,7 @@ internal sealed partial class ConfigXmlImporter
         string _temp = null;
         try
         {
-            ImportBaseNodeSettings(node, db, typeInfo);
+            if (!ImportBaseNodeSettings(node, db, typeInfo)) return false;
             _temp = null;
             if ( typeInfo.SupportsMute() )
             {
@@ -540,7 +540,7 @@ internal sealed partial class ConfigXmlImporter
         string _temp = null;
         try
         {
-            ImportBaseNodeSettings(node, db, typeInfo);
+            if (!ImportBaseNodeSettings(node, db, typeInfo)) return false;
             _temp = null;
             if (typeInfo.Supports03())
             {
