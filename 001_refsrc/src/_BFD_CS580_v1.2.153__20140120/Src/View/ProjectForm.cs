@@ -763,8 +763,11 @@ public sealed class ProjectForm : Form
             {
                 m_tree.SelectedNode = m_nodeRoot;
             }
-            m_statusView.Show();
-            m_statusView.BringToFront();
+            if (m_statusView != null)
+            {
+                m_statusView.Show();
+                m_statusView.BringToFront();
+            }
         }
     }
 
@@ -1983,7 +1986,10 @@ public sealed class ProjectForm : Form
             if (channel != null)
             {
                 ChannelSettings settings = channel.GetItems().__n39f53dbff56bb384b4aee055();
-                settings.SignalType(SignalTypes.Digital);
+                if (settings != null)
+                {
+                    settings.SignalType(SignalTypes.Digital);
+                }
                 if (settings != null && channel.GetItems().bai(settings))
                 {
                     TreeNode node = CreateSettingsNode(settings);
@@ -2122,11 +2128,11 @@ public sealed class ProjectForm : Form
         if (channel != null)
         {
             ChannelSettings settings = channel.GetItems().__n39f53dbff56bb384b4aee055();
-            if (item.Equals(m_miInsertAnalogSetting))
+            if (settings != null && item.Equals(m_miInsertAnalogSetting))
             {
                 settings.SignalType(SignalTypes.Analog);
             }
-            else
+            else if (settings != null)
             {
                 settings.SignalType(SignalTypes.Digital);
             }
@@ -2841,7 +2847,7 @@ public sealed class ProjectForm : Form
     /// <param name="e">事件变量</param>
     private void OnPageChanged(object sender, ResultEventArgs e)
     {
-        if (e.Result != null && e.Result.Session != null)
+        if (e.Result != null && e.Result.Session() != null)
         {
             foreach (TreeNode channelNode in m_nodeChannels.Nodes)
             {
@@ -2868,7 +2874,7 @@ public sealed class ProjectForm : Form
     /// <param name="e">事件变量</param>
     private void OnPageAdded(object sender, ResultEventArgs e)
     {
-        if (e.Result != null && e.Result.Session != null)
+        if (e.Result != null && e.Result.Session() != null)
         {
             foreach (TreeNode channelNode in m_nodeChannels.Nodes)
             {
