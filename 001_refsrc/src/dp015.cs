@@ -317,7 +317,8 @@ public sealed class SettingsPanel3 : UserControl
             case SignalTypes.Analog:
                 capabilities = analogCapabilities;
                 InitializeLayout();
-                comboBoxTimeout.SelectedIndex = config.Timeout();
+                if (comboBoxTimeout.Items.Count > 0)
+                    comboBoxTimeout.SelectedIndex = config.Timeout();
                 RefreshAnalogValues();
                 break;
 
@@ -325,7 +326,8 @@ public sealed class SettingsPanel3 : UserControl
             case SignalTypes.AnalogCompDigital:
                 capabilities = compositeCapabilities;
                 InitializeLayout();
-                comboBoxTimeout.SelectedIndex = config.Timeout();
+                if (comboBoxTimeout.Items.Count > 0)
+                    comboBoxTimeout.SelectedIndex = config.Timeout();
                 RefreshCompositeValues();
                 break;
         }
