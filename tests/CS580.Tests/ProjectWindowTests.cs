@@ -87,6 +87,12 @@ public class ProjectWindowTests : IDisposable
         Command(window, zoneNode, "m_miOrderA");
         Assert.Equal("A Patrol", zoneNode.Nodes[0].Text);
 
+        // a channel switched to analog in its view pastes as an analog channel
+        zone.GetItems().bai("A Patrol").SignalType(JALBETIX.DP015.BaseClass.Datas.SignalTypes.Analog);
+        Command(window, zoneNode.Nodes[0], "m_miCopy");
+        Command(window, zoneNode, "m_miPaste");
+        Assert.Equal(JALBETIX.DP015.BaseClass.Datas.SignalTypes.Analog, zone.GetItems().bai(zoneNode.Nodes[zoneNode.Nodes.Count - 1].Text).SignalType());
+
         while (zoneNode.Nodes.Count > 1)
             Assert.Empty(Command(window, zoneNode.Nodes[0], "m_miDelete"));
         Assert.Equal(1, zone.GetItems().Count);

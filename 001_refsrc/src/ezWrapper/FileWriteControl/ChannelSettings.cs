@@ -678,7 +678,7 @@ public sealed class ChannelSettings : ICloneable
     public object Clone()
     {
         ChannelSettings cp = new ChannelSettings();
-        cp.SignalType(0);
+        cp.SignalType(SignalType());
         cp.Channel(Channel());
         cp.Label(Label());
         cp.Frames(Frames());
@@ -726,6 +726,20 @@ public sealed class ChannelSettings : ICloneable
         cp.Shift(Range());
         cp.IsVariant(IsFiltered());
         cp.Threshold(Threshold());
+        cp.Depth(Depth());
+        cp.Retries(Retries());
+        cp.IsMuted(IsMuted());
+        cp.IsInverted(IsInverted());
+        cp.IsLooped(IsLooped());
+        cp.Sequence(Sequence());
+        cp.Step(Step());
+        cp.Delay(Delay());
+        cp.Sampling(Sampling());
+        cp.IsReserved(IsReserved());
+        cp.IsDirty(IsDirty());
+        cp.IsTriggered(IsTriggered());
+        cp.Code(Code());
+        cp.Marker(Marker());
         return cp;
     }
 
