@@ -23,7 +23,7 @@ static class LanguageManager
 	{
 		Strings = new Dictionary<string, string>();
 		LoadedCatalog = new Catalog();
-		if (!PopulateLanguageList()) return;
+		if (!PopulateLanguageList() || Languages.Count == 0) return;
 
 		string languageFile = string.Empty;
 		foreach (NameValuePair  f in Languages)
