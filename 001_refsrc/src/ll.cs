@@ -54,7 +54,7 @@ sealed class KeyedSlot
 
 	public static bool operator ==(KeyedSlot s1, KeyedSlot s2)
 	{
-		return s1.MatchesKey(s2);
+		return ReferenceEquals(s1, s2) || (!ReferenceEquals(s1, null) && !ReferenceEquals(s2, null) && s1.MatchesKey(s2));
 	}
 
 	public static bool operator !=(KeyedSlot s1, KeyedSlot s2)
