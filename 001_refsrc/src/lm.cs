@@ -207,7 +207,7 @@ public static class ByteConverter
 
 		for (int i = 0; i < count; i++)
 		{
-			destArray[destIndex + i] = (value & (1 << i)) > 0;
+			destArray[destIndex + i] = (value & (1 << i)) != 0;
 		}
 	}
 
