@@ -582,6 +582,8 @@ public sealed class SettingsPanel3 : UserControl
                     if (txtBox == textBoxFrequencyOffset)
                         return base.ProcessCmdKey(ref msg, keyData);
                 }
+                if (e.KeyCode == Keys.Tab || e.KeyCode == Keys.Enter)
+                    return base.ProcessCmdKey(ref msg, keyData);
 
                 return true;
             }

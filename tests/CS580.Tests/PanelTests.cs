@@ -81,6 +81,20 @@ public class PanelTests
             Refused(start);
             Assert.Equal(136m, decimal.Parse(start.Text));
         }
+
+        // the clock section opens in a time zone of -3:30 too
+        Environment.SetEnvironmentVariable("TZ", "America/St_Johns");
+        TimeZoneInfo.ClearCachedData();
+        try
+        {
+            using (Form form = Show(new SettingsPanel(ref product)))
+                Assert.Equal(30m, Field<NumericUpDown>(form.Controls[0], "timeZoneMinutesUpDown").Value);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("TZ", null);
+            TimeZoneInfo.ClearCachedData();
+        }
     }
 
     [Fact]

@@ -135,6 +135,9 @@ public sealed class SettingsPanel : UserControl {
 	}
 	private void UpdateClock() {
 		DateTime now = DateTime.Now;
+		if(values == null) {
+			return;
+		}
 		if(flags.BufferingThree()) {
 			yearUpDown.Value = now.Year;
 			values.Year((short)now.Year);
@@ -564,8 +567,8 @@ public sealed class SettingsPanel : UserControl {
 				}
 				TimeZoneInfo zone = TimeZoneInfo.Local;
 				TimeSpan offset = zone.BaseUtcOffset;
-				timeZoneHoursUpDown.Value = offset.Hours;
-				timeZoneMinutesUpDown.Value = offset.Minutes;
+				timeZoneHoursUpDown.Value = Math.Max(timeZoneHoursUpDown.Minimum, Math.Min(timeZoneHoursUpDown.Maximum, offset.Hours));
+				timeZoneMinutesUpDown.Value = Math.Max(timeZoneMinutesUpDown.Minimum, Math.Min(timeZoneMinutesUpDown.Maximum, Math.Abs(offset.Minutes)));
 				UpdateClock();
 			}
 		}
@@ -774,6 +777,9 @@ public sealed class SettingsPanel : UserControl {
 						if(textBox == frequencyOffsetTextBox) {
 							return base.ProcessCmdKey(ref msg, keyData);
 						}
+					} else if(keyArgs.KeyCode == Keys.Tab || keyArgs.KeyCode == Keys.Enter) {
+						// Allow focus to leave the field
+						return base.ProcessCmdKey(ref msg, keyData);
 					}
 					// Swallow other keys
 					return true;
