@@ -180,6 +180,11 @@ SignalInfo copy = new SignalInfo();
 copy.SetCallType(this.GetCallType());
 copy.SetSignalType(this.GetSignalType());
 copy.Name = this.Name;
+copy.id = this.id;
+copy.callId = this.callId;
+copy.category = this.category;
+copy.sortOrder = this.sortOrder;
+copy.level = this.level;
 return copy;
 }
 
