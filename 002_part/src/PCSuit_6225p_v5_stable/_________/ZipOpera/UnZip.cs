@@ -31,6 +31,7 @@ namespace ImgUpdate.ZipOpera
                 {
                     CompressFile(zipName, item);
                 }
+                return true;
             }
             catch {}
 
