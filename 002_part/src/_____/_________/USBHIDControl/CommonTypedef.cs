@@ -18,6 +18,7 @@ namespace ImgUpdate.USBHIDControl
         public System.UInt16 UsagePage;
         public System.UInt16 InputReportByteLength;
         public System.UInt16 OutputReportByteLength;
+        public System.UInt16 FeatureReportByteLength;
         [MarshalAs(UnmanagedType.ByValArray, SizeConst = 17)]
         public System.UInt16[] Reserved;
         public System.UInt16 NumberLinkCollectionNodes;
