@@ -59,6 +59,4 @@ internal static class StringTable
     public static string GetString(int id) { return Get(id); }
 
     public static string Lookup(int id) { return Get(id); }
-
-    public static string blo(int id) { return Get(id); }
 }

@@ -86,7 +86,7 @@ static class LanguageManager
 			Languages = new List<NameValuePair>();
 			string langDir = Application.StartupPath + "/lang/";
 			DirectoryInfo dir = new DirectoryInfo(langDir);
-			FileInfo[] files = dir.GetFiles(StringTable.blo(1259964620));
+			FileInfo[] files = dir.GetFiles(StringTable.Get(1259964620));
 			if (files != null)
 			{
 				foreach (FileInfo file in files)
@@ -119,7 +119,7 @@ static class LanguageManager
 			Catalog languageCatalog = new Catalog();
 			languageCatalog.Load(path);
 			Dictionary<string, string> texts = languageCatalog.GettextByComment();
-			return texts[StringTable.blo(1259964625)];
+			return texts[StringTable.Get(1259964625)];
 		}
 		catch (Exception)
 		{
@@ -153,6 +153,6 @@ static class LanguageManager
 		if (string.IsNullOrEmpty(text) || text.Length <= maxLength)
 			return text;
 
-		return text.Substring(0, maxLength - 2) + StringTable.blo(1259964646) + text.Substring(text.Length - 1, 1);
+		return text.Substring(0, maxLength - 2) + StringTable.Get(1259964646) + text.Substring(text.Length - 1, 1);
 	}
 }

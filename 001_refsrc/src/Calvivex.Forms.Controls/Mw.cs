@@ -179,8 +179,8 @@ public sealed class RowOrderGrid : UserControl {
 				if (item != null) {
 					row.DefaultCellStyle.BackColor = Color.White;
 					row.Cells[this.pageNumberColumn.Name].Value = item.Label ();
-					row.Cells[this.printedPageNumberOnPaperColumn.Name].Value = item.CurrentLevel ().ToString (StringTable.blo (1259980207));
-					row.Cells[this.printedPageNumberOfDocumentColumn.Name].Value = item.TargetLevel ().ToString (StringTable.blo (1259980207));
+					row.Cells[this.printedPageNumberOnPaperColumn.Name].Value = item.CurrentLevel ().ToString (StringTable.Get (1259980207));
+					row.Cells[this.printedPageNumberOfDocumentColumn.Name].Value = item.TargetLevel ().ToString (StringTable.Get (1259980207));
 					continue;
 				}
 				row.DefaultCellStyle.BackColor = this.BackColor;

@@ -45,147 +45,147 @@ public static class DeviceProfiles
     static DeviceProfiles()
     {
         profile03 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985773), StringTable.blo(1259985790), StringTable.blo(1259985551),
+            StringTable.Get(1259985773), StringTable.Get(1259985790), StringTable.Get(1259985551),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile01 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985556), StringTable.blo(1259985573), StringTable.blo(1259985590),
+            StringTable.Get(1259985556), StringTable.Get(1259985573), StringTable.Get(1259985590),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.WideSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile02 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985556), StringTable.blo(1259985595), StringTable.blo(1259985590),
+            StringTable.Get(1259985556), StringTable.Get(1259985595), StringTable.Get(1259985590),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.WideSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
-            false, StringTable.blo(1259985556), true);
+            false, StringTable.Get(1259985556), true);
 
         profile04 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985612), StringTable.blo(1259985629), StringTable.blo(1259985646),
+            StringTable.Get(1259985612), StringTable.Get(1259985629), StringTable.Get(1259985646),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile05 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985651), StringTable.blo(1259985412), StringTable.blo(1259985429),
+            StringTable.Get(1259985651), StringTable.Get(1259985412), StringTable.Get(1259985429),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile06 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985434), StringTable.blo(1259985451), StringTable.blo(1259985468),
+            StringTable.Get(1259985434), StringTable.Get(1259985451), StringTable.Get(1259985468),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile07 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985473), StringTable.blo(1259985490), StringTable.blo(1259985468),
+            StringTable.Get(1259985473), StringTable.Get(1259985490), StringTable.Get(1259985468),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.WideSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile08 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985473), StringTable.blo(1259985507), StringTable.blo(1259985590),
+            StringTable.Get(1259985473), StringTable.Get(1259985507), StringTable.Get(1259985590),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.WideSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
-            false, StringTable.blo(1259985473), true);
+            false, StringTable.Get(1259985473), true);
 
         profile09 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985524), StringTable.blo(1259985284), StringTable.blo(1259985551),
+            StringTable.Get(1259985524), StringTable.Get(1259985284), StringTable.Get(1259985551),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.WideSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile10 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985524), StringTable.blo(1259985301), StringTable.blo(1259985551),
+            StringTable.Get(1259985524), StringTable.Get(1259985301), StringTable.Get(1259985551),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.WideSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
-            false, StringTable.blo(1259985524), true);
+            false, StringTable.Get(1259985524), true);
 
         profile11 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985318), StringTable.blo(1259985334), StringTable.blo(1259985468),
+            StringTable.Get(1259985318), StringTable.Get(1259985334), StringTable.Get(1259985468),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile12 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985318), StringTable.blo(1259985351), StringTable.blo(1259985468),
+            StringTable.Get(1259985318), StringTable.Get(1259985351), StringTable.Get(1259985468),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
-            false, StringTable.blo(1259985318), true);
+            false, StringTable.Get(1259985318), true);
 
         profile13 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985352), StringTable.blo(1259985368), StringTable.blo(1259985590),
+            StringTable.Get(1259985352), StringTable.Get(1259985368), StringTable.Get(1259985590),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.WideSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile14 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985352), StringTable.blo(1259985595), StringTable.blo(1259985590),
+            StringTable.Get(1259985352), StringTable.Get(1259985595), StringTable.Get(1259985590),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.WideSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
-            false, StringTable.blo(1259985352), true);
+            false, StringTable.Get(1259985352), true);
 
         profile15 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985385), StringTable.blo(1259985401), StringTable.blo(1259985646),
+            StringTable.Get(1259985385), StringTable.Get(1259985401), StringTable.Get(1259985646),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile16 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985162), StringTable.blo(1259985178), StringTable.blo(1259985429),
+            StringTable.Get(1259985162), StringTable.Get(1259985178), StringTable.Get(1259985429),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile17 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985195), StringTable.blo(1259985212), StringTable.blo(1259985229),
+            StringTable.Get(1259985195), StringTable.Get(1259985212), StringTable.Get(1259985229),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile18 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985234), StringTable.blo(1259985250), StringTable.blo(1259985229),
+            StringTable.Get(1259985234), StringTable.Get(1259985250), StringTable.Get(1259985229),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile19 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985267), StringTable.blo(1259985027), StringTable.blo(1259985551),
+            StringTable.Get(1259985267), StringTable.Get(1259985027), StringTable.Get(1259985551),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.WideSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile20 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985267), StringTable.blo(1259985044), StringTable.blo(1259985551),
+            StringTable.Get(1259985267), StringTable.Get(1259985044), StringTable.Get(1259985551),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.WideSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
-            false, StringTable.blo(1259985267), true);
+            false, StringTable.Get(1259985267), true);
 
         profile21 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985061), StringTable.blo(1259985077), StringTable.blo(1259985590),
+            StringTable.Get(1259985061), StringTable.Get(1259985077), StringTable.Get(1259985590),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.WideSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile22 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985061), StringTable.blo(1259985094), StringTable.blo(1259985590),
+            StringTable.Get(1259985061), StringTable.Get(1259985094), StringTable.Get(1259985590),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.WideSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
-            false, StringTable.blo(1259985061), true);
+            false, StringTable.Get(1259985061), true);
 
         profile23 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985111), StringTable.blo(1259985113), StringTable.blo(1259985551),
+            StringTable.Get(1259985111), StringTable.Get(1259985113), StringTable.Get(1259985551),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.WideSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile24 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985111), StringTable.blo(1259985130), StringTable.blo(1259985551),
+            StringTable.Get(1259985111), StringTable.Get(1259985130), StringTable.Get(1259985551),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.WideSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
-            false, StringTable.blo(1259985111), true);
+            false, StringTable.Get(1259985111), true);
 
         profile25 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985147), StringTable.blo(1259984909), StringTable.blo(1259985590),
+            StringTable.Get(1259985147), StringTable.Get(1259984909), StringTable.Get(1259985590),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile26 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259984926), StringTable.blo(1259984938), StringTable.blo(1259985551),
+            StringTable.Get(1259984926), StringTable.Get(1259984938), StringTable.Get(1259985551),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile27 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259984955), StringTable.blo(1259984983), StringTable.blo(1259985590),
+            StringTable.Get(1259984955), StringTable.Get(1259984983), StringTable.Get(1259985590),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile28 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259984984), StringTable.blo(1259985012), StringTable.blo(1259985229),
+            StringTable.Get(1259984984), StringTable.Get(1259985012), StringTable.Get(1259985229),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 
         profile29 = new DeviceIdentity(CreateDeviceInfo(),
-            StringTable.blo(1259985524), StringTable.blo(1259986821), StringTable.blo(1259985551),
+            StringTable.Get(1259985524), StringTable.Get(1259986821), StringTable.Get(1259985551),
             new DeviceMode[] { WindowSizes.LargeSize(), WindowSizes.MediumSize(), WindowSizes.SmallSize(), WindowSizes.ExtraLargeSize() },
             true, string.Empty, false);
 

@@ -393,7 +393,7 @@ public sealed class ProjectForm : Form
         if (IsModified())
         {
             this.Activate();
-            DialogResult dr = MessageHelper.ShowMessageWithButtons(this, LanguageManager.GetTextById(5678) + this.Text + StringTable.blo(1259964654), this.Text, MessageBoxButtons.YesNoCancel);
+            DialogResult dr = MessageHelper.ShowMessageWithButtons(this, LanguageManager.GetTextById(5678) + this.Text + StringTable.Get(1259964654), this.Text, MessageBoxButtons.YesNoCancel);
             switch (dr)
             {
                 case DialogResult.Cancel:  // 取消关闭
@@ -619,26 +619,26 @@ public sealed class ProjectForm : Form
     {
         m_tree.Nodes.Clear();
         // 1 初始化树节点
-        Logger.AppendToLog(string.Format(StringTable.blo(1259964661),
+        Logger.AppendToLog(string.Format(StringTable.Get(1259964661),
             m_project.DeviceInfo.__nf45427d7beb559ab1dc6f414().cyi().ProductName));
         m_nodeRoot = new TreeNode(m_project.DeviceInfo.__nf45427d7beb559ab1dc6f414().cyi().ProductName);
-        m_nodeRoot.Name = StringTable.blo(1259964430);
+        m_nodeRoot.Name = StringTable.Get(1259964430);
         if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n051caa177c33330196bfe673())
         {
             m_nodeSettings = new TreeNode(LanguageManager.GetTextById(1281));
-            m_nodeSettings.Name = StringTable.blo(1259964453);
+            m_nodeSettings.Name = StringTable.Get(1259964453);
             m_nodeRoot.Nodes.Add(m_nodeSettings);
         }
         if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n49ecff0bc5ad9229efbea893())
         {
             m_nodeOneTouch = new TreeNode(LanguageManager.GetTextById(1282));
-            m_nodeOneTouch.Name = StringTable.blo(1259964487);
+            m_nodeOneTouch.Name = StringTable.Get(1259964487);
             m_nodeRoot.Nodes.Add(m_nodeOneTouch);
         }
         if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n8d05f130930a55ed86be1b35())
         {
             m_nodeSpeedDial = new TreeNode(LanguageManager.GetTextById(2104));
-            m_nodeSpeedDial.Name = StringTable.blo(1259964506);
+            m_nodeSpeedDial.Name = StringTable.Get(1259964506);
             m_nodeSpeedDial.ImageIndex = 2;
             m_nodeSpeedDial.SelectedImageIndex = 2;
             m_nodeRoot.Nodes.Add(m_nodeSpeedDial);
@@ -646,55 +646,55 @@ public sealed class ProjectForm : Form
         if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n48aea97b029081476b2f152a())
         {
             m_nodeSettings2 = new TreeNode(LanguageManager.GetTextById(1283));
-            m_nodeSettings2.Name = StringTable.blo(1259964543);
+            m_nodeSettings2.Name = StringTable.Get(1259964543);
             m_nodeRoot.Nodes.Add(m_nodeSettings2);
         }
         if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__ne116d337857ce9f7d5ccc665())
         {
             m_nodeTimeZones = new TreeNode(LanguageManager.GetTextById(1310));
-            m_nodeTimeZones.Name = StringTable.blo(1259966356);
+            m_nodeTimeZones.Name = StringTable.Get(1259966356);
             m_nodeRoot.Nodes.Add(m_nodeTimeZones);
         }
         if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n3ef0cd1c1e41b9ac44127772())
         {
             m_nodeModules = new TreeNode(LanguageManager.GetTextById(1314));
-            m_nodeModules.Name = StringTable.blo(1259966378);
+            m_nodeModules.Name = StringTable.Get(1259966378);
             m_nodeRoot.Nodes.Add(m_nodeModules);
             if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__na29468ce3bd703ba75940aad())
             {
                 m_nodeEntries = new TreeNode(LanguageManager.GetTextById(1315));
-                m_nodeEntries.Name = StringTable.blo(1259966413);
+                m_nodeEntries.Name = StringTable.Get(1259966413);
                 m_nodeModules.Nodes.Add(m_nodeEntries);
             }
             if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n35d4dcc6415f04091490fb53())
             {
                 m_nodeDevices = new TreeNode(LanguageManager.GetTextById(1316));
-                m_nodeDevices.Name = StringTable.blo(1259966427);
+                m_nodeDevices.Name = StringTable.Get(1259966427);
                 m_nodeModules.Nodes.Add(m_nodeDevices);
             }
         }
         if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nebc5449c811c6474c2c966ab())
         {
             m_nodeSignals = new TreeNode(LanguageManager.GetTextById(2063));
-            m_nodeSignals.Name = StringTable.blo(1259966461);
+            m_nodeSignals.Name = StringTable.Get(1259966461);
             m_nodeRoot.Nodes.Add(m_nodeSignals);
             if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nb28dfa45374d8c6c7f9b4d14())
             {
                 m_nodeAnalogSignals = new TreeNode(LanguageManager.GetTextById(1318));
-                m_nodeAnalogSignals.Name = StringTable.blo(1259966227);
+                m_nodeAnalogSignals.Name = StringTable.Get(1259966227);
                 m_nodeSignals.Nodes.Add(m_nodeAnalogSignals);
             }
             if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n6619f96a0fc2a5a854741159())
             {
                 m_nodeDigitalSignals = new TreeNode(LanguageManager.GetTextById(1319));
-                m_nodeDigitalSignals.Name = StringTable.blo(1259966263);
+                m_nodeDigitalSignals.Name = StringTable.Get(1259966263);
                 m_nodeSignals.Nodes.Add(m_nodeDigitalSignals);
             }
         }
         if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n76152851e792de02b4b9baf1())
         {
             m_nodeLicenses = new TreeNode(LanguageManager.GetTextById(1288));
-            m_nodeLicenses.Name = StringTable.blo(1259966282);
+            m_nodeLicenses.Name = StringTable.Get(1259966282);
             m_nodeRoot.Nodes.Add(m_nodeLicenses);
         }
         if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nd5bf44a023057fa7e95aa824())
@@ -703,14 +703,14 @@ public sealed class ProjectForm : Form
                 m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n35725db714939fca00bda5dd())
             {
                 m_nodeChannels = new TreeNode(LanguageManager.GetTextById(1290));
-                m_nodeChannels.Name = StringTable.blo(1259966304);
+                m_nodeChannels.Name = StringTable.Get(1259966304);
                 m_nodeRoot.Nodes.Add(m_nodeChannels);
             }
         }
         if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nb4c74e1b86d15f5e61ae542d())
         {
             m_nodeChannelList = new TreeNode(LanguageManager.GetTextById(1293));
-            m_nodeChannelList.Name = StringTable.blo(1259966086);
+            m_nodeChannelList.Name = StringTable.Get(1259966086);
             m_nodeRoot.Nodes.Add(m_nodeChannelList);
         }
     }
@@ -995,21 +995,21 @@ public sealed class ProjectForm : Form
             if (name != null && NameIndexes.PrimaryIndex == null)
             {
                 Dictionary<string, int> indexes = new Dictionary<string, int>(15);
-                indexes.Add(StringTable.blo(1259964430), 0);
-                indexes.Add(StringTable.blo(1259964453), 1);
-                indexes.Add(StringTable.blo(1259964487), 2);
-                indexes.Add(StringTable.blo(1259964506), 3);
-                indexes.Add(StringTable.blo(1259966378), 4);
-                indexes.Add(StringTable.blo(1259964543), 5);
-                indexes.Add(StringTable.blo(1259966356), 6);
-                indexes.Add(StringTable.blo(1259966086), 7);
-                indexes.Add(StringTable.blo(1259966304), 8);
-                indexes.Add(StringTable.blo(1259966413), 9);
-                indexes.Add(StringTable.blo(1259966427), 10);
-                indexes.Add(StringTable.blo(1259966461), 11);
-                indexes.Add(StringTable.blo(1259966227), 12);
-                indexes.Add(StringTable.blo(1259966263), 13);
-                indexes.Add(StringTable.blo(1259966282), 14);
+                indexes.Add(StringTable.Get(1259964430), 0);
+                indexes.Add(StringTable.Get(1259964453), 1);
+                indexes.Add(StringTable.Get(1259964487), 2);
+                indexes.Add(StringTable.Get(1259964506), 3);
+                indexes.Add(StringTable.Get(1259966378), 4);
+                indexes.Add(StringTable.Get(1259964543), 5);
+                indexes.Add(StringTable.Get(1259966356), 6);
+                indexes.Add(StringTable.Get(1259966086), 7);
+                indexes.Add(StringTable.Get(1259966304), 8);
+                indexes.Add(StringTable.Get(1259966413), 9);
+                indexes.Add(StringTable.Get(1259966427), 10);
+                indexes.Add(StringTable.Get(1259966461), 11);
+                indexes.Add(StringTable.Get(1259966227), 12);
+                indexes.Add(StringTable.Get(1259966263), 13);
+                indexes.Add(StringTable.Get(1259966282), 14);
                 NameIndexes.PrimaryIndex = indexes;
             }
             int index;
@@ -1063,13 +1063,13 @@ public sealed class ProjectForm : Form
                     if (NameIndexes.SecondaryIndex == null)
                     {
                         Dictionary<string, int> indexes = new Dictionary<string, int>(7);
-                        indexes.Add(StringTable.blo(1259966413), 0);
-                        indexes.Add(StringTable.blo(1259966427), 1);
-                        indexes.Add(StringTable.blo(1259966227), 2);
-                        indexes.Add(StringTable.blo(1259966263), 3);
-                        indexes.Add(StringTable.blo(1259966282), 4);
-                        indexes.Add(StringTable.blo(1259966304), 5);
-                        indexes.Add(StringTable.blo(1259966086), 6);
+                        indexes.Add(StringTable.Get(1259966413), 0);
+                        indexes.Add(StringTable.Get(1259966427), 1);
+                        indexes.Add(StringTable.Get(1259966227), 2);
+                        indexes.Add(StringTable.Get(1259966263), 3);
+                        indexes.Add(StringTable.Get(1259966282), 4);
+                        indexes.Add(StringTable.Get(1259966304), 5);
+                        indexes.Add(StringTable.Get(1259966086), 6);
                         NameIndexes.SecondaryIndex = indexes;
                     }
                     int parentIndex;
@@ -1109,7 +1109,7 @@ public sealed class ProjectForm : Form
                             case 2:
                             case 3:
                                 SignalInfo signal;
-                                if (e.Node.Parent.Name.Equals(StringTable.blo(1259966227)))
+                                if (e.Node.Parent.Name.Equals(StringTable.Get(1259966227)))
                                 {
                                     signal = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().
                                         dxi(SignalTypes.Analog, e.Node.Text);
@@ -1179,7 +1179,7 @@ public sealed class ProjectForm : Form
                 {
                     if (e.Node.Parent.Parent != null)
                     {
-                        if (e.Node.Parent.Parent.Name.Equals(StringTable.blo(1259966304)))// 通道下的设置项
+                        if (e.Node.Parent.Parent.Name.Equals(StringTable.Get(1259966304)))// 通道下的设置项
                         {
                             ChannelSettings settings = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[e.Node.Parent.Text].GetItems().bai(e.Node.Text);
                             if (settings != null)
@@ -3046,7 +3046,7 @@ public sealed class ProjectForm : Form
         this.m_splitMain.Dock = System.Windows.Forms.DockStyle.Fill;
         this.m_splitMain.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
         this.m_splitMain.Location = new System.Drawing.Point(0, 0);
-        this.m_splitMain.Name = StringTable.blo(1259966107);
+        this.m_splitMain.Name = StringTable.Get(1259966107);
         // 
         // m_splitMain.Panel1
         // 
@@ -3064,14 +3064,14 @@ public sealed class ProjectForm : Form
         this.m_tree.AllowDrop = true;
         this.m_tree.ContextMenuStrip = this.m_menuNode;
         this.m_tree.Dock = System.Windows.Forms.DockStyle.Fill;
-        this.m_tree.Font = new System.Drawing.Font(StringTable.blo(1259979501), 12F, System.Drawing.FontStyle.Regular,
+        this.m_tree.Font = new System.Drawing.Font(StringTable.Get(1259979501), 12F, System.Drawing.FontStyle.Regular,
                                                    System.Drawing.GraphicsUnit.Point, ((byte)(134)));
         this.m_tree.HideSelection = false;
         this.m_tree.ImageIndex = 0;
         this.m_tree.ImageList = this.m_imageList;
         this.m_tree.ItemHeight = 18;
         this.m_tree.Location = new System.Drawing.Point(0, 0);
-        this.m_tree.Name = StringTable.blo(1259966133);
+        this.m_tree.Name = StringTable.Get(1259966133);
         this.m_tree.SelectedImageIndex = 0;
         this.m_tree.ShowNodeToolTips = true;
         this.m_tree.Size = new System.Drawing.Size(202, 542);
@@ -3095,7 +3095,7 @@ public sealed class ProjectForm : Form
                 this.m_miOrder,
                 this.m_miHidden
             });
-        this.m_menuNode.Name = StringTable.blo(1259966150);
+        this.m_menuNode.Name = StringTable.Get(1259966150);
         this.m_menuNode.Size = new System.Drawing.Size(181, 192);
         this.m_menuNode.Opening +=
             new System.ComponentModel.CancelEventHandler(this.OnNodeMenuOpening);
@@ -3113,103 +3113,103 @@ public sealed class ProjectForm : Form
                 this.m_miInsertDigitalSetting,
                 this.m_miInsertAnalogSetting
             });
-        this.m_miInsert.Name = StringTable.blo(1259966167);
+        this.m_miInsert.Name = StringTable.Get(1259966167);
         this.m_miInsert.Size = new System.Drawing.Size(180, 22);
-        this.m_miInsert.Text = StringTable.blo(1259966169);
+        this.m_miInsert.Text = StringTable.Get(1259966169);
         this.m_miInsert.Click += new System.EventHandler(this.OnInsertClick);
         // 
         // m_miInsertGroup
         // 
-        this.m_miInsertGroup.Name = StringTable.blo(1259966198);
+        this.m_miInsertGroup.Name = StringTable.Get(1259966198);
         this.m_miInsertGroup.Size = new System.Drawing.Size(141, 22);
-        this.m_miInsertGroup.Text = StringTable.blo(1259965967);
+        this.m_miInsertGroup.Text = StringTable.Get(1259965967);
         this.m_miInsertGroup.Click += new System.EventHandler(this.OnInsertCallTypeClick);
         // 
         // m_miInsertPrivate
         // 
-        this.m_miInsertPrivate.Name = StringTable.blo(1259965980);
+        this.m_miInsertPrivate.Name = StringTable.Get(1259965980);
         this.m_miInsertPrivate.Size = new System.Drawing.Size(141, 22);
-        this.m_miInsertPrivate.Text = StringTable.blo(1259966003);
+        this.m_miInsertPrivate.Text = StringTable.Get(1259966003);
         this.m_miInsertPrivate.Click += new System.EventHandler(this.OnInsertCallTypeClick);
         // 
         // m_miInsertAll
         // 
-        this.m_miInsertAll.Name = StringTable.blo(1259966016);
+        this.m_miInsertAll.Name = StringTable.Get(1259966016);
         this.m_miInsertAll.Size = new System.Drawing.Size(141, 22);
-        this.m_miInsertAll.Text = StringTable.blo(1259966043);
+        this.m_miInsertAll.Text = StringTable.Get(1259966043);
         this.m_miInsertAll.Click += new System.EventHandler(this.OnInsertCallTypeClick);
         // 
         // m_miInsertRepeater
         // 
-        this.m_miInsertRepeater.Name = StringTable.blo(1259966056);
+        this.m_miInsertRepeater.Name = StringTable.Get(1259966056);
         this.m_miInsertRepeater.Size = new System.Drawing.Size(141, 22);
-        this.m_miInsertRepeater.Text = StringTable.blo(1259965838);
+        this.m_miInsertRepeater.Text = StringTable.Get(1259965838);
         this.m_miInsertRepeater.Click += new System.EventHandler(this.OnInsertCallTypeClick);
         // 
         // m_miInsertDispatch
         // 
-        this.m_miInsertDispatch.Name = StringTable.blo(1259965863);
+        this.m_miInsertDispatch.Name = StringTable.Get(1259965863);
         this.m_miInsertDispatch.Size = new System.Drawing.Size(141, 22);
-        this.m_miInsertDispatch.Text = StringTable.blo(1259965885);
+        this.m_miInsertDispatch.Text = StringTable.Get(1259965885);
         this.m_miInsertDispatch.Click += new System.EventHandler(this.OnInsertCallTypeClick);
         // 
         // m_miInsertPc
         // 
-        this.m_miInsertPc.Name = StringTable.blo(1259965910);
+        this.m_miInsertPc.Name = StringTable.Get(1259965910);
         this.m_miInsertPc.Size = new System.Drawing.Size(141, 22);
-        this.m_miInsertPc.Text = StringTable.blo(1259965922);
+        this.m_miInsertPc.Text = StringTable.Get(1259965922);
         this.m_miInsertPc.Click += new System.EventHandler(this.OnInsertCallTypeClick);
         // 
         // m_miInsertDigitalSetting
         // 
-        this.m_miInsertDigitalSetting.Name = StringTable.blo(1259965945);
+        this.m_miInsertDigitalSetting.Name = StringTable.Get(1259965945);
         this.m_miInsertDigitalSetting.Size = new System.Drawing.Size(141, 22);
-        this.m_miInsertDigitalSetting.Text = StringTable.blo(1259965714);
+        this.m_miInsertDigitalSetting.Text = StringTable.Get(1259965714);
         this.m_miInsertDigitalSetting.Click += new System.EventHandler(this.OnInsertSettingClick);
         // 
         // m_miInsertAnalogSetting
         // 
-        this.m_miInsertAnalogSetting.Name = StringTable.blo(1259965739);
+        this.m_miInsertAnalogSetting.Name = StringTable.Get(1259965739);
         this.m_miInsertAnalogSetting.Size = new System.Drawing.Size(141, 22);
-        this.m_miInsertAnalogSetting.Text = StringTable.blo(1259965765);
+        this.m_miInsertAnalogSetting.Text = StringTable.Get(1259965765);
         this.m_miInsertAnalogSetting.Click += new System.EventHandler(this.OnInsertSettingClick);
         // 
         // m_miCopy
         // 
-        this.m_miCopy.Name = StringTable.blo(1259965790);
+        this.m_miCopy.Name = StringTable.Get(1259965790);
         this.m_miCopy.Size = new System.Drawing.Size(180, 22);
-        this.m_miCopy.Text = StringTable.blo(1259965807);
+        this.m_miCopy.Text = StringTable.Get(1259965807);
         this.m_miCopy.Click += new System.EventHandler(this.OnCopyClick);
         // 
         // m_miPaste
         // 
-        this.m_miPaste.Name = StringTable.blo(1259965820);
+        this.m_miPaste.Name = StringTable.Get(1259965820);
         this.m_miPaste.Size = new System.Drawing.Size(180, 22);
-        this.m_miPaste.Text = StringTable.blo(1259965580);
+        this.m_miPaste.Text = StringTable.Get(1259965580);
         this.m_miPaste.Click += new System.EventHandler(this.OnPasteClick);
         // 
         // m_sepInsert
         // 
-        this.m_sepInsert.Name = StringTable.blo(1259965593);
+        this.m_sepInsert.Name = StringTable.Get(1259965593);
         this.m_sepInsert.Size = new System.Drawing.Size(177, 6);
         // 
         // m_miDelete
         // 
-        this.m_miDelete.Name = StringTable.blo(1259965631);
+        this.m_miDelete.Name = StringTable.Get(1259965631);
         this.m_miDelete.Size = new System.Drawing.Size(180, 22);
-        this.m_miDelete.Text = StringTable.blo(1259965646);
+        this.m_miDelete.Text = StringTable.Get(1259965646);
         this.m_miDelete.Click += new System.EventHandler(this.OnDeleteClick);
         // 
         // m_miRename
         // 
-        this.m_miRename.Name = StringTable.blo(1259965659);
+        this.m_miRename.Name = StringTable.Get(1259965659);
         this.m_miRename.Size = new System.Drawing.Size(180, 22);
-        this.m_miRename.Text = StringTable.blo(1259965674);
+        this.m_miRename.Text = StringTable.Get(1259965674);
         this.m_miRename.Click += new System.EventHandler(this.OnRenameClick);
         // 
         // m_sepEdit
         // 
-        this.m_sepEdit.Name = StringTable.blo(1259965445);
+        this.m_sepEdit.Name = StringTable.Get(1259965445);
         this.m_sepEdit.Size = new System.Drawing.Size(177, 6);
         // 
         // m_miOrder
@@ -3220,56 +3220,56 @@ public sealed class ProjectForm : Form
                 this.m_miOrderB,
                 this.m_miOrderC
             });
-        this.m_miOrder.Name = StringTable.blo(1259965467);
+        this.m_miOrder.Name = StringTable.Get(1259965467);
         this.m_miOrder.Size = new System.Drawing.Size(180, 22);
-        this.m_miOrder.Text = StringTable.blo(1259965484);
+        this.m_miOrder.Text = StringTable.Get(1259965484);
         this.m_miOrder.Click += new System.EventHandler(this.OnOrderClick);
         // 
         // m_miOrderA
         // 
-        this.m_miOrderA.Name = StringTable.blo(1259965489);
+        this.m_miOrderA.Name = StringTable.Get(1259965489);
         this.m_miOrderA.Size = new System.Drawing.Size(130, 22);
-        this.m_miOrderA.Text = StringTable.blo(1259965516);
+        this.m_miOrderA.Text = StringTable.Get(1259965516);
         this.m_miOrderA.Click += new System.EventHandler(this.OnOrderAClick);
         // 
         // m_miOrderB
         // 
-        this.m_miOrderB.Name = StringTable.blo(1259965543);
+        this.m_miOrderB.Name = StringTable.Get(1259965543);
         this.m_miOrderB.Size = new System.Drawing.Size(130, 22);
-        this.m_miOrderB.Text = StringTable.blo(1259965567);
+        this.m_miOrderB.Text = StringTable.Get(1259965567);
         this.m_miOrderB.Click += new System.EventHandler(this.OnOrderBClick);
         // 
         // m_miOrderC
         // 
-        this.m_miOrderC.Name = StringTable.blo(1259975562);
+        this.m_miOrderC.Name = StringTable.Get(1259975562);
         this.m_miOrderC.Size = new System.Drawing.Size(130, 22);
-        this.m_miOrderC.Text = StringTable.blo(1259975589);
+        this.m_miOrderC.Text = StringTable.Get(1259975589);
         this.m_miOrderC.Click += new System.EventHandler(this.OnOrderCClick);
         // 
         // m_imageList
         // 
-        this.m_imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringTable.blo(1259975600))));
+        this.m_imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject(StringTable.Get(1259975600))));
         this.m_imageList.TransparentColor = System.Drawing.Color.Transparent;
-        this.m_imageList.Images.SetKeyName(0, StringTable.blo(1259975635));
-        this.m_imageList.Images.SetKeyName(1, StringTable.blo(1259975650));
-        this.m_imageList.Images.SetKeyName(2, StringTable.blo(1259975676));
-        this.m_imageList.Images.SetKeyName(3, StringTable.blo(1259975437));
-        this.m_imageList.Images.SetKeyName(4, StringTable.blo(1259975454));
-        this.m_imageList.Images.SetKeyName(5, StringTable.blo(1259975470));
-        this.m_imageList.Images.SetKeyName(6, StringTable.blo(1259975472));
-        this.m_imageList.Images.SetKeyName(7, StringTable.blo(1259975491));
-        this.m_imageList.Images.SetKeyName(8, StringTable.blo(1259975510));
-        this.m_imageList.Images.SetKeyName(9, StringTable.blo(1259975513));
-        this.m_imageList.Images.SetKeyName(10, StringTable.blo(1259975530));
-        this.m_imageList.Images.SetKeyName(11, StringTable.blo(1259975544));
-        this.m_imageList.Images.SetKeyName(12, StringTable.blo(1259975319));
+        this.m_imageList.Images.SetKeyName(0, StringTable.Get(1259975635));
+        this.m_imageList.Images.SetKeyName(1, StringTable.Get(1259975650));
+        this.m_imageList.Images.SetKeyName(2, StringTable.Get(1259975676));
+        this.m_imageList.Images.SetKeyName(3, StringTable.Get(1259975437));
+        this.m_imageList.Images.SetKeyName(4, StringTable.Get(1259975454));
+        this.m_imageList.Images.SetKeyName(5, StringTable.Get(1259975470));
+        this.m_imageList.Images.SetKeyName(6, StringTable.Get(1259975472));
+        this.m_imageList.Images.SetKeyName(7, StringTable.Get(1259975491));
+        this.m_imageList.Images.SetKeyName(8, StringTable.Get(1259975510));
+        this.m_imageList.Images.SetKeyName(9, StringTable.Get(1259975513));
+        this.m_imageList.Images.SetKeyName(10, StringTable.Get(1259975530));
+        this.m_imageList.Images.SetKeyName(11, StringTable.Get(1259975544));
+        this.m_imageList.Images.SetKeyName(12, StringTable.Get(1259975319));
         // 
         // m_splitView
         // 
         this.m_splitView.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
         this.m_splitView.Dock = System.Windows.Forms.DockStyle.Fill;
         this.m_splitView.Location = new System.Drawing.Point(0, 0);
-        this.m_splitView.Name = StringTable.blo(1259975333);
+        this.m_splitView.Name = StringTable.Get(1259975333);
         this.m_splitView.Orientation = System.Windows.Forms.Orientation.Horizontal;
         // 
         // m_splitView.Panel2
@@ -3284,7 +3284,7 @@ public sealed class ProjectForm : Form
         this.m_rtbOutput.BackColor = System.Drawing.SystemColors.Info;
         this.m_rtbOutput.Dock = System.Windows.Forms.DockStyle.Fill;
         this.m_rtbOutput.Location = new System.Drawing.Point(0, 0);
-        this.m_rtbOutput.Name = StringTable.blo(1259975359);
+        this.m_rtbOutput.Name = StringTable.Get(1259975359);
         this.m_rtbOutput.ReadOnly = true;
         this.m_rtbOutput.Size = new System.Drawing.Size(736, 140);
         this.m_rtbOutput.TabIndex = 0;
@@ -3292,9 +3292,9 @@ public sealed class ProjectForm : Form
         // 
         // m_miHidden
         // 
-        this.m_miHidden.Name = StringTable.blo(1259975361);
+        this.m_miHidden.Name = StringTable.Get(1259975361);
         this.m_miHidden.Size = new System.Drawing.Size(180, 22);
-        this.m_miHidden.Text = StringTable.blo(1259975378);
+        this.m_miHidden.Text = StringTable.Get(1259975378);
         this.m_miHidden.Click += new System.EventHandler(this.OnHiddenItemClick);
         // 
         // ProjectForm
@@ -3304,8 +3304,8 @@ public sealed class ProjectForm : Form
         this.ClientSize = new System.Drawing.Size(950, 546);
         this.Controls.Add(this.m_splitMain);
         this.DoubleBuffered = true;
-        this.Name = StringTable.blo(1259975395);
-        this.Text = StringTable.blo(1259975395);
+        this.Name = StringTable.Get(1259975395);
+        this.Text = StringTable.Get(1259975395);
         this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.OnFormClosing);
         this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OnFormClosed);
         this.Load += new System.EventHandler(this.OnFormLoad);

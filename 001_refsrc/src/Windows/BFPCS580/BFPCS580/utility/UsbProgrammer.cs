@@ -38,7 +38,7 @@ internal static class UsbProgrammer
 
     static UsbProgrammer()
     {
-        aes.IV = Convert.FromBase64String(StringTable.blo(1259965377));
+        aes.IV = Convert.FromBase64String(StringTable.Get(1259965377));
         md5c = new MD5CryptoServiceProvider();
     }
 
@@ -94,7 +94,7 @@ internal static class UsbProgrammer
     /// <returns>True; False</returns>
     internal static bool SendIdentifyCommand(ProUSB CheckPUSB)
     {
-        return StartProgram(StringTable.blo(1259965410), CheckPUSB);
+        return StartProgram(StringTable.Get(1259965410), CheckPUSB);
     }
 
     /// <summary>
@@ -104,7 +104,7 @@ internal static class UsbProgrammer
     /// <returns>True; False</returns>
     internal static bool SendSecondaryCommand(ProUSB CheckPUSB)
     {
-        return StartProgram(StringTable.blo(1259965418), CheckPUSB);
+        return StartProgram(StringTable.Get(1259965418), CheckPUSB);
     }
 
     /// <summary>
@@ -114,7 +114,7 @@ internal static class UsbProgrammer
     /// <returns>True; False</returns>
     internal static bool SendTertiaryCommand(ProUSB CheckPUSB)
     {
-        return StartProgram(StringTable.blo(1259965426), CheckPUSB);
+        return StartProgram(StringTable.Get(1259965426), CheckPUSB);
     }
 
     /// <summary>
@@ -127,7 +127,7 @@ internal static class UsbProgrammer
     {
         try
         {
-            Logger.AppendToLog(StringTable.blo(1259965434) + PNumber);
+            Logger.AppendToLog(StringTable.Get(1259965434) + PNumber);
             if (SendPackage(CheckPUSB, PNumber, true))
             {
                 if (ValidReceive(CheckPUSB))
@@ -396,7 +396,7 @@ internal static class UsbProgrammer
                         return true;
                     }
 
-                    callBack.ReportProgress(SendByte, StringTable.blo(1259965194));
+                    callBack.ReportProgress(SendByte, StringTable.Get(1259965194));
                 }
                 Thread.Sleep(500);
             }
@@ -732,7 +732,7 @@ internal static class UsbProgrammer
     {
         if (ImgData.Length < 6)
         {
-            Logger.AppendToLog(string.Format(StringTable.blo(1259965099), ImgData.Length));
+            Logger.AppendToLog(string.Format(StringTable.Get(1259965099), ImgData.Length));
             return false;
         }
         if (ImgData[0] == CommandCodes.GetCodeTwo() && ImgData[1] == CommandCodes.GetCodeSixtyEight() && ImgData[ImgData.Length - 1] == CommandCodes.GetCodeThree())
@@ -758,7 +758,7 @@ internal static class UsbProgrammer
 
                 int PacketLen;
                 ConfigSection OSFunction = (ConfigSection)ImgData[4];
-                Logger.AppendToLog(StringTable.blo(1259965129) + OSFunction);
+                Logger.AppendToLog(StringTable.Get(1259965129) + OSFunction);
                 PacketLen = (PayLen - 4) / PacketFirst; //可用的預留位數
                 GList = new byte[PacketLen];
                 string ReadId;
@@ -891,13 +891,13 @@ internal static class UsbProgrammer
             }
             else
             {
-                Logger.AppendToLog(string.Format(StringTable.blo(1259965148), ImgData.Length));
+                Logger.AppendToLog(string.Format(StringTable.Get(1259965148), ImgData.Length));
                 return false;
             }
         }
         else
         {
-            Logger.WriteDetail(StringTable.blo(1259964934));
+            Logger.WriteDetail(StringTable.Get(1259964934));
             return false;
         }
     }
@@ -1061,7 +1061,7 @@ internal static class UsbProgrammer
         byte[] TargetData;
         foreach (ChannelRecord zoneTemp in zoneChannel)
         {
-            Logger.AppendToLog(StringTable.blo(1259964955) + zoneTemp.GetName());
+            Logger.AppendToLog(StringTable.Get(1259964955) + zoneTemp.GetName());
             OutPut = PacketSerializer.SerializeByTypeBitmap(product.DefaultBytes.GetDefaultByte14(), zoneTemp, product);
             TargetData = PacketBuilder.BuildPacketWithPayload(ConfigSection.Zone, product.DefaultBytes.GetDefaultByte14(), OutPut);
             if (!TargetBufWWrite(TargetData, CheckPUSB))
@@ -1165,7 +1165,7 @@ internal static class UsbProgrammer
     public static bool WriteAllSettings(Form frmOwner, ProductFormBase product, FirmwareInfo firmware, ProUSB CheckPUSB, bool GeneralOnly)
     {
         // 寫入一般設定
-        Logger.AppendToLog(StringTable.blo(1259964969));
+        Logger.AppendToLog(StringTable.Get(1259964969));
         if (SendGeneSetting(product, product.DeviceInfo.Options, CheckPUSB))
         {
             Logger.WriteEmphasis(false);
@@ -1176,7 +1176,7 @@ internal static class UsbProgrammer
             return false;
         }
         // 寫入按鈕設定
-        Logger.AppendToLog(StringTable.blo(1259965002));
+        Logger.AppendToLog(StringTable.Get(1259965002));
         if (GeneralOnly || SendButtonSetting(product, product.DeviceInfo.Buffers, CheckPUSB))
         {
             Logger.WriteEmphasis(GeneralOnly);
@@ -1187,7 +1187,7 @@ internal static class UsbProgrammer
             return false;
         }
         // 寫入簡訊設定
-        Logger.AppendToLog(StringTable.blo(1259965036));
+        Logger.AppendToLog(StringTable.Get(1259965036));
         if (GeneralOnly || SendShortMessage(product, product.DeviceInfo.Layout3, CheckPUSB))
         {
             Logger.WriteEmphasis(GeneralOnly);
@@ -1200,7 +1200,7 @@ internal static class UsbProgrammer
         if (product.DeviceInfo.Features.SupportsMenu)
         {
             // 寫入選單設定
-            Logger.AppendToLog(StringTable.blo(1259964800));
+            Logger.AppendToLog(StringTable.Get(1259964800));
             if (GeneralOnly || SendMenuSetting(product, product.DeviceInfo.Diagnostics, CheckPUSB))
             {
                 Logger.WriteEmphasis(GeneralOnly);
@@ -1212,7 +1212,7 @@ internal static class UsbProgrammer
             }
         }
         // 寫入定位設定
-        Logger.AppendToLog(StringTable.blo(1259964836));
+        Logger.AppendToLog(StringTable.Get(1259964836));
         if (product.DeviceInfo.Features.SupportsGps)
         {
             if (GeneralOnly || SendGPSSetting(product, product.DeviceInfo.Security, CheckPUSB))
@@ -1226,7 +1226,7 @@ internal static class UsbProgrammer
             }
         }
         // 信號系統設定
-        Logger.AppendToLog(StringTable.blo(1259964849));
+        Logger.AppendToLog(StringTable.Get(1259964849));
         if (GeneralOnly || SendSignalingSystem(product, product.DeviceInfo.Timeouts, CheckPUSB))
         {
             Logger.WriteEmphasis(GeneralOnly);
@@ -1237,7 +1237,7 @@ internal static class UsbProgrammer
             return false;
         }
         // 位址設定
-        Logger.AppendToLog(StringTable.blo(1259964882));
+        Logger.AppendToLog(StringTable.Get(1259964882));
         if (GeneralOnly || SendAddressing(product, product.DeviceInfo.Limits, CheckPUSB))
         {
             Logger.WriteEmphasis(GeneralOnly);
@@ -1248,7 +1248,7 @@ internal static class UsbProgrammer
             return false;
         }
         // 接收群組設定
-        Logger.AppendToLog(StringTable.blo(1259964907));
+        Logger.AppendToLog(StringTable.Get(1259964907));
         if (GeneralOnly || SendRxGroup(product, product.DeviceInfo.Retries, CheckPUSB))
         {
             Logger.WriteEmphasis(GeneralOnly);
@@ -1259,7 +1259,7 @@ internal static class UsbProgrammer
             return false;
         }
         // 區域通道設定
-        Logger.AppendToLog(StringTable.blo(1259964676));
+        Logger.AppendToLog(StringTable.Get(1259964676));
         if (GeneralOnly || SendZoneChannel(product, product.DeviceInfo.Endpoints, CheckPUSB))
         {
             Logger.WriteEmphasis(GeneralOnly);
@@ -1270,7 +1270,7 @@ internal static class UsbProgrammer
             return false;
         }
         // 掃描設定設定
-        Logger.AppendToLog(StringTable.blo(1259964710));
+        Logger.AppendToLog(StringTable.Get(1259964710));
         if (GeneralOnly || SendScanSetting(product, product.DeviceInfo.Telemetry, CheckPUSB))
         {
             Logger.WriteEmphasis(GeneralOnly);
@@ -1281,7 +1281,7 @@ internal static class UsbProgrammer
             return false;
         }
         // 掃描群組設定
-        Logger.AppendToLog(StringTable.blo(1259964730));
+        Logger.AppendToLog(StringTable.Get(1259964730));
         if (GeneralOnly || SendScan(product, product.DeviceInfo.Schedules, CheckPUSB))
         {
             Logger.WriteEmphasis(GeneralOnly);
@@ -1292,7 +1292,7 @@ internal static class UsbProgrammer
             return false;
         }
         // 使用者密碼設定
-        Logger.AppendToLog(StringTable.blo(1259964758));
+        Logger.AppendToLog(StringTable.Get(1259964758));
         if (GeneralOnly || SendPassword(product.DeviceInfo.Options.Password, CheckPUSB))
         {
             Logger.WriteEmphasis(GeneralOnly);
@@ -1418,7 +1418,7 @@ internal static class UsbProgrammer
                     if (FirstPacket)
                     {
                         FirstPacket = false;
-                        callBack.ReportProgress(255, StringTable.blo(1259965194));
+                        callBack.ReportProgress(255, StringTable.Get(1259965194));
                         UPackSUCCESS = ValidReceiveGenk(CheckPUSB, RealMinSec, callBack);
                     }
                     else
@@ -1427,7 +1427,7 @@ internal static class UsbProgrammer
                     }
                 }
 
-                callBack.ReportProgress(255, StringTable.blo(1259964771));
+                callBack.ReportProgress(255, StringTable.Get(1259964771));
                 if (UPackSUCCESS)
                 {
                     Ary2Pos += SendDLen;
@@ -1439,7 +1439,7 @@ internal static class UsbProgrammer
                     {
                         SProgressBarPct = (int)((100 * Ary2Pos) / SentLen + (100 * SentLenLess / SentLen));
                     }
-                    callBack.ReportProgress(SProgressBarPct, StringTable.blo(1259964771));
+                    callBack.ReportProgress(SProgressBarPct, StringTable.Get(1259964771));
                 }
                 else
                 {
@@ -1458,7 +1458,7 @@ internal static class UsbProgrammer
             {
                 ProgressBarPct = (int)((100 * (PktBuff.Length + SentLenLess)) / SentLen);
             }
-            callBack.ReportProgress(ProgressBarPct, StringTable.blo(1259964771));
+            callBack.ReportProgress(ProgressBarPct, StringTable.Get(1259964771));
             return true;
         }
         else
@@ -1514,7 +1514,7 @@ internal static class UsbProgrammer
             byte[] SendData = new byte[2];
             SendData[0] = 1; SendData[1] = 0;
             byte[] UPDateData = PacketBuilder.BuildLongPacketWithPayload(CommandCodes.GetCodeEightyTwo(), SendData);
-            Logger.AppendToLog(StringTable.blo(1259962875));
+            Logger.AppendToLog(StringTable.Get(1259962875));
             if (SendPackage(CheckPUSB, UPDateData, true))
             {
                 byte[] Receive;
@@ -1530,8 +1530,8 @@ internal static class UsbProgrammer
                     }
                     string modelName = Encoding.ASCII.GetString(receivePNumber, 0, 8);
                     DeviceInfo devInfo = DeviceProfiles.CreateDeviceInfo();
-                    string typeText = StringTable.blo(1259965215);
-                    string labelText = StringTable.blo(1259965215);
+                    string typeText = StringTable.Get(1259965215);
+                    string labelText = StringTable.Get(1259965215);
                     DeviceMode[] modes = new DeviceMode[4];
                     modes[0] = WindowSizes.LargeSize();
                     modes[1] = WindowSizes.MediumSize();
@@ -1556,58 +1556,58 @@ internal static class UsbProgrammer
     {
         if (firmware.UpdateSettings().bcf() == DeviceProfiles.GetProfile01().bcf())
         {
-            if (firmware.PackageVersion < new Version(StringTable.blo(1259965223)))
+            if (firmware.PackageVersion < new Version(StringTable.Get(1259965223)))
             {
-                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.blo(1259965226));
+                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.Get(1259965226));
                 return false;
             }
         }
         else if (firmware.UpdateSettings().bcf() == DeviceProfiles.GetProfile03().bcf())
         {
-            if (firmware.PackageVersion < new Version(StringTable.blo(1259965244)))
+            if (firmware.PackageVersion < new Version(StringTable.Get(1259965244)))
             {
-                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.blo(1259965226));
+                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.Get(1259965226));
                 return false;
             }
-            if (firmware.PackageVersion < new Version(StringTable.blo(1259965263)))
+            if (firmware.PackageVersion < new Version(StringTable.Get(1259965263)))
             {
-                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.blo(1259965267));
+                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.Get(1259965267));
                 return false;
             }
-            if (firmware.PackageVersion < new Version(StringTable.blo(1259965285)))
+            if (firmware.PackageVersion < new Version(StringTable.Get(1259965285)))
             {
-                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.blo(1259965289));
+                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.Get(1259965289));
                 return false;
             }
         }
         else if (firmware.UpdateSettings().bcf() == DeviceProfiles.GetProfile04().bcf())
         {
-            if (firmware.PackageVersion < new Version(StringTable.blo(1259965307)))
+            if (firmware.PackageVersion < new Version(StringTable.Get(1259965307)))
             {
-                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.blo(1259965226));
+                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.Get(1259965226));
                 return false;
             }
-            if (firmware.PackageVersion < new Version(StringTable.blo(1259965071)))
+            if (firmware.PackageVersion < new Version(StringTable.Get(1259965071)))
             {
-                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.blo(1259965267));
+                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.Get(1259965267));
                 return false;
             }
-            if (firmware.PackageVersion < new Version(StringTable.blo(1259965075)))
+            if (firmware.PackageVersion < new Version(StringTable.Get(1259965075)))
             {
-                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.blo(1259965289));
+                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.Get(1259965289));
                 return false;
             }
         }
         else if (firmware.UpdateSettings().bcf() == DeviceProfiles.GetProfile05().bcf())
         {
-            if (firmware.PackageVersion < new Version(StringTable.blo(1259965095)))
+            if (firmware.PackageVersion < new Version(StringTable.Get(1259965095)))
             {
-                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.blo(1259965226));
+                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.Get(1259965226));
                 return false;
             }
-            if (firmware.PackageVersion < new Version(StringTable.blo(1259965307)))
+            if (firmware.PackageVersion < new Version(StringTable.Get(1259965307)))
             {
-                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.blo(1259965267));
+                message = string.Format(LanguageManager.GetTextById(5679), firmware.PackageVersion.ToString(), StringTable.Get(1259965267));
                 return false;
             }
         }

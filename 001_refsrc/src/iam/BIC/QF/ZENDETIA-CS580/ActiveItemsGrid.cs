@@ -332,12 +332,12 @@ public sealed class ActiveItemsGrid : UserControl {
 
         this.cklbBusLstTitle.BackColor = System.Drawing.Color.Silver;
         this.cklbBusLstTitle.Dock = System.Windows.Forms.DockStyle.Top;
-        this.cklbBusLstTitle.Font = new System.Drawing.Font(StringTable.blo(1259979501), 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+        this.cklbBusLstTitle.Font = new System.Drawing.Font(StringTable.Get(1259979501), 15.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
         this.cklbBusLstTitle.Location = new System.Drawing.Point(0, 0);
-        this.cklbBusLstTitle.Name = StringTable.blo(1259979506);
+        this.cklbBusLstTitle.Name = StringTable.Get(1259979506);
         this.cklbBusLstTitle.Size = new System.Drawing.Size(603, 21);
         this.cklbBusLstTitle.TabIndex = 0;
-        this.cklbBusLstTitle.Text = StringTable.blo(1259967459);
+        this.cklbBusLstTitle.Text = StringTable.Get(1259967459);
         this.cklbBusLstTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
         this.dgvBusList.AllowUserToAddRows = false;
@@ -354,7 +354,7 @@ public sealed class ActiveItemsGrid : UserControl {
         this.dgvBusList.ImeMode = System.Windows.Forms.ImeMode.Disable;
         this.dgvBusList.Location = new System.Drawing.Point(0, 21);
         this.dgvBusList.MultiSelect = false;
-        this.dgvBusList.Name = StringTable.blo(1259967476);
+        this.dgvBusList.Name = StringTable.Get(1259967476);
         this.dgvBusList.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
         this.dgvBusList.RowTemplate.Height = 23;
         this.dgvBusList.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
@@ -364,21 +364,21 @@ public sealed class ActiveItemsGrid : UserControl {
         this.dgvBusList.CurrentCellDirtyStateChanged += new System.EventHandler(this.OnCurrentCellDirtyStateChanged);
         this.dgvBusList.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OnBusList_MouseDoubleClick);
 
-        this.hkDataGridViewTextBoxColumn2.HeaderText = StringTable.blo(1259979634);
-        this.hkDataGridViewTextBoxColumn2.Name = StringTable.blo(1259967238);
+        this.hkDataGridViewTextBoxColumn2.HeaderText = StringTable.Get(1259979634);
+        this.hkDataGridViewTextBoxColumn2.Name = StringTable.Get(1259967238);
         this.hkDataGridViewTextBoxColumn2.ReadOnly = true;
         this.hkDataGridViewTextBoxColumn2.Width = 60;
 
         this.hkDataGridViewCheckBoxColumn1.FalseValue = string.Empty;
-        this.hkDataGridViewCheckBoxColumn1.HeaderText = StringTable.blo(1259967242);
-        this.hkDataGridViewCheckBoxColumn1.Name = StringTable.blo(1259967263);
+        this.hkDataGridViewCheckBoxColumn1.HeaderText = StringTable.Get(1259967242);
+        this.hkDataGridViewCheckBoxColumn1.Name = StringTable.Get(1259967263);
         this.hkDataGridViewCheckBoxColumn1.Resizable = System.Windows.Forms.DataGridViewTriState.True;
         this.hkDataGridViewCheckBoxColumn1.TrueValue = string.Empty;
 
         this.hkDataGridViewTextBoxColumn3.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-        this.hkDataGridViewTextBoxColumn3.HeaderText = StringTable.blo(1259967279);
+        this.hkDataGridViewTextBoxColumn3.HeaderText = StringTable.Get(1259967279);
         this.hkDataGridViewTextBoxColumn3.MinimumWidth = 100;
-        this.hkDataGridViewTextBoxColumn3.Name = StringTable.blo(1259967280);
+        this.hkDataGridViewTextBoxColumn3.Name = StringTable.Get(1259967280);
         this.hkDataGridViewTextBoxColumn3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
 
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -386,7 +386,7 @@ public sealed class ActiveItemsGrid : UserControl {
         this.Controls.Add(this.dgvBusList);
         this.Controls.Add(this.cklbBusLstTitle);
         this.DoubleBuffered = true;
-        this.Name = StringTable.blo(1259967298);
+        this.Name = StringTable.Get(1259967298);
         this.Size = new System.Drawing.Size(603, 302);
         this.Load += new System.EventHandler(this.Load_FormLoad);
         this.Validated += new System.EventHandler(this.OnFormValidated);
