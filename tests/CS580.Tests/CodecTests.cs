@@ -64,7 +64,7 @@ public class CodecTests
         {
             case "General":
                 Fill(a.Options);
-                return Twice(x => PacketSerializer.SerializeByType(v, x.Options), x => PacketParser.ckm(v, PacketSerializer.SerializeByType(v, a.Options), x.Options), a, b);
+                return Twice(x => PacketSerializer.SerializeByType(v, x.Options), x => PacketParser.Parse(v, PacketSerializer.SerializeByType(v, a.Options), x.Options), a, b);
             case "Buttons":
                 a.Buffers.Identifier = 1500;
                 foreach (BufferItem key in a.Buffers.Channels.Concat(new[] { a.Buffers.Primary }))
@@ -73,31 +73,31 @@ public class CodecTests
                     call.SetTargetId(5);
                 a.Buffers.Details[2].CallType = OneTouchCallTypes.ShortMessage;
                 a.Buffers.Details[2].Priority = 3;
-                return new[] { PacketSerializer.SerializeByTypeTable(v, a.Buffers, product), Read(() => PacketParser.ckm(v, PacketSerializer.SerializeByTypeTable(v, a.Buffers, product), b.Buffers), () => PacketSerializer.SerializeByTypeTable(v, b.Buffers, read)) };
+                return new[] { PacketSerializer.SerializeByTypeTable(v, a.Buffers, product), Read(() => PacketParser.Parse(v, PacketSerializer.SerializeByTypeTable(v, a.Buffers, product), b.Buffers), () => PacketSerializer.SerializeByTypeTable(v, b.Buffers, read)) };
             case "Message":
                 a.Layout2.GetChannel(3).Text = "Meet at the gate";
                 byte[] text = PacketSerializer.SerializeByTypeText(v, a.Layout2.GetChannel(3));
-                return new[] { text, Read(() => PacketParser.ckm(v, text, b.Layout2), () => PacketSerializer.SerializeByTypeText(v, b.Layout2.GetChannel(3))) };
+                return new[] { text, Read(() => PacketParser.Parse(v, text, b.Layout2), () => PacketSerializer.SerializeByTypeText(v, b.Layout2.GetChannel(3))) };
             case "Menu":
                 Fill(a.Diagnostics);
-                return Twice(x => PacketSerializer.SerializeByTypeFlags(v, x.Diagnostics), x => PacketParser.ckm(v, PacketSerializer.SerializeByTypeFlags(v, a.Diagnostics), x.Diagnostics), a, b);
+                return Twice(x => PacketSerializer.SerializeByTypeFlags(v, x.Diagnostics), x => PacketParser.Parse(v, PacketSerializer.SerializeByTypeFlags(v, a.Diagnostics), x.Diagnostics), a, b);
             case "Gps":
                 Fill(a.Security);
-                return Twice(x => PacketSerializer.SerializeByTypeTime(v, x.Security), x => PacketParser.ckm(v, PacketSerializer.SerializeByTypeTime(v, a.Security), x.Security), a, b);
+                return Twice(x => PacketSerializer.SerializeByTypeTime(v, x.Security), x => PacketParser.Parse(v, PacketSerializer.SerializeByTypeTime(v, a.Security), x.Security), a, b);
             case "Signalling":
                 Fill(a.Timeouts, "SetBankName", "SetChannelLimit", "SetMemoryLimit");
-                return Twice(x => PacketSerializer.SerializeByTypeBytes(v, x.Timeouts), x => PacketParser.ckm(v, PacketSerializer.SerializeByTypeBytes(v, a.Timeouts), x.Timeouts), a, b);
+                return Twice(x => PacketSerializer.SerializeByTypeBytes(v, x.Timeouts), x => PacketParser.ParseBankSettings(v, PacketSerializer.SerializeByTypeBytes(v, a.Timeouts), x.Timeouts), a, b);
             case "Mdc":
                 ConfigEntry entry = new ConfigEntry { ID = 4, Name = "Base" };
                 Fill(entry);
                 a.Timeouts.AddChannel(entry);
                 byte[] mdc = PacketSerializer.SerializeByTypeNamed(v, entry);
-                return new[] { mdc, Read(() => PacketParser.ckn(v, mdc, b.Timeouts), () => PacketSerializer.SerializeByTypeNamed(v, b.Timeouts.FindChannelById(4))) };
+                return new[] { mdc, Read(() => PacketParser.ParseConfigEntry(v, mdc, b.Timeouts), () => PacketSerializer.SerializeByTypeNamed(v, b.Timeouts.FindChannelById(4))) };
             case "RedAlert":
                 DeviceRecord alert = new DeviceRecord { ID = 2, Name = "Alarm" };
                 Fill(alert);
                 byte[] red = PacketSerializer.SerializeByTypeModule(v, alert);
-                return new[] { red, Read(() => PacketParser.cko(v, red, b.Timeouts), () => PacketSerializer.SerializeByTypeModule(v, b.Timeouts.FindMemoryById(2))) };
+                return new[] { red, Read(() => PacketParser.ParseDeviceRecord(v, red, b.Timeouts), () => PacketSerializer.SerializeByTypeModule(v, b.Timeouts.FindMemoryById(2))) };
             case "AnalogAddress":
             case "DigitalAddress":
                 SignalTypes type = section == "AnalogAddress" ? SignalTypes.Analog : SignalTypes.Digital;
@@ -109,19 +109,19 @@ public class CodecTests
                 signal.SetLevel(1);
                 a.Limits.AddSignal(signal);
                 byte[] address = PacketSerializer.SerializeByTypeSignal(v, signal);
-                return new[] { address, Read(() => PacketParser.ckm(v, address, type, b.Limits), () => PacketSerializer.SerializeByTypeSignal(v, b.Limits.FindById(type, 6))) };
+                return new[] { address, Read(() => PacketParser.Parse(v, address, type, b.Limits), () => PacketSerializer.SerializeByTypeSignal(v, b.Limits.FindById(type, 6))) };
             case "RxGroup":
                 LicenseRecord group = new LicenseRecord { ID = 1, Name = "Crew" };
                 group.AddCode(3);
                 group.AddCode(9);
                 a.Retries.TryAdd(group);
                 byte[] rx = PacketSerializer.SerializeByTypeList(v, group);
-                return new[] { rx, Read(() => PacketParser.ckm(v, rx, b.Retries), () => PacketSerializer.SerializeByTypeList(v, b.Retries.FindById(1))) };
+                return new[] { rx, Read(() => PacketParser.Parse(v, rx, b.Retries), () => PacketSerializer.SerializeByTypeList(v, b.Retries.FindById(1))) };
             case "Zone":
                 ChannelRecord zone = a.Endpoints.GetItemAt(0);
                 zone.GetItems().Add(zone.GetItems().NewAutoNamedItem());
                 byte[] z = PacketSerializer.SerializeByTypeBitmap(v, zone, product);
-                return new[] { z, Read(() => PacketParser.ckm(v, z, b.Endpoints), () => PacketSerializer.SerializeByTypeBitmap(v, b.Endpoints.GetItemAt(0), read)) };
+                return new[] { z, Read(() => PacketParser.ParseGroup(v, z, b.Endpoints), () => PacketSerializer.SerializeByTypeBitmap(v, b.Endpoints.GetItemAt(0), read)) };
             case "AnalogChannel":
             case "DigitalChannel":
                 ChannelRecord home = a.Endpoints.GetItemAt(0);
@@ -133,12 +133,12 @@ public class CodecTests
                 channel.TargetLevel(150.25m);
                 channel.Tag("88.5");
                 channel.Name("D023N");
-                PacketParser.ckm(0, PacketSerializer.SerializeByTypeBitmap(0, home, product), b.Endpoints);
+                PacketParser.ParseGroup(0, PacketSerializer.SerializeByTypeBitmap(0, home, product), b.Endpoints);
                 byte[] c = PacketSerializer.SerializeByTypeChannel(v, channel);
-                return new[] { c, Read(() => PacketParser.ckn(v, c, b.Endpoints), () => PacketSerializer.SerializeByTypeChannel(v, b.Endpoints.GetItemAt(0).GetItems().GetChannel(1))) };
+                return new[] { c, Read(() => PacketParser.ParseGroupChannel(v, c, b.Endpoints), () => PacketSerializer.SerializeByTypeChannel(v, b.Endpoints.GetItemAt(0).GetItems().GetChannel(1))) };
             case "ScanSettings":
                 Fill(a.Telemetry);
-                return Twice(x => PacketSerializer.SerializeByTypePair(v, x.Telemetry), x => PacketParser.ckm(v, PacketSerializer.SerializeByTypePair(v, a.Telemetry), x.Telemetry), a, b);
+                return Twice(x => PacketSerializer.SerializeByTypePair(v, x.Telemetry), x => PacketParser.Parse(v, PacketSerializer.SerializeByTypePair(v, a.Telemetry), x.Telemetry), a, b);
             default:
                 Channel scan = new Channel { ID = 2, Name = "Patrol" };
                 a.Schedules.TryAdd(scan);
@@ -147,7 +147,7 @@ public class CodecTests
                 scan.AddMember(1);
                 Fill(scan);
                 byte[] s = PacketSerializer.SerializeByTypeWide(v, scan);
-                return new[] { s, Read(() => PacketParser.ckm(v, s, b.Schedules), () => PacketSerializer.SerializeByTypeWide(v, b.Schedules.FindById(2))) };
+                return new[] { s, Read(() => PacketParser.Parse(v, s, b.Schedules), () => PacketSerializer.SerializeByTypeWide(v, b.Schedules.FindById(2))) };
         }
     }
 
@@ -183,7 +183,7 @@ public class CodecTests
         for (byte v = 0; v < 3; v++)
         {
             ValueHolder read = ProductFormBase.Create(DeviceProfiles.GetProfile07(), WindowSizes.LargeSize(), false).DeviceInfo.Options;
-            Assert.True(PacketParser.ckm(v, PacketSerializer.SerializeByType(v, written), read));
+            Assert.True(PacketParser.Parse(v, PacketSerializer.SerializeByType(v, written), read));
             Assert.Equal(written.GetName(), read.GetName());
             Assert.Equal(written.GetScale(), read.GetScale());
             Assert.Equal("4321", read.GetObjectName());
@@ -208,7 +208,7 @@ public class CodecTests
         signal.SetCallId(4660);
         contacts.AddSignal(signal);
         SignalBank read = ProductFormBase.Create(DeviceProfiles.GetProfile07(), WindowSizes.LargeSize(), false).DeviceInfo.Limits;
-        Assert.True(PacketParser.ckm(0, PacketSerializer.SerializeByTypeSignal(0, signal), type, read));
+        Assert.True(PacketParser.Parse(0, PacketSerializer.SerializeByTypeSignal(0, signal), type, read));
         Assert.Equal(4660, read.FindById(type, signal.ID).GetCallId());
     }
 

@@ -1522,22 +1522,7 @@ internal static class PacketParser
     }
 
     #region 调用方使用的名称
-    // UsbProgrammer 与 ConfigXmlImporter 以 ckm / ckn / cko / TryParseFirmwareInfo 调用上面的解析方法
-    public static bool ckm(byte Area, byte[] Source, ValueHolder Target) { return Parse(Area, Source, Target); }
-    public static bool ckm(byte Area, byte[] Source, SignalMap Target) { return Parse(Area, Source, Target); }
-    public static bool ckm(byte Area, byte[] Source, ChannelList Target) { return Parse(Area, Source, Target); }
-    public static bool ckm(byte Area, byte[] Source, FlagSet2 Target) { return Parse(Area, Source, Target); }
-    public static bool ckm(byte Area, byte[] Source, LocaleSettings Target) { return Parse(Area, Source, Target); }
-    public static bool ckm(byte Area, byte[] Source, ChannelBank Target) { return ParseBankSettings(Area, Source, Target); }
-    public static bool ckm(byte Area, byte[] Source, SignalTypes SignalType, SignalBank Target) { return Parse(Area, Source, SignalType, Target); }
-    public static bool ckm(byte Area, byte[] Source, UniqueNameList Target) { return Parse(Area, Source, Target); }
-    public static bool ckm(byte Area, byte[] Source, GroupCollection Target) { return ParseGroup(Area, Source, Target); }
-    public static bool ckm(byte Area, byte[] Source, SizeOptions Target) { return Parse(Area, Source, Target); }
-    public static bool ckm(byte Area, byte[] Source, NamedItemList Target) { return Parse(Area, Source, Target); }
-    public static bool ckm(byte[] Source, out FirmwareInfo Target) { return ParseDeviceInfo(Source, out Target); }
-    public static bool ckn(byte Area, byte[] Source, ChannelBank Target) { return ParseConfigEntry(Area, Source, Target); }
-    public static bool ckn(byte Area, byte[] Source, GroupCollection Target) { return ParseGroupChannel(Area, Source, Target); }
-    public static bool cko(byte Area, byte[] Source, ChannelBank Target) { return ParseDeviceRecord(Area, Source, Target); }
+    // ConfigXmlImporter 以 TryParseFirmwareInfo 调用 ParseDeviceInfo
     public static bool TryParseFirmwareInfo(byte[] Source, out FirmwareInfo Target) { return ParseDeviceInfo(Source, out Target); }
     #endregion
 }

@@ -778,7 +778,7 @@ internal static class UsbProgrammer
                             settings.AppInfo.VersionText = ReadId;
                             return true;
                         case ConfigSection.GeneralSettings:
-                            if (PacketParser.ckm(defaults.GetGeneralDefaultByte(), GList, settings.Options))
+                            if (PacketParser.Parse(defaults.GetGeneralDefaultByte(), GList, settings.Options))
                             {
                                 return true;
                             }
@@ -787,7 +787,7 @@ internal static class UsbProgrammer
                                 return false;
                             }
                         case ConfigSection.ButtonSettings:
-                            if (PacketParser.ckm(defaults.GetDefaultByte05(), GList, settings.Buffers))
+                            if (PacketParser.Parse(defaults.GetDefaultByte05(), GList, settings.Buffers))
                             {
                                 return true;
                             }
@@ -796,13 +796,13 @@ internal static class UsbProgrammer
                                 return false;
                             }
                         case ConfigSection.ShortMessage:
-                            if (!PacketParser.ckm(defaults.GetDefaultByte06(), GList, settings.Layout3))
+                            if (!PacketParser.Parse(defaults.GetDefaultByte06(), GList, settings.Layout3))
                             {
                                 return false;
                             }
                             break;
                         case ConfigSection.MenuSettings:
-                            if (PacketParser.ckm(defaults.GetDefaultByte07(), GList, settings.Diagnostics))
+                            if (PacketParser.Parse(defaults.GetDefaultByte07(), GList, settings.Diagnostics))
                             {
                                 return true;
                             }
@@ -811,7 +811,7 @@ internal static class UsbProgrammer
                                 return false;
                             }
                         case ConfigSection.GPSSettings:
-                            if (PacketParser.ckm(defaults.GetGpsDefaultByte(), GList, settings.Security))
+                            if (PacketParser.Parse(defaults.GetGpsDefaultByte(), GList, settings.Security))
                             {
                                 return true;
                             }
@@ -820,7 +820,7 @@ internal static class UsbProgrammer
                                 return false;
                             }
                         case ConfigSection.SignalingSystem:
-                            if (PacketParser.ckm(defaults.GetDefaultByte08(), GList, settings.Timeouts))
+                            if (PacketParser.ParseBankSettings(defaults.GetDefaultByte08(), GList, settings.Timeouts))
                             {
                                 return true;
                             }
@@ -829,49 +829,49 @@ internal static class UsbProgrammer
                                 return false;
                             }
                         case ConfigSection.MDC:
-                            if (!PacketParser.ckn(defaults.GetDefaultByte10(), GList, settings.Timeouts))
+                            if (!PacketParser.ParseConfigEntry(defaults.GetDefaultByte10(), GList, settings.Timeouts))
                             {
                                 return false;
                             }
                             break;
                         case ConfigSection.DigitalRedAlert:
-                            if (!PacketParser.cko(defaults.GetDefaultByte09(), GList, settings.Timeouts))
+                            if (!PacketParser.ParseDeviceRecord(defaults.GetDefaultByte09(), GList, settings.Timeouts))
                             {
                                 return false;
                             }
                             break;
                         case ConfigSection.AnalogAddress:
-                            if (!PacketParser.ckm(defaults.GetDefaultByte12(), GList, SignalTypes.Analog, settings.Limits))
+                            if (!PacketParser.Parse(defaults.GetDefaultByte12(), GList, SignalTypes.Analog, settings.Limits))
                             {
                                 return false;
                             }
                             break;
                         case ConfigSection.DigitalAddress:
-                            if (!PacketParser.ckm(defaults.GetDefaultByte11(), GList, SignalTypes.Digital, settings.Limits))
+                            if (!PacketParser.Parse(defaults.GetDefaultByte11(), GList, SignalTypes.Digital, settings.Limits))
                             {
                                 return false;
                             }
                             break;
                         case ConfigSection.RxGroup:
-                            if (!PacketParser.ckm(defaults.GetDefaultByte13(), GList, settings.Retries))
+                            if (!PacketParser.Parse(defaults.GetDefaultByte13(), GList, settings.Retries))
                             {
                                 return false;
                             }
                             break;
                         case ConfigSection.Zone:
-                            if (!PacketParser.ckm(defaults.GetDefaultByte14(), GList, settings.Endpoints))
+                            if (!PacketParser.ParseGroup(defaults.GetDefaultByte14(), GList, settings.Endpoints))
                             {
                                 return false;
                             }
                             break;
                         case ConfigSection.Channel:
-                            if (!PacketParser.ckn(defaults.GetDefaultByte15(), GList, settings.Endpoints))
+                            if (!PacketParser.ParseGroupChannel(defaults.GetDefaultByte15(), GList, settings.Endpoints))
                             {
                                 return false;
                             }
                             break;
                         case ConfigSection.ScanSettings:
-                            if (PacketParser.ckm(defaults.GetDefaultByte16(), GList, settings.Telemetry))
+                            if (PacketParser.Parse(defaults.GetDefaultByte16(), GList, settings.Telemetry))
                             {
                                 return true;
                             }
@@ -880,7 +880,7 @@ internal static class UsbProgrammer
                                 return false;
                             }
                         case ConfigSection.Scan:
-                            if (!PacketParser.ckm(defaults.GetDefaultByte17(), GList, settings.Schedules))
+                            if (!PacketParser.Parse(defaults.GetDefaultByte17(), GList, settings.Schedules))
                             {
                                 return false;
                             }
@@ -1494,7 +1494,7 @@ internal static class UsbProgrammer
                     byte[] receivePNumber = new byte[16];
                     Array.Copy(Receive, 8, receivePNumber, 0, 16);
                     FirmwareInfo info;
-                    if (PacketParser.ckm(receivePNumber, out info))
+                    if (PacketParser.ParseDeviceInfo(receivePNumber, out info))
                     {
                         return info;
                     }
@@ -1524,7 +1524,7 @@ internal static class UsbProgrammer
                     byte[] receivePNumber = new byte[16];
                     Array.Copy(Receive, 8, receivePNumber, 0, 16);
                     FirmwareInfo info;
-                    if (PacketParser.ckm(receivePNumber, out info))
+                    if (PacketParser.ParseDeviceInfo(receivePNumber, out info))
                     {
                         return info;
                     }
