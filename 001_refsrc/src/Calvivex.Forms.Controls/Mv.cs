@@ -71,7 +71,7 @@ internal sealed class UIntValue : TypedValue {
 		this.qi (source.qi ());
 		switch (source.Kind ()) {
 		case ValueKind.Boolean:
-			this.SetValue ((uint)Convert.ToByte (((BoolValue)source).ayd ()));
+			this.SetValue ((uint)Convert.ToByte (((BoolValue)source).GetValue ()));
 			break;
 		case ValueKind.Byte:
 			this.SetValue ((uint)((ByteValue)source).qk ());
@@ -98,7 +98,7 @@ internal sealed class UIntValue : TypedValue {
 			this.SetValue ((uint)((DoubleValue)source).qr ());
 			break;
 		case ValueKind.Enum:
-			this.SetValue (Convert.ToUInt32 ((object)((EnumHolder)source).bfs ()));
+			this.SetValue (Convert.ToUInt32 ((object)((EnumHolder)source).GetValue ()));
 			break;
 		case ValueKind.Object:
 			this.SetValue (Convert.ToUInt32 (((ValueHolder2)source).Value ()));
@@ -110,10 +110,10 @@ internal sealed class UIntValue : TypedValue {
 			this.SetValue ((uint)((NativeUIntValue)source).GetValue ());
 			break;
 		case ValueKind.Single:
-			this.SetValue ((uint)((FloatValue)source).cvg ());
+			this.SetValue ((uint)((FloatValue)source).GetValue ());
 			break;
 		case ValueKind.Decimal:
-			this.SetValue ((uint)((DoubleValue2)source).cjq ());
+			this.SetValue ((uint)((DoubleValue2)source).GetValue ());
 			break;
 		default:
 			throw new ArgumentOutOfRangeException ();

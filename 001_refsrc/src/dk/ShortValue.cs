@@ -111,7 +111,7 @@ internal sealed class ShortValue : TypedValue
 		switch (other.Kind())
 		{
 			case ValueKind.Bool:
-				Value((short)Convert.ToByte(((BoolValue)other).ayd()));
+				Value((short)Convert.ToByte(((BoolValue)other).GetValue()));
 				break;
 			case ValueKind.Byte:
 				Value((short)((ByteValue)other).qk());
@@ -129,7 +129,7 @@ internal sealed class ShortValue : TypedValue
 				Value((short)((Int64Value)other).GetValue());
 				break;
 			case ValueKind.Enum:
-				Value(Convert.ToInt16(((EnumHolder)other).bfs()));
+				Value(Convert.ToInt16(((EnumHolder)other).GetValue()));
 				break;
 			case ValueKind.UShort:
 				Value((short)((UInt16Variant)other).GetRawValue());
@@ -141,10 +141,10 @@ internal sealed class ShortValue : TypedValue
 				Value((short)((DoubleValue)other).qr());
 				break;
 			case ValueKind.Double2:
-				Value((short)((DoubleValue2)other).cjq());
+				Value((short)((DoubleValue2)other).GetValue());
 				break;
 			case ValueKind.Float:
-				Value((short)((FloatValue)other).cvg());
+				Value((short)((FloatValue)other).GetValue());
 				break;
 			case ValueKind.NativeInt:
 				Value((short)(int)((NativeIntValue)other).GetHandle());

@@ -29,7 +29,7 @@ internal sealed class BoolValue : TypedValue
 	}
 
 	// the name the other values read it by
-	public bool ayd()
+	public bool GetValue()
 	{
 		return data;
 	}

@@ -29,7 +29,7 @@ internal sealed class FloatValue : TypedValue
 	}
 
 	// the name the other values read it by
-	public float cvg()
+	public float GetValue()
 	{
 		return data;
 	}

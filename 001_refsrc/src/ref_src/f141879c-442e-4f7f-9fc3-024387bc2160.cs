@@ -29,7 +29,7 @@ internal sealed class DoubleValue2 : TypedValue
 	}
 
 	// the name the other values read it by
-	public double cjq()
+	public double GetValue()
 	{
 		return data;
 	}

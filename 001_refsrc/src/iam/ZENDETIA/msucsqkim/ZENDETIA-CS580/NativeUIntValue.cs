@@ -69,13 +69,13 @@ internal sealed class NativeUIntValue : TypedValue {
                 SetValue((nuint)((ValueHolder2)dataElementX).Value());
                 break;
             case ValueKind.Single:
-                SetValue((UIntPtr)(ulong)((FloatValue)dataElementX).cvg());
+                SetValue((UIntPtr)(ulong)((FloatValue)dataElementX).GetValue());
                 break;
             case ValueKind.Double:
-                SetValue((UIntPtr)(ulong)((DoubleValue2)dataElementX).cjq());
+                SetValue((UIntPtr)(ulong)((DoubleValue2)dataElementX).GetValue());
                 break;
             case ValueKind.Enum:
-                SetValue(new System.UIntPtr(Convert.ToUInt64((object)((EnumHolder)dataElementX).bfs())));
+                SetValue(new System.UIntPtr(Convert.ToUInt64((object)((EnumHolder)dataElementX).GetValue())));
                 break;
             default:
                 throw new ArgumentOutOfRangeException();

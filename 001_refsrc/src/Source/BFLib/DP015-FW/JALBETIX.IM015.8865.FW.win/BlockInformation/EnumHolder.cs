@@ -40,7 +40,7 @@ internal sealed class EnumHolder : TypedValue
 	/// <summary>
 	/// 保持している Enum 値 (the name the other values read it by)
 	/// </summary>
-	public Enum bfs()
+	public Enum GetValue()
 	{
 		return this.enumType;
 	}

@@ -55,7 +55,7 @@ internal sealed class Int64Value : TypedValue {
 
         switch( dataElementX.Kind() ) {
             case ValueKind.Boolean:
-                SetValue( (long)System.Convert.ToByte(((BoolValue)dataElementX).ayd()) );
+                SetValue( (long)System.Convert.ToByte(((BoolValue)dataElementX).GetValue()) );
                 break;
             case ValueKind.Byte:
                 SetValue((long)((ByteValue)dataElementX).qk());
@@ -82,7 +82,7 @@ internal sealed class Int64Value : TypedValue {
                 SetValue((long)((DoubleValue)dataElementX).qr());
                 break;
             case ValueKind.Enum:
-                SetValue(System.Convert.ToInt64((object)((EnumHolder)dataElementX).bfs()));
+                SetValue(System.Convert.ToInt64((object)((EnumHolder)dataElementX).GetValue()));
                 break;
             case ValueKind.Object:
                 SetValue(System.Convert.ToInt64(((ValueHolder2)dataElementX).Value()));
@@ -94,10 +94,10 @@ internal sealed class Int64Value : TypedValue {
                 SetValue((long)(ulong)((NativeUIntValue)dataElementX).GetValue());
                 break;
             case ValueKind.Single:
-                SetValue((long)((FloatValue)dataElementX).cvg());
+                SetValue((long)((FloatValue)dataElementX).GetValue());
                 break;
             case ValueKind.Double:
-                SetValue((long)((DoubleValue2)dataElementX).cjq());
+                SetValue((long)((DoubleValue2)dataElementX).GetValue());
                 break;
             default:
                 throw new ArgumentOutOfRangeException();
