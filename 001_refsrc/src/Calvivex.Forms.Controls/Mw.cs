@@ -154,8 +154,8 @@ public sealed class RowOrderGrid : UserControl {
 			this.appendItemMenuItem.Text = LanguageManager.GetTextById (3333);
 			this.removeItemMenuItem.Text = LanguageManager.GetTextById (3334);
 			this.table.Rows.Clear ();
-			this.table.RowCount = this.parent.DeviceInfo.__nd8e4fd1c6b25291d3c746341 ();
-			this.table.AllowDrop = this.parent.DeviceInfo.__n8684ab9e2f5423ab3465a353 ().__n14a9432091ea47157c6eee7d ();
+			this.table.RowCount = this.parent.DeviceInfo.MaxSubgroups;
+			this.table.AllowDrop = this.parent.DeviceInfo.Flags.__n14a9432091ea47157c6eee7d ();
 			this.ResumeLayout (false);
 			this.PerformLayout ();
 		}
@@ -293,14 +293,14 @@ public sealed class RowOrderGrid : UserControl {
 				ChannelSettings target = this.book.GetItems ().bak (to);
 				if (target != null) {
 					target.Depth (from);
-					if (!this.parent.DeviceInfo.__n8684ab9e2f5423ab3465a353 ().__n638a081f6fe4c99115cbd469 ()) {
+					if (!this.parent.DeviceInfo.Flags.__n638a081f6fe4c99115cbd469 ()) {
 						target.Channel (from);
 						target.Label (from.ToString (target.SessionInfo ().dzx ()));
 						this.OnPageAdded (this, new ResultEventArgs (target));
 					}
 				}
 				source.Depth (to);
-				if (!this.parent.DeviceInfo.__n8684ab9e2f5423ab3465a353 ().__n638a081f6fe4c99115cbd469 ()) {
+				if (!this.parent.DeviceInfo.Flags.__n638a081f6fe4c99115cbd469 ()) {
 					source.Channel (to);
 					source.Label (to.ToString (source.SessionInfo ().dzx ()));
 					this.OnPageAdded (this, new ResultEventArgs (source));
@@ -324,7 +324,7 @@ public sealed class RowOrderGrid : UserControl {
 				this.insertItemMenuItem.Visible = true;
 				this.appendItemMenuItem.Enabled = false;
 				this.appendItemMenuItem.Visible = false;
-				if (this.parent.DeviceInfo.__n7f56301f1ee5f1382f7d64ec ().ccl (this.book)) {
+				if (this.parent.DeviceInfo.Endpoints.ccl (this.book)) {
 					this.removeItemMenuItem.Enabled = true;
 					this.removeItemMenuItem.Visible = true;
 					return;
@@ -373,7 +373,7 @@ public sealed class RowOrderGrid : UserControl {
 	/// <undocumented />
 	private void removeItemMenuItem_Click (object sender, EventArgs e)
 	{
-		if (this.parent.DeviceInfo.__n7f56301f1ee5f1382f7d64ec ().ccl (this.book)) {
+		if (this.parent.DeviceInfo.Endpoints.ccl (this.book)) {
 			ChannelSettings item = this.book.GetItems ().bak (this.table.CurrentCell.RowIndex + 1);
 			if (item != null) {
 				item.Detach ();

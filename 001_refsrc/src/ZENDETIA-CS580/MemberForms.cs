@@ -40,8 +40,6 @@ internal static class MemberForms
 
     public static HostComponent GetDeviceInfo(this ProductFormBase product) { return product.DeviceInfo; }
 
-    public static HostComponent __nec0564ad733988eafc8287c9(this ProductFormBase product) { return product.DeviceInfo; }
-
     public static string VersionText(this FirmwareInfo firmware) { return firmware.VersionText; }
 
     public static void VersionText(this FirmwareInfo firmware, string value) { firmware.VersionText = value; }

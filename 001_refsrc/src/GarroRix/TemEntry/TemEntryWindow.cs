@@ -192,7 +192,7 @@ public sealed class MainForm : Form
 		ProjectForm project = ActiveMdiChild as ProjectForm;
 		if (project != null)
 		{
-			project.GetProject().DeviceInfo.awn();
+			project.GetProject().DeviceInfo.Start();
 		}
 		ConfigXmlImporter.SaveDocument(this);
 	}
@@ -202,7 +202,7 @@ public sealed class MainForm : Form
 		ProjectForm project = ActiveMdiChild as ProjectForm;
 		if (project != null)
 		{
-			project.GetProject().DeviceInfo.awn();
+			project.GetProject().DeviceInfo.Start();
 		}
 		ConfigXmlImporter.SaveDocumentAs(this);
 	}

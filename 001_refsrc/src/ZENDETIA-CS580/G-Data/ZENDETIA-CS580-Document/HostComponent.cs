@@ -261,12 +261,6 @@ internal abstract class HostComponent
     public GroupCollection Identifiers { get { return Endpoints; } }
 
     // the names the other editor panels use
-    public GroupCollection __n7f56301f1ee5f1382f7d64ec() { return Endpoints; }
-
-    public int __nd8e4fd1c6b25291d3c746341() { return MaxSubgroups; }
-
-    public ProjectCapabilities __n8684ab9e2f5423ab3465a353() { return Flags; }
-
     public int GetTextCount() { return Layout2.GetChannelCount(); }
 
     public ChannelList GetChannelList() { return Layout2; }
@@ -306,30 +300,6 @@ internal abstract class HostComponent
     public FeatureFlags2 GetFeatures() { return Features.Slot<FeatureFlags2>(); }
 
     public GroupCollection GetCatalog() { return Endpoints; }
-
-    // the names the project window uses: its sections, its model, and its update and refresh events
-    public ChannelBank __n7b21b3ddcc1fa9244e892596() { return Timeouts; }
-
-    public SignalBank __nc1f44c954bf7d8de80196e45() { return Limits; }
-
-    public UniqueNameList __n5b628e60220dc2ef183016e6() { return Retries; }
-
-    public NamedItemList __nd8c12a4331e3ee32638e2d82() { return Schedules; }
-
-    public FirmwareInfo __nf45427d7beb559ab1dc6f414() { return AppInfo; }
-
-    public void awk(MethodInvoker handler) { AddUpdateHandler(handler); }
-
-    public void awn(MethodInvoker handler) { RemoveUpdateHandler(handler); }
-
-    public void awl(MethodInvoker handler) { AddRefreshHandler(handler); }
-
-    public void awm(MethodInvoker handler) { RemoveRefreshHandler(handler); }
-
-    /// <summary>
-    /// Before a save on closing: the update handlers take focus to the tree, so that the open view saves what it shows.
-    /// </summary>
-    public void awn() { Start(); }
 
     // the format version of each section in the XML export, as the import names them; a section's version is its
     // record version (ByteProvider), and the zones' count of enabled ones is where the import stops enabling
@@ -403,9 +373,4 @@ internal abstract class HostComponent
     public GroupCollection ChannelRecords() { return Endpoints; }
 
     public SizeOptions ZoneData() { return Telemetry; }
-
-    /// <summary>
-    /// True if fewer zones may be enabled than there are: the zone list then shows the enabled column.
-    /// </summary>
-    public bool cpn() { return LimitsEnabledGroups(); }
 }

@@ -3,7 +3,7 @@ using JALBETIX.DP015.BaseClass.Datas;
 
 /// <summary>
 /// A product's one capability object, as the project window, the XML import and export and the views reach it
-/// (HostComponent.Flags, Capabilities(), __n8684ab9e2f5423ab3465a353()): which sections a model has, what the
+/// (HostComponent.Flags, Capabilities()): which sections a model has, what the
 /// project window may do with them, and, converted to the enables class a reader or writer takes, the product's own slot.
 /// </summary>
 internal sealed class ProjectCapabilities

@@ -400,7 +400,7 @@ public sealed class ProjectForm : Form
                     e.Cancel = true;
                     break;
                 case DialogResult.Yes:  // 保存退出
-                    m_project.DeviceInfo.awn();
+                    m_project.DeviceInfo.Start();
                     ConfigXmlImporter.SaveDocument(this.ParentForm);
                     SetSavedHash(string.Empty);
                     break;
@@ -498,62 +498,62 @@ public sealed class ProjectForm : Form
             m_splitView.Panel1.Controls.Add(m_infoView);
             m_infoView.Dock = DockStyle.Fill;
             m_infoView.Hide();
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n74fca90311d6fa00e208e07b())
+            if (m_project.DeviceInfo.Flags.__n74fca90311d6fa00e208e07b())
             {
                 m_statusView = new StatusPanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_statusView);
                 m_statusView.Dock = DockStyle.Fill;
                 m_statusView.Hide();
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n051caa177c33330196bfe673())
+            if (m_project.DeviceInfo.Flags.__n051caa177c33330196bfe673())
             {
                 m_settingsView = new SettingsPanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_settingsView);
                 m_settingsView.Dock = DockStyle.Fill;
                 m_settingsView.Hide();
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n49ecff0bc5ad9229efbea893())
+            if (m_project.DeviceInfo.Flags.__n49ecff0bc5ad9229efbea893())
             {
                 m_oneTouchView = new OneTouchSettingsPanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_oneTouchView);
                 m_oneTouchView.Dock = DockStyle.Fill;
                 m_oneTouchView.Hide();
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n8d05f130930a55ed86be1b35())
+            if (m_project.DeviceInfo.Flags.__n8d05f130930a55ed86be1b35())
             {
                 m_speedDialView = new SpeedDialPanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_speedDialView);
                 m_speedDialView.Dock = DockStyle.Fill;
                 m_speedDialView.Hide();
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n48aea97b029081476b2f152a())
+            if (m_project.DeviceInfo.Flags.__n48aea97b029081476b2f152a())
             {
                 m_settingsView2 = new SettingsPanel2(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_settingsView2);
                 m_settingsView2.Dock = DockStyle.Fill;
                 m_settingsView2.Hide();
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__ne116d337857ce9f7d5ccc665())
+            if (m_project.DeviceInfo.Flags.__ne116d337857ce9f7d5ccc665())
             {
                 m_timeZoneView = new TimeZonePanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_timeZoneView);
                 m_timeZoneView.Dock = DockStyle.Fill;
                 m_timeZoneView.Hide();
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n3ef0cd1c1e41b9ac44127772())
+            if (m_project.DeviceInfo.Flags.__n3ef0cd1c1e41b9ac44127772())
             {
                 m_modulesView = new ModulesPanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_modulesView);
                 m_modulesView.Dock = DockStyle.Fill;
                 m_modulesView.Hide();
-                if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__na29468ce3bd703ba75940aad())
+                if (m_project.DeviceInfo.Flags.__na29468ce3bd703ba75940aad())
                 {
                     m_itemEditor = new ItemEditor(ref m_project);
                     m_splitView.Panel1.Controls.Add(m_itemEditor);
                     m_itemEditor.Dock = DockStyle.Fill;
                     m_itemEditor.Hide();
                 }
-                if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n35d4dcc6415f04091490fb53())
+                if (m_project.DeviceInfo.Flags.__n35d4dcc6415f04091490fb53())
                 {
                     m_optionsView = new OptionsPanel(ref m_project);
                     m_splitView.Panel1.Controls.Add(m_optionsView);
@@ -561,21 +561,21 @@ public sealed class ProjectForm : Form
                     m_optionsView.Hide();
                 }
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nebc5449c811c6474c2c966ab())
+            if (m_project.DeviceInfo.Flags.__nebc5449c811c6474c2c966ab())
             {
                 m_signalEditor = new SignalEditor(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_signalEditor);
                 m_signalEditor.Dock = DockStyle.Fill;
                 m_signalEditor.Hide();
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n76152851e792de02b4b9baf1())
+            if (m_project.DeviceInfo.Flags.__n76152851e792de02b4b9baf1())
             {
                 m_signalAssignmentView = new SignalAssignmentPanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_signalAssignmentView);
                 m_signalAssignmentView.Dock = DockStyle.Fill;
                 m_signalAssignmentView.Hide();
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nd5bf44a023057fa7e95aa824())
+            if (m_project.DeviceInfo.Flags.__nd5bf44a023057fa7e95aa824())
             {
                 m_activeItemsGrid = new ActiveItemsGrid(ref m_project);
                 m_activeItemsGrid.AddItemSelectedHandler(new EventHandler<GroupEventArgs>(OnItemSelected));
@@ -595,14 +595,14 @@ public sealed class ProjectForm : Form
                 m_settingsView3.Dock = DockStyle.Fill;
                 m_settingsView3.Hide();
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nb4c74e1b86d15f5e61ae542d())
+            if (m_project.DeviceInfo.Flags.__nb4c74e1b86d15f5e61ae542d())
             {
                 m_configurationView = new ConfigurationPanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_configurationView);
                 m_configurationView.Dock = DockStyle.Fill;
                 m_configurationView.Hide();
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n7b3f9a8f194ca529b7c11475())
+            if (m_project.DeviceInfo.Flags.__n7b3f9a8f194ca529b7c11475())
             {
                 m_linkEditor = new LinkEditor(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_linkEditor);
@@ -620,22 +620,22 @@ public sealed class ProjectForm : Form
         m_tree.Nodes.Clear();
         // 1 初始化树节点
         Logger.AppendToLog(string.Format(StringTable.Get(1259964661),
-            m_project.DeviceInfo.__nf45427d7beb559ab1dc6f414().cyi().ProductName));
-        m_nodeRoot = new TreeNode(m_project.DeviceInfo.__nf45427d7beb559ab1dc6f414().cyi().ProductName);
+            m_project.DeviceInfo.AppInfo.cyi().ProductName));
+        m_nodeRoot = new TreeNode(m_project.DeviceInfo.AppInfo.cyi().ProductName);
         m_nodeRoot.Name = StringTable.Get(1259964430);
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n051caa177c33330196bfe673())
+        if (m_project.DeviceInfo.Flags.__n051caa177c33330196bfe673())
         {
             m_nodeSettings = new TreeNode(LanguageManager.GetTextById(1281));
             m_nodeSettings.Name = StringTable.Get(1259964453);
             m_nodeRoot.Nodes.Add(m_nodeSettings);
         }
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n49ecff0bc5ad9229efbea893())
+        if (m_project.DeviceInfo.Flags.__n49ecff0bc5ad9229efbea893())
         {
             m_nodeOneTouch = new TreeNode(LanguageManager.GetTextById(1282));
             m_nodeOneTouch.Name = StringTable.Get(1259964487);
             m_nodeRoot.Nodes.Add(m_nodeOneTouch);
         }
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n8d05f130930a55ed86be1b35())
+        if (m_project.DeviceInfo.Flags.__n8d05f130930a55ed86be1b35())
         {
             m_nodeSpeedDial = new TreeNode(LanguageManager.GetTextById(2104));
             m_nodeSpeedDial.Name = StringTable.Get(1259964506);
@@ -643,71 +643,71 @@ public sealed class ProjectForm : Form
             m_nodeSpeedDial.SelectedImageIndex = 2;
             m_nodeRoot.Nodes.Add(m_nodeSpeedDial);
         }
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n48aea97b029081476b2f152a())
+        if (m_project.DeviceInfo.Flags.__n48aea97b029081476b2f152a())
         {
             m_nodeSettings2 = new TreeNode(LanguageManager.GetTextById(1283));
             m_nodeSettings2.Name = StringTable.Get(1259964543);
             m_nodeRoot.Nodes.Add(m_nodeSettings2);
         }
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__ne116d337857ce9f7d5ccc665())
+        if (m_project.DeviceInfo.Flags.__ne116d337857ce9f7d5ccc665())
         {
             m_nodeTimeZones = new TreeNode(LanguageManager.GetTextById(1310));
             m_nodeTimeZones.Name = StringTable.Get(1259966356);
             m_nodeRoot.Nodes.Add(m_nodeTimeZones);
         }
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n3ef0cd1c1e41b9ac44127772())
+        if (m_project.DeviceInfo.Flags.__n3ef0cd1c1e41b9ac44127772())
         {
             m_nodeModules = new TreeNode(LanguageManager.GetTextById(1314));
             m_nodeModules.Name = StringTable.Get(1259966378);
             m_nodeRoot.Nodes.Add(m_nodeModules);
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__na29468ce3bd703ba75940aad())
+            if (m_project.DeviceInfo.Flags.__na29468ce3bd703ba75940aad())
             {
                 m_nodeEntries = new TreeNode(LanguageManager.GetTextById(1315));
                 m_nodeEntries.Name = StringTable.Get(1259966413);
                 m_nodeModules.Nodes.Add(m_nodeEntries);
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n35d4dcc6415f04091490fb53())
+            if (m_project.DeviceInfo.Flags.__n35d4dcc6415f04091490fb53())
             {
                 m_nodeDevices = new TreeNode(LanguageManager.GetTextById(1316));
                 m_nodeDevices.Name = StringTable.Get(1259966427);
                 m_nodeModules.Nodes.Add(m_nodeDevices);
             }
         }
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nebc5449c811c6474c2c966ab())
+        if (m_project.DeviceInfo.Flags.__nebc5449c811c6474c2c966ab())
         {
             m_nodeSignals = new TreeNode(LanguageManager.GetTextById(2063));
             m_nodeSignals.Name = StringTable.Get(1259966461);
             m_nodeRoot.Nodes.Add(m_nodeSignals);
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nb28dfa45374d8c6c7f9b4d14())
+            if (m_project.DeviceInfo.Flags.__nb28dfa45374d8c6c7f9b4d14())
             {
                 m_nodeAnalogSignals = new TreeNode(LanguageManager.GetTextById(1318));
                 m_nodeAnalogSignals.Name = StringTable.Get(1259966227);
                 m_nodeSignals.Nodes.Add(m_nodeAnalogSignals);
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n6619f96a0fc2a5a854741159())
+            if (m_project.DeviceInfo.Flags.__n6619f96a0fc2a5a854741159())
             {
                 m_nodeDigitalSignals = new TreeNode(LanguageManager.GetTextById(1319));
                 m_nodeDigitalSignals.Name = StringTable.Get(1259966263);
                 m_nodeSignals.Nodes.Add(m_nodeDigitalSignals);
             }
         }
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n76152851e792de02b4b9baf1())
+        if (m_project.DeviceInfo.Flags.__n76152851e792de02b4b9baf1())
         {
             m_nodeLicenses = new TreeNode(LanguageManager.GetTextById(1288));
             m_nodeLicenses.Name = StringTable.Get(1259966282);
             m_nodeRoot.Nodes.Add(m_nodeLicenses);
         }
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nd5bf44a023057fa7e95aa824())
+        if (m_project.DeviceInfo.Flags.__nd5bf44a023057fa7e95aa824())
         {
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n35725db714939fca00bda5dd() ||
-                m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n35725db714939fca00bda5dd())
+            if (m_project.DeviceInfo.Flags.__n35725db714939fca00bda5dd() ||
+                m_project.DeviceInfo.Flags.__n35725db714939fca00bda5dd())
             {
                 m_nodeChannels = new TreeNode(LanguageManager.GetTextById(1290));
                 m_nodeChannels.Name = StringTable.Get(1259966304);
                 m_nodeRoot.Nodes.Add(m_nodeChannels);
             }
         }
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nb4c74e1b86d15f5e61ae542d())
+        if (m_project.DeviceInfo.Flags.__nb4c74e1b86d15f5e61ae542d())
         {
             m_nodeChannelList = new TreeNode(LanguageManager.GetTextById(1293));
             m_nodeChannelList.Name = StringTable.Get(1259966086);
@@ -725,35 +725,35 @@ public sealed class ProjectForm : Form
             // 添加树节点
             m_tree.Nodes.Clear();
             m_tree.Nodes.Add(m_nodeRoot);
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__na29468ce3bd703ba75940aad())
+            if (m_project.DeviceInfo.Flags.__na29468ce3bd703ba75940aad())
             {
                 FillNode(m_nodeEntries);
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n35d4dcc6415f04091490fb53())
+            if (m_project.DeviceInfo.Flags.__n35d4dcc6415f04091490fb53())
             {
                 FillNode(m_nodeDevices);
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nb28dfa45374d8c6c7f9b4d14())
+            if (m_project.DeviceInfo.Flags.__nb28dfa45374d8c6c7f9b4d14())
             {
                 FillNode(m_nodeAnalogSignals);
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n6619f96a0fc2a5a854741159())
+            if (m_project.DeviceInfo.Flags.__n6619f96a0fc2a5a854741159())
             {
                 FillNode(m_nodeDigitalSignals);
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n76152851e792de02b4b9baf1())
+            if (m_project.DeviceInfo.Flags.__n76152851e792de02b4b9baf1())
             {
                 FillNode(m_nodeLicenses);
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nd5bf44a023057fa7e95aa824())
+            if (m_project.DeviceInfo.Flags.__nd5bf44a023057fa7e95aa824())
             {
-                if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n35725db714939fca00bda5dd() ||
-                    m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n35725db714939fca00bda5dd())
+                if (m_project.DeviceInfo.Flags.__n35725db714939fca00bda5dd() ||
+                    m_project.DeviceInfo.Flags.__n35725db714939fca00bda5dd())
                 {
                     FillNode(m_nodeChannels);
                 }
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nb4c74e1b86d15f5e61ae542d())
+            if (m_project.DeviceInfo.Flags.__nb4c74e1b86d15f5e61ae542d())
             {
                 FillNode(m_nodeChannelList);
             }
@@ -782,9 +782,9 @@ public sealed class ProjectForm : Form
             if (node == m_nodeEntries)
             {
                 node.Nodes.Clear();
-                if (m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596() != null)
+                if (m_project.DeviceInfo.Timeouts != null)
                 {
-                    List<ConfigEntry> entries = m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().dux();
+                    List<ConfigEntry> entries = m_project.DeviceInfo.Timeouts.dux();
                     foreach (ConfigEntry entry in entries)
                     {
                         node.Nodes.Add(entry.Name);
@@ -794,9 +794,9 @@ public sealed class ProjectForm : Form
             else if (node == m_nodeDevices)
             {
                 node.Nodes.Clear();
-                if (m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596() != null)
+                if (m_project.DeviceInfo.Timeouts != null)
                 {
-                    List<DeviceRecord> devices = m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().duz();
+                    List<DeviceRecord> devices = m_project.DeviceInfo.Timeouts.duz();
                     foreach (DeviceRecord device in devices)
                     {
                         node.Nodes.Add(device.Name);
@@ -806,9 +806,9 @@ public sealed class ProjectForm : Form
             else if (node == m_nodeAnalogSignals)
             {
                 node.Nodes.Clear();
-                if (m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45() != null)
+                if (m_project.DeviceInfo.Limits != null)
                 {
-                    List<SignalInfo> signals = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().dxc();
+                    List<SignalInfo> signals = m_project.DeviceInfo.Limits.dxc();
                     foreach (SignalInfo signal in signals)
                     {
                         node.Nodes.Add(CreateSignalNode(signal));
@@ -818,9 +818,9 @@ public sealed class ProjectForm : Form
             else if (node == m_nodeDigitalSignals)
             {
                 node.Nodes.Clear();
-                if (m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45() != null)
+                if (m_project.DeviceInfo.Limits != null)
                 {
-                    List<SignalInfo> signals = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().dxe();
+                    List<SignalInfo> signals = m_project.DeviceInfo.Limits.dxe();
                     foreach (SignalInfo signal in signals)
                     {
                         node.Nodes.Add(CreateSignalNode(signal));
@@ -830,9 +830,9 @@ public sealed class ProjectForm : Form
             else if (node == m_nodeLicenses)
             {
                 node.Nodes.Clear();
-                if (m_project.DeviceInfo.__n5b628e60220dc2ef183016e6() != null)
+                if (m_project.DeviceInfo.Retries != null)
                 {
-                    foreach (LicenseRecord license in m_project.DeviceInfo.__n5b628e60220dc2ef183016e6())
+                    foreach (LicenseRecord license in m_project.DeviceInfo.Retries)
                     {
                         node.Nodes.Add(license.Name);
                     }
@@ -841,9 +841,9 @@ public sealed class ProjectForm : Form
             else if (node == m_nodeChannels)
             {
                 node.Nodes.Clear();
-                if (m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec() != null)
+                if (m_project.DeviceInfo.Endpoints != null)
                 {
-                    foreach (ChannelRecord channel in m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec())
+                    foreach (ChannelRecord channel in m_project.DeviceInfo.Endpoints)
                     {
                         TreeNode channelNode = new TreeNode(channel.GetName());
                         channelNode.ImageIndex = 9;
@@ -856,9 +856,9 @@ public sealed class ProjectForm : Form
             else if (node.Parent != null && node.Parent == m_nodeChannels)
             {
                 node.Nodes.Clear();
-                if (m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec() != null)
+                if (m_project.DeviceInfo.Endpoints != null)
                 {
-                    ChannelRecord channel = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[node.Text];
+                    ChannelRecord channel = m_project.DeviceInfo.Endpoints[node.Text];
                     if (channel != null)
                     {
                         foreach (ChannelSettings settings in channel.GetItems())
@@ -872,9 +872,9 @@ public sealed class ProjectForm : Form
             else if (node == m_nodeChannelList)
             {
                 node.Nodes.Clear();
-                if (m_project.DeviceInfo.__nd8c12a4331e3ee32638e2d82() != null)
+                if (m_project.DeviceInfo.Schedules != null)
                 {
-                    foreach (Channel channel in m_project.DeviceInfo.__nd8c12a4331e3ee32638e2d82())
+                    foreach (Channel channel in m_project.DeviceInfo.Schedules)
                     {
                         node.Nodes.Add(channel.Name);
                     }
@@ -1079,7 +1079,7 @@ public sealed class ProjectForm : Form
                         switch (parentIndex)
                         {
                             case 0:
-                                ConfigEntry entry = m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().dva(e.Node.Text);
+                                ConfigEntry entry = m_project.DeviceInfo.Timeouts.dva(e.Node.Text);
                                 if (entry != null)
                                 {
                                     m_itemEditor.Show();
@@ -1093,7 +1093,7 @@ public sealed class ProjectForm : Form
                                 }
                                 break;
                             case 1:
-                                DeviceRecord device = m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().dvc(e.Node.Text);
+                                DeviceRecord device = m_project.DeviceInfo.Timeouts.dvc(e.Node.Text);
                                 if (device != null)
                                 {
                                     m_optionsView.Show();
@@ -1111,12 +1111,12 @@ public sealed class ProjectForm : Form
                                 SignalInfo signal;
                                 if (e.Node.Parent.Name.Equals(StringTable.Get(1259966227)))
                                 {
-                                    signal = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().
+                                    signal = m_project.DeviceInfo.Limits.
                                         dxi(SignalTypes.Analog, e.Node.Text);
                                 }
                                 else
                                 {
-                                    signal = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().
+                                    signal = m_project.DeviceInfo.Limits.
                                         dxi(SignalTypes.Digital, e.Node.Text);
                                 }
                                 if (signal != null)
@@ -1131,7 +1131,7 @@ public sealed class ProjectForm : Form
                                 }
                                 break;
                             case 4:
-                                LicenseRecord license = m_project.DeviceInfo.__n5b628e60220dc2ef183016e6().dwo(e.Node.Text);
+                                LicenseRecord license = m_project.DeviceInfo.Retries.dwo(e.Node.Text);
                                 if (license != null)
                                 {
                                     m_signalAssignmentView.Group = license;
@@ -1144,7 +1144,7 @@ public sealed class ProjectForm : Form
                                 }
                                 break;
                             case 5:
-                                ChannelRecord channel = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[e.Node.Text];
+                                ChannelRecord channel = m_project.DeviceInfo.Endpoints[e.Node.Text];
                                 if (channel != null)
                                 {
                                     m_rowOrderGrid.SetBook(channel);
@@ -1157,7 +1157,7 @@ public sealed class ProjectForm : Form
                                 }
                                 break;
                             case 6:
-                                Channel listed = m_project.DeviceInfo.__nd8c12a4331e3ee32638e2d82().dxx(e.Node.Text);
+                                Channel listed = m_project.DeviceInfo.Schedules.dxx(e.Node.Text);
                                 if (listed != null)
                                 {
                                     m_linkEditor.SetRecord(listed);
@@ -1181,7 +1181,7 @@ public sealed class ProjectForm : Form
                     {
                         if (e.Node.Parent.Parent.Name.Equals(StringTable.Get(1259966304)))// 通道下的设置项
                         {
-                            ChannelSettings settings = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[e.Node.Parent.Text].GetItems().bai(e.Node.Text);
+                            ChannelSettings settings = m_project.DeviceInfo.Endpoints[e.Node.Parent.Text].GetItems().bai(e.Node.Text);
                             if (settings != null)
                             {
                                 m_settingsView3.SetSignalData(settings);
@@ -1303,11 +1303,11 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForChannelListItem()
     {
-        if (m_project.DeviceInfo.__nd8c12a4331e3ee32638e2d82().Count > 1)
+        if (m_project.DeviceInfo.Schedules.Count > 1)
         {
             ShowMenuItem(m_miDelete);
         }
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n3a1d80beae572513a5ecbf2c())
+        if (m_project.DeviceInfo.Flags.__n3a1d80beae572513a5ecbf2c())
         {
             ShowMenuItem(m_miRename);
         }
@@ -1318,14 +1318,14 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForChannelList()
     {
-        if (m_project.DeviceInfo.__nd8c12a4331e3ee32638e2d82() != null)
+        if (m_project.DeviceInfo.Schedules != null)
         {
-            if (m_project.DeviceInfo.__nd8c12a4331e3ee32638e2d82().ble())
+            if (m_project.DeviceInfo.Schedules.ble())
             {
                 ShowMenuItem(m_miInsert);
             }
-            if (m_project.DeviceInfo.__nd8c12a4331e3ee32638e2d82().Count > 1 &&
-                m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nc5194e2df84067e294a34958())
+            if (m_project.DeviceInfo.Schedules.Count > 1 &&
+                m_project.DeviceInfo.Flags.__nc5194e2df84067e294a34958())
             {
                 ShowMenuItem(m_miOrder);
             }
@@ -1337,12 +1337,12 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForChannelSetting()
     {
-        if (m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec() != null)
+        if (m_project.DeviceInfo.Endpoints != null)
         {
-            ChannelRecord channel = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[m_tree.SelectedNode.Parent.Text];
+            ChannelRecord channel = m_project.DeviceInfo.Endpoints[m_tree.SelectedNode.Parent.Text];
             if (channel != null)
             {
-                if (m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec().ccl(channel))
+                if (m_project.DeviceInfo.Endpoints.ccl(channel))
                 {
                     ShowMenuItem(m_miDelete);
                 }
@@ -1350,7 +1350,7 @@ public sealed class ProjectForm : Form
         }
         // 复制
         ShowMenuItem(m_miCopy);
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n638a081f6fe4c99115cbd469())
+        if (m_project.DeviceInfo.Flags.__n638a081f6fe4c99115cbd469())
         {
             ShowMenuItem(m_miRename);
         }
@@ -1361,9 +1361,9 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForChannel()
     {
-        if (m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec() != null)
+        if (m_project.DeviceInfo.Endpoints != null)
         {
-            ChannelRecord channel = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[m_tree.SelectedNode.Text];
+            ChannelRecord channel = m_project.DeviceInfo.Endpoints[m_tree.SelectedNode.Text];
             if (channel != null)
             {
                 if (channel.CanAddItem() && channel.GetGroup().dzy())
@@ -1379,22 +1379,22 @@ public sealed class ProjectForm : Form
                 }
                 // 总是可以复制
                 ShowMenuItem(m_miCopy);
-                if (m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec().Count > 1)
+                if (m_project.DeviceInfo.Endpoints.Count > 1)
                 {
                     ShowMenuItem(m_miDelete);
                 }
-                if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__na843cf1ec6906c5e3862b726())
+                if (m_project.DeviceInfo.Flags.__na843cf1ec6906c5e3862b726())
                 {
                     ShowMenuItem(m_miRename);
                 }
-                if (channel.GetItems().Count > 1 && m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().aub())
+                if (channel.GetItems().Count > 1 && m_project.DeviceInfo.Flags.aub())
                 {
                     ShowMenuItem(m_miOrder);
-                    if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n62658e79fac9346189e20fc3())
+                    if (m_project.DeviceInfo.Flags.__n62658e79fac9346189e20fc3())
                     {
                         ShowMenuItem(m_miOrderA);
                     }
-                    if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n14a9432091ea47157c6eee7d())
+                    if (m_project.DeviceInfo.Flags.__n14a9432091ea47157c6eee7d())
                     {
                         ShowMenuItem(m_miOrderB);
                     }
@@ -1408,9 +1408,9 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForChannels()
     {
-        if (m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec() != null)
+        if (m_project.DeviceInfo.Endpoints != null)
         {
-            if (m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec().dzs())
+            if (m_project.DeviceInfo.Endpoints.dzs())
             {
                 ShowMenuItem(m_miInsert);
                 if (AppDefaults.GetContext().dyg() is ChannelRecord)
@@ -1418,8 +1418,8 @@ public sealed class ProjectForm : Form
                     ShowMenuItem(m_miPaste);
                 }
             }
-            if (m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec().Count > 1 &&
-                m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nde55c11598d7895f69b72d64())
+            if (m_project.DeviceInfo.Endpoints.Count > 1 &&
+                m_project.DeviceInfo.Flags.__nde55c11598d7895f69b72d64())
             {
                 ShowMenuItem(m_miOrder);
             }
@@ -1431,11 +1431,11 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForLicense()
     {
-        if (m_project.DeviceInfo.__n5b628e60220dc2ef183016e6().Count > 1)
+        if (m_project.DeviceInfo.Retries.Count > 1)
         {
             ShowMenuItem(m_miDelete);
         }
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n6bd51b8a7c399b5b79b78dc5())
+        if (m_project.DeviceInfo.Flags.__n6bd51b8a7c399b5b79b78dc5())
         {
             ShowMenuItem(m_miRename);
         }
@@ -1446,14 +1446,14 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForLicenses()
     {
-        if (m_project.DeviceInfo.__n5b628e60220dc2ef183016e6() != null)
+        if (m_project.DeviceInfo.Retries != null)
         {
-            if (m_project.DeviceInfo.__n5b628e60220dc2ef183016e6().bdc())
+            if (m_project.DeviceInfo.Retries.bdc())
             {
                 ShowMenuItem(m_miInsert);
             }
-            if (m_project.DeviceInfo.__n5b628e60220dc2ef183016e6().Count > 1 &&
-                m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n26005587a3ce9c20cdef3061())
+            if (m_project.DeviceInfo.Retries.Count > 1 &&
+                m_project.DeviceInfo.Flags.__n26005587a3ce9c20cdef3061())
             {
                 ShowMenuItem(m_miOrder);
             }
@@ -1465,11 +1465,11 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForDigitalSignal()
     {
-        if (m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().beh() > 1)
+        if (m_project.DeviceInfo.Limits.beh() > 1)
         {
             ShowMenuItem(m_miDelete);
         }
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nb6606ca9491c894af1a88648())
+        if (m_project.DeviceInfo.Flags.__nb6606ca9491c894af1a88648())
         {
             ShowMenuItem(m_miRename);
         }
@@ -1480,7 +1480,7 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForDigitalSignals()
     {
-        if (m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45() != null)
+        if (m_project.DeviceInfo.Limits != null)
         {
             UpdateMenuForSignals(SignalTypes.Digital);
         }
@@ -1491,11 +1491,11 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForAnalogSignal()
     {
-        if (m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().beg() > 1)
+        if (m_project.DeviceInfo.Limits.beg() > 1)
         {
             ShowMenuItem(m_miDelete);
         }
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nb6606ca9491c894af1a88648())
+        if (m_project.DeviceInfo.Flags.__nb6606ca9491c894af1a88648())
         {
             ShowMenuItem(m_miRename);
         }
@@ -1506,7 +1506,7 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForAnalogSignals()
     {
-        if (m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45() != null)
+        if (m_project.DeviceInfo.Limits != null)
         {
             UpdateMenuForSignals(SignalTypes.Analog);
         }
@@ -1517,11 +1517,11 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForDevice()
     {
-        if (m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().atr() > 1)
+        if (m_project.DeviceInfo.Timeouts.atr() > 1)
         {
             ShowMenuItem(m_miDelete);
         }
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n0fa2ce7f9ae59cd306983e42())
+        if (m_project.DeviceInfo.Flags.__n0fa2ce7f9ae59cd306983e42())
         {
             ShowMenuItem(m_miRename);
         }
@@ -1532,14 +1532,14 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForDevices()
     {
-        if (m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596() != null)
+        if (m_project.DeviceInfo.Timeouts != null)
         {
-            if (m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().dvg())
+            if (m_project.DeviceInfo.Timeouts.dvg())
             {
                 ShowMenuItem(m_miInsert);
             }
-            if (m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().atr() > 1 &&
-                m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__na61685e1e757d55131f693e8())
+            if (m_project.DeviceInfo.Timeouts.atr() > 1 &&
+                m_project.DeviceInfo.Flags.__na61685e1e757d55131f693e8())
             {
                 ShowMenuItem(m_miOrder);
             }
@@ -1551,11 +1551,11 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForEntry()
     {
-        if (m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().atq() > 1)
+        if (m_project.DeviceInfo.Timeouts.atq() > 1)
         {
             ShowMenuItem(m_miDelete);
         }
-        if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nf477f8a85a6e420563ed2a78())
+        if (m_project.DeviceInfo.Flags.__nf477f8a85a6e420563ed2a78())
         {
             ShowMenuItem(m_miRename);
         }
@@ -1566,14 +1566,14 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForEntries()
     {
-        if (m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596() != null)
+        if (m_project.DeviceInfo.Timeouts != null)
         {
-            if (m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().duw())
+            if (m_project.DeviceInfo.Timeouts.duw())
             {
                 ShowMenuItem(m_miInsert);
             }
-            if (m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().atq() > 1 &&
-                m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n610e77861fe21bbbcb061a44())
+            if (m_project.DeviceInfo.Timeouts.atq() > 1 &&
+                m_project.DeviceInfo.Flags.__n610e77861fe21bbbcb061a44())
             {
                 ShowMenuItem(m_miOrder);
             }
@@ -1827,27 +1827,27 @@ public sealed class ProjectForm : Form
         bool canInsert, canOrder;
         if (type == SignalTypes.Digital)
         {
-            canInsert = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().dxd();
-            canOrder = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().beh() > 1;
+            canInsert = m_project.DeviceInfo.Limits.dxd();
+            canOrder = m_project.DeviceInfo.Limits.beh() > 1;
         }
         else
         {
-            canInsert = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().dxb();
-            canOrder = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().beg() > 1;
+            canInsert = m_project.DeviceInfo.Limits.dxb();
+            canOrder = m_project.DeviceInfo.Limits.beg() > 1;
         }
         if (canInsert)
         {
             UpdateInsertMenuForSignals(type);
         }
         if (canOrder &&
-            m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().aae())
+            m_project.DeviceInfo.Flags.aae())
         {
             ShowMenuItem(m_miOrder);
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__nc058c6c1b108e28d2f4a4b6f())
+            if (m_project.DeviceInfo.Flags.__nc058c6c1b108e28d2f4a4b6f())
             {
                 ShowMenuItem(m_miOrderA);
             }
-            if (m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().__n2b11b86b203c96784e6c9581())
+            if (m_project.DeviceInfo.Flags.__n2b11b86b203c96784e6c9581())
             {
                 ShowMenuItem(m_miOrderC);
             }
@@ -1864,13 +1864,13 @@ public sealed class ProjectForm : Form
         bool hasAll;
         if (type == SignalTypes.Digital)
         {
-            callTypes = m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().GetAllCallTypes();
-            hasAll = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().bee(type);
+            callTypes = m_project.DeviceInfo.Flags.GetAllCallTypes();
+            hasAll = m_project.DeviceInfo.Limits.bee(type);
         }
         else
         {
-            callTypes = m_project.DeviceInfo.__n8684ab9e2f5423ab3465a353().GetCallTypes();
-            hasAll = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().bee(type);
+            callTypes = m_project.DeviceInfo.Flags.GetCallTypes();
+            hasAll = m_project.DeviceInfo.Limits.bee(type);
         }
         ShowMenuItem(m_miInsert);
         if (callTypes.Contains(CallTypes.Group))
@@ -1910,7 +1910,7 @@ public sealed class ProjectForm : Form
         if (m_tree.SelectedNode.Equals(m_nodeEntries))
         {
             ConfigEntry entry = new ConfigEntry();
-            if (m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().ato(entry))
+            if (m_project.DeviceInfo.Timeouts.ato(entry))
             {
                 TreeNode node = new TreeNode(entry.Name);
                 m_tree.SelectedNode.Nodes.Add(node);
@@ -1924,7 +1924,7 @@ public sealed class ProjectForm : Form
         if (m_tree.SelectedNode.Equals(m_nodeDevices))
         {
             DeviceRecord device = new DeviceRecord();
-            if (m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().ato(device))
+            if (m_project.DeviceInfo.Timeouts.ato(device))
             {
                 TreeNode node = new TreeNode(device.Name);
                 m_tree.SelectedNode.Nodes.Add(node);
@@ -1938,7 +1938,7 @@ public sealed class ProjectForm : Form
         if (m_tree.SelectedNode.Equals(m_nodeLicenses))
         {
             LicenseRecord license = new LicenseRecord();
-            if (m_project.DeviceInfo.__n5b628e60220dc2ef183016e6().bdc(license))
+            if (m_project.DeviceInfo.Retries.bdc(license))
             {
                 TreeNode node = new TreeNode(license.Name);
                 m_tree.SelectedNode.Nodes.Add(node);
@@ -1951,10 +1951,10 @@ public sealed class ProjectForm : Form
         }
         if (m_tree.SelectedNode.Equals(m_nodeChannels))
         {
-            if (m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec().dzs())
+            if (m_project.DeviceInfo.Endpoints.dzs())
             {
-                ChannelRecord channel = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec().dzt();
-                if (channel != null && m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec().ccj(channel))
+                ChannelRecord channel = m_project.DeviceInfo.Endpoints.dzt();
+                if (channel != null && m_project.DeviceInfo.Endpoints.ccj(channel))
                 {
                     TreeNode node = new TreeNode(channel.GetName());
                     node.ImageIndex = 9;
@@ -1969,7 +1969,7 @@ public sealed class ProjectForm : Form
         else if (m_tree.SelectedNode.Equals(m_nodeChannelList))
         {
             Channel listed = new Channel();
-            if (m_project.DeviceInfo.__nd8c12a4331e3ee32638e2d82().ble(listed))
+            if (m_project.DeviceInfo.Schedules.ble(listed))
             {
                 TreeNode node = new TreeNode(listed.Name);
                 m_tree.SelectedNode.Nodes.Add(node);
@@ -1982,7 +1982,7 @@ public sealed class ProjectForm : Form
         else if (m_tree.SelectedNode.Parent != null && m_tree.SelectedNode.Parent.Equals(m_nodeChannels))
         {
             TreeNode channelNode = m_tree.SelectedNode;
-            ChannelRecord channel = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[channelNode.Text];
+            ChannelRecord channel = m_project.DeviceInfo.Endpoints[channelNode.Text];
             if (channel != null)
             {
                 ChannelSettings settings = channel.GetItems().__n39f53dbff56bb384b4aee055();
@@ -2066,14 +2066,14 @@ public sealed class ProjectForm : Form
     /// <param name="callType">呼叫类型</param>
     private void InsertAnalogSignal(CallTypes callType)
     {
-        if (m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().dxb())
+        if (m_project.DeviceInfo.Limits.dxb())
         {
             SignalInfo signal = null;
             if (callType == CallTypes.Private || callType == CallTypes.Group || callType == CallTypes.All)
             {
-                signal = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().__nabca1f16a292a922c77af4ef(SignalTypes.Analog, callType);
+                signal = m_project.DeviceInfo.Limits.__nabca1f16a292a922c77af4ef(SignalTypes.Analog, callType);
             }
-            if (signal != null && m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().__nabca1f16a292a922c77af4ef(signal))
+            if (signal != null && m_project.DeviceInfo.Limits.__nabca1f16a292a922c77af4ef(signal))
             {
                 TreeNode node = CreateSignalNode(signal);
                 m_tree.SelectedNode.Nodes.Add(node);
@@ -2091,15 +2091,15 @@ public sealed class ProjectForm : Form
     /// <param name="callType">呼叫类型</param>
     private void InsertDigitalSignal(CallTypes callType)
     {
-        if (m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().dxd())
+        if (m_project.DeviceInfo.Limits.dxd())
         {
             SignalInfo signal = null;
             if (callType == CallTypes.Private || callType == CallTypes.Group || callType == CallTypes.All ||
                 callType == CallTypes.Dispatch || callType == CallTypes.Repeater || callType == CallTypes.PC)
             {
-                signal = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().__nabca1f16a292a922c77af4ef(SignalTypes.Digital, callType);
+                signal = m_project.DeviceInfo.Limits.__nabca1f16a292a922c77af4ef(SignalTypes.Digital, callType);
             }
-            if (signal != null && m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().__nabca1f16a292a922c77af4ef(signal))
+            if (signal != null && m_project.DeviceInfo.Limits.__nabca1f16a292a922c77af4ef(signal))
             {
                 TreeNode node = CreateSignalNode(signal);
                 m_tree.SelectedNode.Nodes.Add(node);
@@ -2124,7 +2124,7 @@ public sealed class ProjectForm : Form
             return;
         }
         TreeNode channelNode = m_tree.SelectedNode;
-        ChannelRecord channel = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[channelNode.Text];
+        ChannelRecord channel = m_project.DeviceInfo.Endpoints[channelNode.Text];
         if (channel != null)
         {
             ChannelSettings settings = channel.GetItems().__n39f53dbff56bb384b4aee055();
@@ -2165,7 +2165,7 @@ public sealed class ProjectForm : Form
                 channel = channel.Clone() as ChannelRecord;
             }
             if (AppDefaults.GetContext().bsp() == ClipboardMode.Move &&
-                m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec().ccj(channel))
+                m_project.DeviceInfo.Endpoints.ccj(channel))
             {
                 TreeNode node = new TreeNode(channel.GetName());
                 node.ImageIndex = 9;
@@ -2179,7 +2179,7 @@ public sealed class ProjectForm : Form
         else if (AppDefaults.GetContext().dyg() is ChannelSettings)
         {
             TreeNode channelNode = m_tree.SelectedNode;
-            ChannelRecord channel = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[channelNode.Text];
+            ChannelRecord channel = m_project.DeviceInfo.Endpoints[channelNode.Text];
             if (channel != null)
             {
                 ChannelSettings settings = AppDefaults.GetContext().dyg() as ChannelSettings;
@@ -2209,14 +2209,14 @@ public sealed class ProjectForm : Form
             m_tree.SelectedNode.Parent.Equals(m_nodeChannels))
         {
             AppDefaults.GetContext().bsp(ClipboardMode.Move,
-                m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[m_tree.SelectedNode.Text].Clone());
+                m_project.DeviceInfo.Endpoints[m_tree.SelectedNode.Text].Clone());
             return;
         }
         if (m_tree.SelectedNode != null && m_tree.SelectedNode.Parent != null &&
             m_tree.SelectedNode.Parent.Parent != null && m_tree.SelectedNode.Parent.Parent.Equals(m_nodeChannels))
         {
             AppDefaults.GetContext().bsp(ClipboardMode.Move,
-                m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[m_tree.SelectedNode.Parent.Text].GetItems().bai(m_tree.SelectedNode.Text).Clone());
+                m_project.DeviceInfo.Endpoints[m_tree.SelectedNode.Parent.Text].GetItems().bai(m_tree.SelectedNode.Text).Clone());
         }
     }
 
@@ -2233,12 +2233,12 @@ public sealed class ProjectForm : Form
         }
         if (m_tree.SelectedNode.Parent.Equals(m_nodeEntries))
         {
-            ConfigEntry entry = m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().dva(m_tree.SelectedNode.Text);
+            ConfigEntry entry = m_project.DeviceInfo.Timeouts.dva(m_tree.SelectedNode.Text);
             if (entry != null)
             {
-                if (m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().atq() > 1)
+                if (m_project.DeviceInfo.Timeouts.atq() > 1)
                 {
-                    m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().dvj(entry);
+                    m_project.DeviceInfo.Timeouts.dvj(entry);
                     m_tree.SelectedNode.Remove();
                     return;
                 }
@@ -2247,12 +2247,12 @@ public sealed class ProjectForm : Form
         }
         else if (m_tree.SelectedNode.Parent.Equals(m_nodeDevices))
         {
-            DeviceRecord device = m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().dvc(m_tree.SelectedNode.Text);
+            DeviceRecord device = m_project.DeviceInfo.Timeouts.dvc(m_tree.SelectedNode.Text);
             if (device != null)
             {
-                if (m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().atr() > 1)
+                if (m_project.DeviceInfo.Timeouts.atr() > 1)
                 {
-                    m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().dvk(device);
+                    m_project.DeviceInfo.Timeouts.dvk(device);
                     m_tree.SelectedNode.Remove();
                     return;
                 }
@@ -2264,12 +2264,12 @@ public sealed class ProjectForm : Form
             SignalInfo signal;
             if (m_tree.SelectedNode.Parent.Equals(m_nodeAnalogSignals))
             {
-                signal = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().dxi(SignalTypes.Analog, m_tree.SelectedNode.Text);
+                signal = m_project.DeviceInfo.Limits.dxi(SignalTypes.Analog, m_tree.SelectedNode.Text);
                 if (signal != null)
                 {
-                    if (m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().beg() > 1)
+                    if (m_project.DeviceInfo.Limits.beg() > 1)
                     {
-                        m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().bee(signal);
+                        m_project.DeviceInfo.Limits.bee(signal);
                         m_tree.SelectedNode.Remove();
                         return;
                     }
@@ -2278,12 +2278,12 @@ public sealed class ProjectForm : Form
             }
             else
             {
-                signal = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().dxi(SignalTypes.Digital, m_tree.SelectedNode.Text);
+                signal = m_project.DeviceInfo.Limits.dxi(SignalTypes.Digital, m_tree.SelectedNode.Text);
                 if (signal != null)
                 {
-                    if (m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().beh() > 1)
+                    if (m_project.DeviceInfo.Limits.beh() > 1)
                     {
-                        m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().bee(signal);
+                        m_project.DeviceInfo.Limits.bee(signal);
                         m_tree.SelectedNode.Remove();
                         return;
                     }
@@ -2293,12 +2293,12 @@ public sealed class ProjectForm : Form
         }
         else if (m_tree.SelectedNode.Parent.Equals(m_nodeLicenses))
         {
-            LicenseRecord license = m_project.DeviceInfo.__n5b628e60220dc2ef183016e6().dwo(m_tree.SelectedNode.Text);
+            LicenseRecord license = m_project.DeviceInfo.Retries.dwo(m_tree.SelectedNode.Text);
             if (license != null)
             {
-                if (m_project.DeviceInfo.__n5b628e60220dc2ef183016e6().Count > 1)
+                if (m_project.DeviceInfo.Retries.Count > 1)
                 {
-                    m_project.DeviceInfo.__n5b628e60220dc2ef183016e6().dwn(license);
+                    m_project.DeviceInfo.Retries.dwn(license);
                     m_tree.SelectedNode.Remove();
                     return;
                 }
@@ -2308,13 +2308,13 @@ public sealed class ProjectForm : Form
         else if (m_tree.SelectedNode.Parent.Equals(m_nodeChannels))
         {
             TreeNode channelNode = m_tree.SelectedNode;
-            ChannelRecord channel = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[channelNode.Text];
+            ChannelRecord channel = m_project.DeviceInfo.Endpoints[channelNode.Text];
             if (channel != null)
             {
-                if (m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec().Count > 1 &&
-                    !m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec().cck(channel))
+                if (m_project.DeviceInfo.Endpoints.Count > 1 &&
+                    !m_project.DeviceInfo.Endpoints.cck(channel))
                 {
-                    m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec().eak(channel);
+                    m_project.DeviceInfo.Endpoints.eak(channel);
                     channelNode.Remove();
                     return;
                 }
@@ -2323,14 +2323,14 @@ public sealed class ProjectForm : Form
         }
         else if (m_tree.SelectedNode.Parent.Parent != null && m_tree.SelectedNode.Parent.Parent.Equals(m_nodeChannels))
         {
-            ChannelRecord channel = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[m_tree.SelectedNode.Parent.Text];
+            ChannelRecord channel = m_project.DeviceInfo.Endpoints[m_tree.SelectedNode.Parent.Text];
             if (channel != null)
             {
                 TreeNode settingsNode = m_tree.SelectedNode;
                 ChannelSettings settings = channel.GetItems().bai(settingsNode.Text);
                 if (settings != null)
                 {
-                    if (m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec().ccl(channel))
+                    if (m_project.DeviceInfo.Endpoints.ccl(channel))
                     {
                         channel.GetItems().dwa(settings);
                         settingsNode.Remove();
@@ -2342,12 +2342,12 @@ public sealed class ProjectForm : Form
         }
         else if (m_tree.SelectedNode.Parent.Equals(m_nodeChannelList))
         {
-            Channel listed = m_project.DeviceInfo.__nd8c12a4331e3ee32638e2d82().dxx(m_tree.SelectedNode.Text);
+            Channel listed = m_project.DeviceInfo.Schedules.dxx(m_tree.SelectedNode.Text);
             if (listed != null)
             {
-                if (m_project.DeviceInfo.__nd8c12a4331e3ee32638e2d82().Count > 1)
+                if (m_project.DeviceInfo.Schedules.Count > 1)
                 {
-                    m_project.DeviceInfo.__nd8c12a4331e3ee32638e2d82().dxw(listed);
+                    m_project.DeviceInfo.Schedules.dxw(listed);
                     m_tree.SelectedNode.Remove();
                     return;
                 }
@@ -2414,10 +2414,10 @@ public sealed class ProjectForm : Form
             {
                 if (e.Node.Parent.Equals(m_nodeEntries))
                 {
-                    ConfigEntry entry = m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().dva(e.Node.Text);
+                    ConfigEntry entry = m_project.DeviceInfo.Timeouts.dva(e.Node.Text);
                     if (entry != null && entry.Name != newName)
                     {
-                        if (!m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().dvb(newName))
+                        if (!m_project.DeviceInfo.Timeouts.dvb(newName))
                         {
                             entry.Name = newName;
                             e.Node.Text = newName;
@@ -2438,10 +2438,10 @@ public sealed class ProjectForm : Form
                 }
                 else if (e.Node.Parent.Equals(m_nodeDevices))
                 {
-                    DeviceRecord device = m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().dvc(e.Node.Text);
+                    DeviceRecord device = m_project.DeviceInfo.Timeouts.dvc(e.Node.Text);
                     if (device != null && device.Name != newName)
                     {
-                        if (!m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().atp(newName))
+                        if (!m_project.DeviceInfo.Timeouts.atp(newName))
                         {
                             device.Name = newName;
                             e.Node.Text = newName;
@@ -2471,10 +2471,10 @@ public sealed class ProjectForm : Form
                     {
                         type = SignalTypes.Digital;
                     }
-                    SignalInfo signal = m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().dxi(type, e.Node.Text);
+                    SignalInfo signal = m_project.DeviceInfo.Limits.dxi(type, e.Node.Text);
                     if (signal != null && signal.Name != newName)
                     {
-                        if (!m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().bee(type, newName))
+                        if (!m_project.DeviceInfo.Limits.bee(type, newName))
                         {
                             signal.Name = newName;
                             e.Node.Text = newName;
@@ -2495,7 +2495,7 @@ public sealed class ProjectForm : Form
                 }
                 else if (e.Node.Parent.Equals(m_nodeLicenses))
                 {
-                    LicenseRecord license = m_project.DeviceInfo.__n5b628e60220dc2ef183016e6().dwo(e.Node.Text);
+                    LicenseRecord license = m_project.DeviceInfo.Retries.dwo(e.Node.Text);
                     if (license != null && license.Name != newName)
                     {
                         //名字修改成功
@@ -2520,7 +2520,7 @@ public sealed class ProjectForm : Form
                 }
                 else if (e.Node.Parent.Equals(m_nodeChannels))
                 {
-                    ChannelRecord channel = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[e.Node.Text];
+                    ChannelRecord channel = m_project.DeviceInfo.Endpoints[e.Node.Text];
                     if (channel != null && channel.GetName() != newName)
                     {
                         if (!channel.GetGroup().eaf(newName))
@@ -2544,7 +2544,7 @@ public sealed class ProjectForm : Form
                 }
                 else if (e.Node.Parent.Parent != null && e.Node.Parent.Parent.Equals(m_nodeChannels))
                 {
-                    ChannelSettings settings = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[e.Node.Parent.Text]
+                    ChannelSettings settings = m_project.DeviceInfo.Endpoints[e.Node.Parent.Text]
                         .GetItems().bai(e.Node.Text);
                     if (settings != null && settings.Label() != newName)
                     {
@@ -2569,7 +2569,7 @@ public sealed class ProjectForm : Form
                 }
                 else if (e.Node.Parent.Equals(m_nodeChannelList))
                 {
-                    Channel listed = m_project.DeviceInfo.__nd8c12a4331e3ee32638e2d82().dxx(e.Node.Text);
+                    Channel listed = m_project.DeviceInfo.Schedules.dxx(e.Node.Text);
                     if (listed != null && listed.Name != newName)
                     {
                         if (listed.cal(newName))
@@ -2606,27 +2606,27 @@ public sealed class ProjectForm : Form
         {
             if (m_tree.SelectedNode.Equals(m_nodeEntries))
             {
-                m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().duy();
+                m_project.DeviceInfo.Timeouts.duy();
                 FillNode(m_nodeEntries);
             }
             else if (m_tree.SelectedNode.Equals(m_nodeDevices))
             {
-                m_project.DeviceInfo.__n7b21b3ddcc1fa9244e892596().dvh();
+                m_project.DeviceInfo.Timeouts.dvh();
                 FillNode(m_nodeDevices);
             }
             else if (m_tree.SelectedNode.Equals(m_nodeLicenses))
             {
-                m_project.DeviceInfo.__n5b628e60220dc2ef183016e6().dwm();
+                m_project.DeviceInfo.Retries.dwm();
                 FillNode(m_nodeLicenses);
             }
             else if (m_tree.SelectedNode.Equals(m_nodeChannels))
             {
-                m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec().dzw();
+                m_project.DeviceInfo.Endpoints.dzw();
                 FillNode(m_nodeChannels);
             }
             else if (m_tree.SelectedNode.Equals(m_nodeChannelList))
             {
-                m_project.DeviceInfo.__nd8c12a4331e3ee32638e2d82().dxv();
+                m_project.DeviceInfo.Schedules.dxv();
                 FillNode(m_nodeChannelList);
             }
         }
@@ -2643,17 +2643,17 @@ public sealed class ProjectForm : Form
         {
             if (m_tree.SelectedNode.Equals(m_nodeAnalogSignals))
             {
-                m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().dxg(SignalTypes.Analog);
+                m_project.DeviceInfo.Limits.dxg(SignalTypes.Analog);
                 FillNode(m_nodeAnalogSignals);
             }
             else if (m_tree.SelectedNode.Equals(m_nodeDigitalSignals))
             {
-                m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().dxg(SignalTypes.Digital);
+                m_project.DeviceInfo.Limits.dxg(SignalTypes.Digital);
                 FillNode(m_nodeDigitalSignals);
             }
             else if (m_tree.SelectedNode.Parent != null && m_tree.SelectedNode.Parent == m_nodeChannels)
             {
-                ChannelRecord channel = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[m_tree.SelectedNode.Text];
+                ChannelRecord channel = m_project.DeviceInfo.Endpoints[m_tree.SelectedNode.Text];
                 if (channel != null)
                 {
                     channel.GetItems().dvt();
@@ -2674,7 +2674,7 @@ public sealed class ProjectForm : Form
         {
             if (m_tree.SelectedNode.Parent != null && m_tree.SelectedNode.Parent == m_nodeChannels)
             {
-                ChannelRecord channel = m_project.DeviceInfo.__n7f56301f1ee5f1382f7d64ec()[m_tree.SelectedNode.Text];
+                ChannelRecord channel = m_project.DeviceInfo.Endpoints[m_tree.SelectedNode.Text];
                 if (channel != null)
                 {
                     channel.GetItems().dvy();
@@ -2695,12 +2695,12 @@ public sealed class ProjectForm : Form
         {
             if (m_tree.SelectedNode.Equals(m_nodeAnalogSignals))
             {
-                m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().bef(SignalTypes.Analog);
+                m_project.DeviceInfo.Limits.bef(SignalTypes.Analog);
                 FillNode(m_nodeAnalogSignals);
             }
             else if (m_tree.SelectedNode.Equals(m_nodeDigitalSignals))
             {
-                m_project.DeviceInfo.__nc1f44c954bf7d8de80196e45().bef(SignalTypes.Digital);
+                m_project.DeviceInfo.Limits.bef(SignalTypes.Digital);
                 FillNode(m_nodeDigitalSignals);
             }
         }
@@ -2762,8 +2762,8 @@ public sealed class ProjectForm : Form
         this.m_tree.AfterSelect += new TreeViewEventHandler(this.OnTreeAfterSelect);
         if (m_project != null)
         {
-            m_project.DeviceInfo.awk(new MethodInvoker(FocusTreeAndCapture));
-            m_project.DeviceInfo.awl(new MethodInvoker(FocusTreeAndRefresh));
+            m_project.DeviceInfo.AddUpdateHandler(new MethodInvoker(FocusTreeAndCapture));
+            m_project.DeviceInfo.AddRefreshHandler(new MethodInvoker(FocusTreeAndRefresh));
         }
     }
 
@@ -2775,8 +2775,8 @@ public sealed class ProjectForm : Form
         this.m_tree.AfterSelect -= new TreeViewEventHandler(this.OnTreeAfterSelect);
         if (m_project != null)
         {
-            m_project.DeviceInfo.awn(new MethodInvoker(FocusTreeAndCapture));
-            m_project.DeviceInfo.awm(new MethodInvoker(FocusTreeAndRefresh));
+            m_project.DeviceInfo.RemoveUpdateHandler(new MethodInvoker(FocusTreeAndCapture));
+            m_project.DeviceInfo.RemoveRefreshHandler(new MethodInvoker(FocusTreeAndRefresh));
         }
     }
 

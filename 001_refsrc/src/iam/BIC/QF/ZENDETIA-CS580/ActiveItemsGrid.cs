@@ -49,7 +49,7 @@ public sealed class ActiveItemsGrid : UserControl {
         _flagnet = true;
         InitializeComponent();
         this._qmRight = qmRight;
-        _isHK = qmRight.__nec0564ad733988eafc8287c9().cpn();
+        _isHK = qmRight.DeviceInfo.LimitsEnabledGroups();
         _flagnet = false;
     }
 
@@ -102,7 +102,7 @@ public sealed class ActiveItemsGrid : UserControl {
     /// </summary>
     public void ReloadItems() {
 
-        _groups = _qmRight.__nec0564ad733988eafc8287c9().__n7f56301f1ee5f1382f7d64ec();
+        _groups = _qmRight.DeviceInfo.Endpoints;
 
         if(_groups != null) {
 
