@@ -155,7 +155,7 @@ public sealed class RowOrderGrid : UserControl {
 			this.removeItemMenuItem.Text = LanguageManager.GetTextById (3334);
 			this.table.Rows.Clear ();
 			this.table.RowCount = this.parent.DeviceInfo.MaxSubgroups;
-			this.table.AllowDrop = this.parent.DeviceInfo.Flags.__n14a9432091ea47157c6eee7d ();
+			this.table.AllowDrop = this.parent.DeviceInfo.Flags.CanOrderChannelSettingsByNumber ();
 			this.ResumeLayout (false);
 			this.PerformLayout ();
 		}
@@ -293,14 +293,14 @@ public sealed class RowOrderGrid : UserControl {
 				ChannelSettings target = this.book.GetItems ().bak (to);
 				if (target != null) {
 					target.Depth (from);
-					if (!this.parent.DeviceInfo.Flags.__n638a081f6fe4c99115cbd469 ()) {
+					if (!this.parent.DeviceInfo.Flags.CanRenameChannelSettings ()) {
 						target.Channel (from);
 						target.Label (from.ToString (target.SessionInfo ().dzx ()));
 						this.OnPageAdded (this, new ResultEventArgs (target));
 					}
 				}
 				source.Depth (to);
-				if (!this.parent.DeviceInfo.Flags.__n638a081f6fe4c99115cbd469 ()) {
+				if (!this.parent.DeviceInfo.Flags.CanRenameChannelSettings ()) {
 					source.Channel (to);
 					source.Label (to.ToString (source.SessionInfo ().dzx ()));
 					this.OnPageAdded (this, new ResultEventArgs (source));

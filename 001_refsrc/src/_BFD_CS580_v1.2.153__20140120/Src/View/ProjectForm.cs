@@ -498,62 +498,62 @@ public sealed class ProjectForm : Form
             m_splitView.Panel1.Controls.Add(m_infoView);
             m_infoView.Dock = DockStyle.Fill;
             m_infoView.Hide();
-            if (m_project.DeviceInfo.Flags.__n74fca90311d6fa00e208e07b())
+            if (m_project.DeviceInfo.Flags.HasStatusView())
             {
                 m_statusView = new StatusPanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_statusView);
                 m_statusView.Dock = DockStyle.Fill;
                 m_statusView.Hide();
             }
-            if (m_project.DeviceInfo.Flags.__n051caa177c33330196bfe673())
+            if (m_project.DeviceInfo.Flags.SupportsRounding)
             {
                 m_settingsView = new SettingsPanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_settingsView);
                 m_settingsView.Dock = DockStyle.Fill;
                 m_settingsView.Hide();
             }
-            if (m_project.DeviceInfo.Flags.__n49ecff0bc5ad9229efbea893())
+            if (m_project.DeviceInfo.Flags.SupportsBuffers)
             {
                 m_oneTouchView = new OneTouchSettingsPanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_oneTouchView);
                 m_oneTouchView.Dock = DockStyle.Fill;
                 m_oneTouchView.Hide();
             }
-            if (m_project.DeviceInfo.Flags.__n8d05f130930a55ed86be1b35())
+            if (m_project.DeviceInfo.Flags.SupportsLabels)
             {
                 m_speedDialView = new SpeedDialPanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_speedDialView);
                 m_speedDialView.Dock = DockStyle.Fill;
                 m_speedDialView.Hide();
             }
-            if (m_project.DeviceInfo.Flags.__n48aea97b029081476b2f152a())
+            if (m_project.DeviceInfo.Flags.SupportsDiagnostics)
             {
                 m_settingsView2 = new SettingsPanel2(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_settingsView2);
                 m_settingsView2.Dock = DockStyle.Fill;
                 m_settingsView2.Hide();
             }
-            if (m_project.DeviceInfo.Flags.__ne116d337857ce9f7d5ccc665())
+            if (m_project.DeviceInfo.Flags.SupportsSecurity)
             {
                 m_timeZoneView = new TimeZonePanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_timeZoneView);
                 m_timeZoneView.Dock = DockStyle.Fill;
                 m_timeZoneView.Hide();
             }
-            if (m_project.DeviceInfo.Flags.__n3ef0cd1c1e41b9ac44127772())
+            if (m_project.DeviceInfo.Flags.SupportsTimeouts)
             {
                 m_modulesView = new ModulesPanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_modulesView);
                 m_modulesView.Dock = DockStyle.Fill;
                 m_modulesView.Hide();
-                if (m_project.DeviceInfo.Flags.__na29468ce3bd703ba75940aad())
+                if (m_project.DeviceInfo.Flags.SupportsDataItems)
                 {
                     m_itemEditor = new ItemEditor(ref m_project);
                     m_splitView.Panel1.Controls.Add(m_itemEditor);
                     m_itemEditor.Dock = DockStyle.Fill;
                     m_itemEditor.Hide();
                 }
-                if (m_project.DeviceInfo.Flags.__n35d4dcc6415f04091490fb53())
+                if (m_project.DeviceInfo.Flags.SupportsBasicData)
                 {
                     m_optionsView = new OptionsPanel(ref m_project);
                     m_splitView.Panel1.Controls.Add(m_optionsView);
@@ -561,21 +561,21 @@ public sealed class ProjectForm : Form
                     m_optionsView.Hide();
                 }
             }
-            if (m_project.DeviceInfo.Flags.__nebc5449c811c6474c2c966ab())
+            if (m_project.DeviceInfo.Flags.SupportsSignals)
             {
                 m_signalEditor = new SignalEditor(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_signalEditor);
                 m_signalEditor.Dock = DockStyle.Fill;
                 m_signalEditor.Hide();
             }
-            if (m_project.DeviceInfo.Flags.__n76152851e792de02b4b9baf1())
+            if (m_project.DeviceInfo.Flags.SupportsGroups)
             {
                 m_signalAssignmentView = new SignalAssignmentPanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_signalAssignmentView);
                 m_signalAssignmentView.Dock = DockStyle.Fill;
                 m_signalAssignmentView.Hide();
             }
-            if (m_project.DeviceInfo.Flags.__nd5bf44a023057fa7e95aa824())
+            if (m_project.DeviceInfo.Flags.SupportsChannels)
             {
                 m_activeItemsGrid = new ActiveItemsGrid(ref m_project);
                 m_activeItemsGrid.AddItemSelectedHandler(new EventHandler<GroupEventArgs>(OnItemSelected));
@@ -595,14 +595,14 @@ public sealed class ProjectForm : Form
                 m_settingsView3.Dock = DockStyle.Fill;
                 m_settingsView3.Hide();
             }
-            if (m_project.DeviceInfo.Flags.__nb4c74e1b86d15f5e61ae542d())
+            if (m_project.DeviceInfo.Flags.SupportsTelemetry)
             {
                 m_configurationView = new ConfigurationPanel(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_configurationView);
                 m_configurationView.Dock = DockStyle.Fill;
                 m_configurationView.Hide();
             }
-            if (m_project.DeviceInfo.Flags.__n7b3f9a8f194ca529b7c11475())
+            if (m_project.DeviceInfo.Flags.SupportsSchedules)
             {
                 m_linkEditor = new LinkEditor(ref m_project);
                 m_splitView.Panel1.Controls.Add(m_linkEditor);
@@ -623,19 +623,19 @@ public sealed class ProjectForm : Form
             m_project.DeviceInfo.AppInfo.cyi().ProductName));
         m_nodeRoot = new TreeNode(m_project.DeviceInfo.AppInfo.cyi().ProductName);
         m_nodeRoot.Name = StringTable.Get(1259964430);
-        if (m_project.DeviceInfo.Flags.__n051caa177c33330196bfe673())
+        if (m_project.DeviceInfo.Flags.SupportsRounding)
         {
             m_nodeSettings = new TreeNode(LanguageManager.GetTextById(1281));
             m_nodeSettings.Name = StringTable.Get(1259964453);
             m_nodeRoot.Nodes.Add(m_nodeSettings);
         }
-        if (m_project.DeviceInfo.Flags.__n49ecff0bc5ad9229efbea893())
+        if (m_project.DeviceInfo.Flags.SupportsBuffers)
         {
             m_nodeOneTouch = new TreeNode(LanguageManager.GetTextById(1282));
             m_nodeOneTouch.Name = StringTable.Get(1259964487);
             m_nodeRoot.Nodes.Add(m_nodeOneTouch);
         }
-        if (m_project.DeviceInfo.Flags.__n8d05f130930a55ed86be1b35())
+        if (m_project.DeviceInfo.Flags.SupportsLabels)
         {
             m_nodeSpeedDial = new TreeNode(LanguageManager.GetTextById(2104));
             m_nodeSpeedDial.Name = StringTable.Get(1259964506);
@@ -643,71 +643,71 @@ public sealed class ProjectForm : Form
             m_nodeSpeedDial.SelectedImageIndex = 2;
             m_nodeRoot.Nodes.Add(m_nodeSpeedDial);
         }
-        if (m_project.DeviceInfo.Flags.__n48aea97b029081476b2f152a())
+        if (m_project.DeviceInfo.Flags.SupportsDiagnostics)
         {
             m_nodeSettings2 = new TreeNode(LanguageManager.GetTextById(1283));
             m_nodeSettings2.Name = StringTable.Get(1259964543);
             m_nodeRoot.Nodes.Add(m_nodeSettings2);
         }
-        if (m_project.DeviceInfo.Flags.__ne116d337857ce9f7d5ccc665())
+        if (m_project.DeviceInfo.Flags.SupportsSecurity)
         {
             m_nodeTimeZones = new TreeNode(LanguageManager.GetTextById(1310));
             m_nodeTimeZones.Name = StringTable.Get(1259966356);
             m_nodeRoot.Nodes.Add(m_nodeTimeZones);
         }
-        if (m_project.DeviceInfo.Flags.__n3ef0cd1c1e41b9ac44127772())
+        if (m_project.DeviceInfo.Flags.SupportsTimeouts)
         {
             m_nodeModules = new TreeNode(LanguageManager.GetTextById(1314));
             m_nodeModules.Name = StringTable.Get(1259966378);
             m_nodeRoot.Nodes.Add(m_nodeModules);
-            if (m_project.DeviceInfo.Flags.__na29468ce3bd703ba75940aad())
+            if (m_project.DeviceInfo.Flags.SupportsDataItems)
             {
                 m_nodeEntries = new TreeNode(LanguageManager.GetTextById(1315));
                 m_nodeEntries.Name = StringTable.Get(1259966413);
                 m_nodeModules.Nodes.Add(m_nodeEntries);
             }
-            if (m_project.DeviceInfo.Flags.__n35d4dcc6415f04091490fb53())
+            if (m_project.DeviceInfo.Flags.SupportsBasicData)
             {
                 m_nodeDevices = new TreeNode(LanguageManager.GetTextById(1316));
                 m_nodeDevices.Name = StringTable.Get(1259966427);
                 m_nodeModules.Nodes.Add(m_nodeDevices);
             }
         }
-        if (m_project.DeviceInfo.Flags.__nebc5449c811c6474c2c966ab())
+        if (m_project.DeviceInfo.Flags.SupportsSignals)
         {
             m_nodeSignals = new TreeNode(LanguageManager.GetTextById(2063));
             m_nodeSignals.Name = StringTable.Get(1259966461);
             m_nodeRoot.Nodes.Add(m_nodeSignals);
-            if (m_project.DeviceInfo.Flags.__nb28dfa45374d8c6c7f9b4d14())
+            if (m_project.DeviceInfo.Flags.SupportsPrimarySignals)
             {
                 m_nodeAnalogSignals = new TreeNode(LanguageManager.GetTextById(1318));
                 m_nodeAnalogSignals.Name = StringTable.Get(1259966227);
                 m_nodeSignals.Nodes.Add(m_nodeAnalogSignals);
             }
-            if (m_project.DeviceInfo.Flags.__n6619f96a0fc2a5a854741159())
+            if (m_project.DeviceInfo.Flags.SupportsSecondarySignals)
             {
                 m_nodeDigitalSignals = new TreeNode(LanguageManager.GetTextById(1319));
                 m_nodeDigitalSignals.Name = StringTable.Get(1259966263);
                 m_nodeSignals.Nodes.Add(m_nodeDigitalSignals);
             }
         }
-        if (m_project.DeviceInfo.Flags.__n76152851e792de02b4b9baf1())
+        if (m_project.DeviceInfo.Flags.SupportsGroups)
         {
             m_nodeLicenses = new TreeNode(LanguageManager.GetTextById(1288));
             m_nodeLicenses.Name = StringTable.Get(1259966282);
             m_nodeRoot.Nodes.Add(m_nodeLicenses);
         }
-        if (m_project.DeviceInfo.Flags.__nd5bf44a023057fa7e95aa824())
+        if (m_project.DeviceInfo.Flags.SupportsChannels)
         {
-            if (m_project.DeviceInfo.Flags.__n35725db714939fca00bda5dd() ||
-                m_project.DeviceInfo.Flags.__n35725db714939fca00bda5dd())
+            if (m_project.DeviceInfo.Flags.SupportsChannelSettings ||
+                m_project.DeviceInfo.Flags.SupportsChannelSettings)
             {
                 m_nodeChannels = new TreeNode(LanguageManager.GetTextById(1290));
                 m_nodeChannels.Name = StringTable.Get(1259966304);
                 m_nodeRoot.Nodes.Add(m_nodeChannels);
             }
         }
-        if (m_project.DeviceInfo.Flags.__nb4c74e1b86d15f5e61ae542d())
+        if (m_project.DeviceInfo.Flags.SupportsTelemetry)
         {
             m_nodeChannelList = new TreeNode(LanguageManager.GetTextById(1293));
             m_nodeChannelList.Name = StringTable.Get(1259966086);
@@ -725,35 +725,35 @@ public sealed class ProjectForm : Form
             // 添加树节点
             m_tree.Nodes.Clear();
             m_tree.Nodes.Add(m_nodeRoot);
-            if (m_project.DeviceInfo.Flags.__na29468ce3bd703ba75940aad())
+            if (m_project.DeviceInfo.Flags.SupportsDataItems)
             {
                 FillNode(m_nodeEntries);
             }
-            if (m_project.DeviceInfo.Flags.__n35d4dcc6415f04091490fb53())
+            if (m_project.DeviceInfo.Flags.SupportsBasicData)
             {
                 FillNode(m_nodeDevices);
             }
-            if (m_project.DeviceInfo.Flags.__nb28dfa45374d8c6c7f9b4d14())
+            if (m_project.DeviceInfo.Flags.SupportsPrimarySignals)
             {
                 FillNode(m_nodeAnalogSignals);
             }
-            if (m_project.DeviceInfo.Flags.__n6619f96a0fc2a5a854741159())
+            if (m_project.DeviceInfo.Flags.SupportsSecondarySignals)
             {
                 FillNode(m_nodeDigitalSignals);
             }
-            if (m_project.DeviceInfo.Flags.__n76152851e792de02b4b9baf1())
+            if (m_project.DeviceInfo.Flags.SupportsGroups)
             {
                 FillNode(m_nodeLicenses);
             }
-            if (m_project.DeviceInfo.Flags.__nd5bf44a023057fa7e95aa824())
+            if (m_project.DeviceInfo.Flags.SupportsChannels)
             {
-                if (m_project.DeviceInfo.Flags.__n35725db714939fca00bda5dd() ||
-                    m_project.DeviceInfo.Flags.__n35725db714939fca00bda5dd())
+                if (m_project.DeviceInfo.Flags.SupportsChannelSettings ||
+                    m_project.DeviceInfo.Flags.SupportsChannelSettings)
                 {
                     FillNode(m_nodeChannels);
                 }
             }
-            if (m_project.DeviceInfo.Flags.__nb4c74e1b86d15f5e61ae542d())
+            if (m_project.DeviceInfo.Flags.SupportsTelemetry)
             {
                 FillNode(m_nodeChannelList);
             }
@@ -1307,7 +1307,7 @@ public sealed class ProjectForm : Form
         {
             ShowMenuItem(m_miDelete);
         }
-        if (m_project.DeviceInfo.Flags.__n3a1d80beae572513a5ecbf2c())
+        if (m_project.DeviceInfo.Flags.CanRenameChannelListItems())
         {
             ShowMenuItem(m_miRename);
         }
@@ -1325,7 +1325,7 @@ public sealed class ProjectForm : Form
                 ShowMenuItem(m_miInsert);
             }
             if (m_project.DeviceInfo.Schedules.Count > 1 &&
-                m_project.DeviceInfo.Flags.__nc5194e2df84067e294a34958())
+                m_project.DeviceInfo.Flags.CanOrderChannelList())
             {
                 ShowMenuItem(m_miOrder);
             }
@@ -1350,7 +1350,7 @@ public sealed class ProjectForm : Form
         }
         // 复制
         ShowMenuItem(m_miCopy);
-        if (m_project.DeviceInfo.Flags.__n638a081f6fe4c99115cbd469())
+        if (m_project.DeviceInfo.Flags.CanRenameChannelSettings())
         {
             ShowMenuItem(m_miRename);
         }
@@ -1383,18 +1383,18 @@ public sealed class ProjectForm : Form
                 {
                     ShowMenuItem(m_miDelete);
                 }
-                if (m_project.DeviceInfo.Flags.__na843cf1ec6906c5e3862b726())
+                if (m_project.DeviceInfo.Flags.CanRenameChannels())
                 {
                     ShowMenuItem(m_miRename);
                 }
-                if (channel.GetItems().Count > 1 && m_project.DeviceInfo.Flags.aub())
+                if (channel.GetItems().Count > 1 && m_project.DeviceInfo.Flags.CanOrderChannelSettings())
                 {
                     ShowMenuItem(m_miOrder);
-                    if (m_project.DeviceInfo.Flags.__n62658e79fac9346189e20fc3())
+                    if (m_project.DeviceInfo.Flags.CanOrderChannelSettingsByName())
                     {
                         ShowMenuItem(m_miOrderA);
                     }
-                    if (m_project.DeviceInfo.Flags.__n14a9432091ea47157c6eee7d())
+                    if (m_project.DeviceInfo.Flags.CanOrderChannelSettingsByNumber())
                     {
                         ShowMenuItem(m_miOrderB);
                     }
@@ -1419,7 +1419,7 @@ public sealed class ProjectForm : Form
                 }
             }
             if (m_project.DeviceInfo.Endpoints.Count > 1 &&
-                m_project.DeviceInfo.Flags.__nde55c11598d7895f69b72d64())
+                m_project.DeviceInfo.Flags.CanOrderChannels())
             {
                 ShowMenuItem(m_miOrder);
             }
@@ -1435,7 +1435,7 @@ public sealed class ProjectForm : Form
         {
             ShowMenuItem(m_miDelete);
         }
-        if (m_project.DeviceInfo.Flags.__n6bd51b8a7c399b5b79b78dc5())
+        if (m_project.DeviceInfo.Flags.CanRenameLicenses())
         {
             ShowMenuItem(m_miRename);
         }
@@ -1453,7 +1453,7 @@ public sealed class ProjectForm : Form
                 ShowMenuItem(m_miInsert);
             }
             if (m_project.DeviceInfo.Retries.Count > 1 &&
-                m_project.DeviceInfo.Flags.__n26005587a3ce9c20cdef3061())
+                m_project.DeviceInfo.Flags.CanOrderLicenses())
             {
                 ShowMenuItem(m_miOrder);
             }
@@ -1469,7 +1469,7 @@ public sealed class ProjectForm : Form
         {
             ShowMenuItem(m_miDelete);
         }
-        if (m_project.DeviceInfo.Flags.__nb6606ca9491c894af1a88648())
+        if (m_project.DeviceInfo.Flags.CanRenameSignals())
         {
             ShowMenuItem(m_miRename);
         }
@@ -1495,7 +1495,7 @@ public sealed class ProjectForm : Form
         {
             ShowMenuItem(m_miDelete);
         }
-        if (m_project.DeviceInfo.Flags.__nb6606ca9491c894af1a88648())
+        if (m_project.DeviceInfo.Flags.CanRenameSignals())
         {
             ShowMenuItem(m_miRename);
         }
@@ -1521,7 +1521,7 @@ public sealed class ProjectForm : Form
         {
             ShowMenuItem(m_miDelete);
         }
-        if (m_project.DeviceInfo.Flags.__n0fa2ce7f9ae59cd306983e42())
+        if (m_project.DeviceInfo.Flags.CanRenameDevices())
         {
             ShowMenuItem(m_miRename);
         }
@@ -1539,7 +1539,7 @@ public sealed class ProjectForm : Form
                 ShowMenuItem(m_miInsert);
             }
             if (m_project.DeviceInfo.Timeouts.atr() > 1 &&
-                m_project.DeviceInfo.Flags.__na61685e1e757d55131f693e8())
+                m_project.DeviceInfo.Flags.CanOrderDevices())
             {
                 ShowMenuItem(m_miOrder);
             }
@@ -1555,7 +1555,7 @@ public sealed class ProjectForm : Form
         {
             ShowMenuItem(m_miDelete);
         }
-        if (m_project.DeviceInfo.Flags.__nf477f8a85a6e420563ed2a78())
+        if (m_project.DeviceInfo.Flags.CanRenameEntries())
         {
             ShowMenuItem(m_miRename);
         }
@@ -1573,7 +1573,7 @@ public sealed class ProjectForm : Form
                 ShowMenuItem(m_miInsert);
             }
             if (m_project.DeviceInfo.Timeouts.atq() > 1 &&
-                m_project.DeviceInfo.Flags.__n610e77861fe21bbbcb061a44())
+                m_project.DeviceInfo.Flags.CanOrderEntries())
             {
                 ShowMenuItem(m_miOrder);
             }
@@ -1840,14 +1840,14 @@ public sealed class ProjectForm : Form
             UpdateInsertMenuForSignals(type);
         }
         if (canOrder &&
-            m_project.DeviceInfo.Flags.aae())
+            m_project.DeviceInfo.Flags.CanOrderSignals())
         {
             ShowMenuItem(m_miOrder);
-            if (m_project.DeviceInfo.Flags.__nc058c6c1b108e28d2f4a4b6f())
+            if (m_project.DeviceInfo.Flags.CanOrderSignalsByName())
             {
                 ShowMenuItem(m_miOrderA);
             }
-            if (m_project.DeviceInfo.Flags.__n2b11b86b203c96784e6c9581())
+            if (m_project.DeviceInfo.Flags.CanOrderSignalsByCallType())
             {
                 ShowMenuItem(m_miOrderC);
             }
