@@ -148,11 +148,4 @@ public sealed class UniqueNameList : CollectionBase
     }
 
     public List<LicenseRecord> GetRecords() { return ToList(); }
-
-    // the names the project window uses
-    public bool bdc() { return HasRoom(); }
-    public bool bdc(LicenseRecord record) { return TryAdd(record); }
-    public LicenseRecord dwo(string name) { return FindByName(name); }
-    public void dwn(LicenseRecord record) { RemoveItem(record); }
-    public void dwm() { SortItems(); }
 }

@@ -115,11 +115,11 @@ public class EditorPanelTests
             panel.SetBook(zone);
             DataGridView table = Field<DataGridView>(panel, "table");
             int row = zone.GetItems().Count;
-            Assert.Null(zone.GetItems().bak(row + 1));
+            Assert.Null(zone.GetItems().FindByOrdinal(row + 1));
             table.CurrentCell = table[0, row];
             Field<ToolStripMenuItem>(panel, "appendItemMenuItem").PerformClick();
-            Assert.NotNull(zone.GetItems().bak(row + 1));
-            Assert.Equal(zone.GetItems().bak(row + 1).Label(), table[0, row].Value);
+            Assert.NotNull(zone.GetItems().FindByOrdinal(row + 1));
+            Assert.Equal(zone.GetItems().FindByOrdinal(row + 1).Label(), table[0, row].Value);
         }
     }
 
@@ -139,7 +139,7 @@ public class EditorPanelTests
     public void AScanListKeepsItsFirstMemberAndRefusesOnePastItsLimit()
     {
         CellCollection channels = product.DeviceInfo.Endpoints.GetItemAt(0).GetItems();
-        while (channels.bai(channels.__n39f53dbff56bb384b4aee055()))
+        while (channels.Add(channels.NewAutoNamedItem()))
         {
         }
         Assert.True(channels.Count >= product.DeviceInfo.Schedules.GetMaxLinks());

@@ -71,7 +71,7 @@ public class ProjectWindowTests : IDisposable
         Command(window, zoneNode, "m_miInsert");
         Assert.Equal(2, zone.GetItems().Count);
         TreeNode inserted = zoneNode.Nodes[1];
-        Assert.Equal(zone.GetItems().bai(inserted.Text).Label(), inserted.Text);
+        Assert.Equal(zone.GetItems().FindByName(inserted.Text).Label(), inserted.Text);
 
         Command(window, inserted, "m_miCopy");
         Command(window, zoneNode, "m_miPaste");
@@ -82,16 +82,16 @@ public class ProjectWindowTests : IDisposable
         Assert.Equal(new[] { LanguageManager.GetTextById(5653) }, Rename(window, inserted, zoneNode.Nodes[0].Text));
         Assert.Empty(Rename(window, inserted, "A Patrol"));
         Assert.Equal("A Patrol", inserted.Text);
-        Assert.NotNull(zone.GetItems().bai("A Patrol"));
+        Assert.NotNull(zone.GetItems().FindByName("A Patrol"));
 
         Command(window, zoneNode, "m_miOrderA");
         Assert.Equal("A Patrol", zoneNode.Nodes[0].Text);
 
         // a channel switched to analog in its view pastes as an analog channel
-        zone.GetItems().bai("A Patrol").SignalType(JALBETIX.DP015.BaseClass.Datas.SignalTypes.Analog);
+        zone.GetItems().FindByName("A Patrol").SignalType(JALBETIX.DP015.BaseClass.Datas.SignalTypes.Analog);
         Command(window, zoneNode.Nodes[0], "m_miCopy");
         Command(window, zoneNode, "m_miPaste");
-        Assert.Equal(JALBETIX.DP015.BaseClass.Datas.SignalTypes.Analog, zone.GetItems().bai(zoneNode.Nodes[zoneNode.Nodes.Count - 1].Text).SignalType());
+        Assert.Equal(JALBETIX.DP015.BaseClass.Datas.SignalTypes.Analog, zone.GetItems().FindByName(zoneNode.Nodes[zoneNode.Nodes.Count - 1].Text).SignalType());
 
         while (zoneNode.Nodes.Count > 1)
             Assert.Empty(Command(window, zoneNode.Nodes[0], "m_miDelete"));

@@ -174,7 +174,7 @@ public sealed class RowOrderGrid : UserControl {
 		if (this.IsHandleCreated) {
 			this.typeNameLabel.Text = this.book.GetName ();
 			for (int index = 0; index < this.table.RowCount; index++) {
-				ChannelSettings item = this.book.GetItems ().bak (index + 1);
+				ChannelSettings item = this.book.GetItems ().FindByOrdinal (index + 1);
 				DataGridViewRow row = this.table.Rows[index];
 				if (item != null) {
 					row.DefaultCellStyle.BackColor = Color.White;
@@ -203,7 +203,7 @@ public sealed class RowOrderGrid : UserControl {
 		if (this.book != null) {
 			foreach (DataGridViewRow row in this.table.Rows) {
 				if (row.Cells[this.pageNumberColumn.Name].Value is string) {
-					ChannelSettings item = this.book.GetItems ().bai (row.Cells[this.pageNumberColumn.Name].Value.ToString ());
+					ChannelSettings item = this.book.GetItems ().FindByName (row.Cells[this.pageNumberColumn.Name].Value.ToString ());
 					if (item != null) {
 						item.Depth (row.Index + 1);
 					}
@@ -288,21 +288,21 @@ public sealed class RowOrderGrid : UserControl {
 	private void MoveRow (int from, int to)
 	{
 		if (from != to) {
-			ChannelSettings source = this.book.GetItems ().bak (from);
+			ChannelSettings source = this.book.GetItems ().FindByOrdinal (from);
 			if (source != null) {
-				ChannelSettings target = this.book.GetItems ().bak (to);
+				ChannelSettings target = this.book.GetItems ().FindByOrdinal (to);
 				if (target != null) {
 					target.Depth (from);
 					if (!this.parent.DeviceInfo.Flags.CanRenameChannelSettings ()) {
 						target.Channel (from);
-						target.Label (from.ToString (target.SessionInfo ().dzx ()));
+						target.Label (from.ToString (target.SessionInfo ().GetDisplayName ()));
 						this.OnPageAdded (this, new ResultEventArgs (target));
 					}
 				}
 				source.Depth (to);
 				if (!this.parent.DeviceInfo.Flags.CanRenameChannelSettings ()) {
 					source.Channel (to);
-					source.Label (to.ToString (source.SessionInfo ().dzx ()));
+					source.Label (to.ToString (source.SessionInfo ().GetDisplayName ()));
 					this.OnPageAdded (this, new ResultEventArgs (source));
 				}
 				this.UpdateLayout ();
@@ -319,12 +319,12 @@ public sealed class RowOrderGrid : UserControl {
 			if (this.table.CurrentRow.Index != rowIndex) {
 				this.table.CurrentCell = this.table[0, rowIndex];
 			}
-			if (this.book.GetItems ().baj (this.table.CurrentCell.RowIndex + 1)) {
+			if (this.book.GetItems ().ContainsOrdinal (this.table.CurrentCell.RowIndex + 1)) {
 				this.insertItemMenuItem.Enabled = true;
 				this.insertItemMenuItem.Visible = true;
 				this.appendItemMenuItem.Enabled = false;
 				this.appendItemMenuItem.Visible = false;
-				if (this.parent.DeviceInfo.Endpoints.ccl (this.book)) {
+				if (this.parent.DeviceInfo.Endpoints.CanRemoveItem (this.book)) {
 					this.removeItemMenuItem.Enabled = true;
 					this.removeItemMenuItem.Visible = true;
 					return;
@@ -347,7 +347,7 @@ public sealed class RowOrderGrid : UserControl {
 	/// <undocumented />
 	private void insertItemMenuItem_Click (object sender, EventArgs e)
 	{
-		ChannelSettings item = this.book.GetItems ().bak (this.table.CurrentCell.RowIndex + 1);
+		ChannelSettings item = this.book.GetItems ().FindByOrdinal (this.table.CurrentCell.RowIndex + 1);
 		if (item != null) {
 			this.OnPageChanged (this, new ResultEventArgs (item));
 		}
@@ -356,14 +356,14 @@ public sealed class RowOrderGrid : UserControl {
 	/// <undocumented />
 	private void appendItemMenuItem_Click (object sender, EventArgs e)
 	{
-		ChannelSettings item = this.book.GetItems ().bak (this.table.CurrentCell.RowIndex + 1);
+		ChannelSettings item = this.book.GetItems ().FindByOrdinal (this.table.CurrentCell.RowIndex + 1);
 		if (item == null) {
-			item = this.book.GetItems ().__n39f53dbff56bb384b4aee055 ();
+			item = this.book.GetItems ().NewAutoNamedItem ();
 			item.Channel (this.table.CurrentCell.RowIndex);
 			item.Depth (this.table.CurrentCell.RowIndex + 1);
 			int number = this.table.CurrentCell.RowIndex + 1;
-			item.Label (number.ToString (this.book.GetGroup ().dzx ()));
-			if (this.book.GetItems ().bai (item)) {
+			item.Label (number.ToString (this.book.GetGroup ().GetDisplayName ()));
+			if (this.book.GetItems ().Add (item)) {
 				this.OnPageRemoved (this);
 				this.UpdateLayout ();
 			}
@@ -373,8 +373,8 @@ public sealed class RowOrderGrid : UserControl {
 	/// <undocumented />
 	private void removeItemMenuItem_Click (object sender, EventArgs e)
 	{
-		if (this.parent.DeviceInfo.Endpoints.ccl (this.book)) {
-			ChannelSettings item = this.book.GetItems ().bak (this.table.CurrentCell.RowIndex + 1);
+		if (this.parent.DeviceInfo.Endpoints.CanRemoveItem (this.book)) {
+			ChannelSettings item = this.book.GetItems ().FindByOrdinal (this.table.CurrentCell.RowIndex + 1);
 			if (item != null) {
 				item.Detach ();
 				this.OnPageRemoved (this);
@@ -390,16 +390,16 @@ public sealed class RowOrderGrid : UserControl {
 	{
 		int rowIndex = this.table.HitTest (e.X, e.Y).RowIndex;
 		if (rowIndex != -1) {
-			ChannelSettings item = this.book.GetItems ().bak (rowIndex + 1);
+			ChannelSettings item = this.book.GetItems ().FindByOrdinal (rowIndex + 1);
 			if (item != null) {
 				this.OnPageChanged (this, new ResultEventArgs (item));
 				return;
 			}
-			item = this.book.GetItems ().__n39f53dbff56bb384b4aee055 ();
+			item = this.book.GetItems ().NewAutoNamedItem ();
 			item.Channel (rowIndex);
 			item.Depth (rowIndex + 1);
-			item.Label ((rowIndex + 1).ToString (this.book.GetGroup ().dzx ()));
-			if (this.book.GetItems ().bai (item)) {
+			item.Label ((rowIndex + 1).ToString (this.book.GetGroup ().GetDisplayName ()));
+			if (this.book.GetItems ().Add (item)) {
 				this.OnPageRemoved (this);
 				this.OnPageChanged (this, new ResultEventArgs (item));
 			}

@@ -515,24 +515,6 @@ public sealed class ChannelBank
     public List<ConfigEntry> GetEntries() { return GetChannels(); }
     public List<DeviceRecord> GetDevices() { return GetMemories(); }
     public void SetLimit(int value) { SetSpacing(value); }
-
-    // the names the project window uses
-    public List<ConfigEntry> dux() { return GetChannels(); }
-    public List<DeviceRecord> duz() { return GetMemories(); }
-    public ConfigEntry dva(string name) { return FindChannelByName(name); }
-    public DeviceRecord dvc(string name) { return FindMemoryByName(name); }
-    public bool ato(ConfigEntry entry) { return AddChannel(entry); }
-    public bool ato(DeviceRecord record) { return AddMemory(record); }
-    public int atq() { return ChannelCount(); }
-    public int atr() { return MemoryCount(); }
-    public bool duw() { return HasChannelSpace(); }
-    public bool dvg() { return HasMemorySpace(); }
-    public void dvj(ConfigEntry entry) { RemoveChannel(entry); }
-    public void dvk(DeviceRecord record) { RemoveMemory(record); }
-    public bool dvb(string name) { return ChannelNameExists(name); }
-    public bool atp(string name) { return MemoryNameExists(name); }
-    public void duy() { SortChannels(); }
-    public void dvh() { SortMemories(); }
 }
 
 internal sealed class ToneSettings : ConfigProvider

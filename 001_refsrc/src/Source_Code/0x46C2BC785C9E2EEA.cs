@@ -369,61 +369,6 @@ public sealed class GroupCollection : CollectionBase
 		return this.GetChildAt(channel);
 	}
 
-	public string dzx()
-	{
-		return this.GetDisplayName();
-	}
-
-	public bool ccl(ChannelRecord record)
-	{
-		return this.CanRemoveItem(record);
-	}
-
-	public bool dzs()
-	{
-		return this.IsBelowCapacity();
-	}
-
-	public ChannelRecord dzt()
-	{
-		return this.CreateNextItem();
-	}
-
-	public bool ccj(ChannelRecord record)
-	{
-		return this.TryAddItem(record);
-	}
-
-	public bool cck(ChannelRecord record)
-	{
-		return this.IsEmptyExcept(record);
-	}
-
-	public void eak(ChannelRecord record)
-	{
-		this.RemoveItem(record);
-	}
-
-	public void dzw()
-	{
-		this.SortItems();
-	}
-
-	public bool dzy()
-	{
-		return this.HasRoomForRows();
-	}
-
-	public bool eaf(string s)
-	{
-		return this.HasName(s);
-	}
-
-	public bool eag(string s)
-	{
-		return this.HasChildName(s);
-	}
-
 	public ChannelSettings GetSettings(int i)
 	{
 		return this.GetChildAt(i);

@@ -173,30 +173,4 @@ public sealed class NamedItemList : CollectionBase
 	{
 		return TryAdd(channel);
 	}
-
-	// the names the project window uses
-	public Channel dxx(string name)
-	{
-		return FindByName(name);
-	}
-
-	public bool ble()
-	{
-		return CanAdd();
-	}
-
-	public bool ble(Channel channel)
-	{
-		return TryAdd(channel);
-	}
-
-	public void dxw(Channel channel)
-	{
-		RemoveItem(channel);
-	}
-
-	public void dxv()
-	{
-		SortItems();
-	}
 }

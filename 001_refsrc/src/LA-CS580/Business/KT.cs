@@ -61,47 +61,6 @@ public sealed class CellCollection : System.Collections.CollectionBase
         ReplaceItem(oldItem, newItem);
     }
 
-    // the names the zone's channel table uses
-    public ChannelSettings bak(int ordinal)
-    {
-        return FindByOrdinal(ordinal);
-    }
-
-    public ChannelSettings bai(string name)
-    {
-        return FindByName(name);
-    }
-
-    public bool bai(ChannelSettings item)
-    {
-        return Add(item);
-    }
-
-    public bool baj(int ordinal)
-    {
-        return ContainsOrdinal(ordinal);
-    }
-
-    public ChannelSettings __n39f53dbff56bb384b4aee055()
-    {
-        return NewAutoNamedItem();
-    }
-
-    public void dwa(ChannelSettings item)
-    {
-        RemoveItem(item);
-    }
-
-    public void dvt()
-    {
-        SortByName();
-    }
-
-    public void dvy()
-    {
-        SortByOrdinal();
-    }
-
     public ChannelSettings NewAutoNamedItem()
     {
         if (Table() == null || Table().GetGroup() == null)

@@ -481,20 +481,4 @@ public abstract class SignalBank {
     // the names the project file uses
     public System.Collections.Generic.List<SignalInfo> GetAnalogSignals() { return GetAnalogSignalsExceptLast(); }
     public System.Collections.Generic.List<SignalInfo> GetDigitalSignals() { return GetDigitalSignalsExceptLast(); }
-
-    // the names the project window uses
-    public System.Collections.Generic.List<SignalInfo> dxc() { return GetAnalogSignalsExceptLast(); }
-    public System.Collections.Generic.List<SignalInfo> dxe() { return GetDigitalSignalsExceptLast(); }
-    public SignalInfo dxi(SignalTypes signalType, string name) { return FindByName(signalType, name); }
-    public int beg() { return GetAnalogCount(); }
-    public int beh() { return GetDigitalCount(); }
-    public bool dxb() { return HasAnalogRoom(); }
-    public bool dxd() { return HasDigitalRoom(); }
-    public bool bee(SignalTypes signalType) { return HasAllCallType(signalType); }
-    public void bee(SignalInfo signal) { RemoveSignal(signal); }
-    public bool bee(SignalTypes signalType, string name) { return ContainsName(signalType, name); }
-    public SignalInfo __nabca1f16a292a922c77af4ef(SignalTypes signalType, CallTypes callType) { return CreateSignal(signalType, callType); }
-    public bool __nabca1f16a292a922c77af4ef(SignalInfo signal) { return AddSignal(signal); }
-    public void dxg(SignalTypes signalType) { SortByName(signalType); }
-    public void bef(SignalTypes signalType) { SortByCallTypeAndName(signalType); }
 }

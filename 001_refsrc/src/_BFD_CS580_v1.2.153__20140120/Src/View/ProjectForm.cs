@@ -784,7 +784,7 @@ public sealed class ProjectForm : Form
                 node.Nodes.Clear();
                 if (m_project.DeviceInfo.Timeouts != null)
                 {
-                    List<ConfigEntry> entries = m_project.DeviceInfo.Timeouts.dux();
+                    List<ConfigEntry> entries = m_project.DeviceInfo.Timeouts.GetChannels();
                     foreach (ConfigEntry entry in entries)
                     {
                         node.Nodes.Add(entry.Name);
@@ -796,7 +796,7 @@ public sealed class ProjectForm : Form
                 node.Nodes.Clear();
                 if (m_project.DeviceInfo.Timeouts != null)
                 {
-                    List<DeviceRecord> devices = m_project.DeviceInfo.Timeouts.duz();
+                    List<DeviceRecord> devices = m_project.DeviceInfo.Timeouts.GetMemories();
                     foreach (DeviceRecord device in devices)
                     {
                         node.Nodes.Add(device.Name);
@@ -808,7 +808,7 @@ public sealed class ProjectForm : Form
                 node.Nodes.Clear();
                 if (m_project.DeviceInfo.Limits != null)
                 {
-                    List<SignalInfo> signals = m_project.DeviceInfo.Limits.dxc();
+                    List<SignalInfo> signals = m_project.DeviceInfo.Limits.GetAnalogSignalsExceptLast();
                     foreach (SignalInfo signal in signals)
                     {
                         node.Nodes.Add(CreateSignalNode(signal));
@@ -820,7 +820,7 @@ public sealed class ProjectForm : Form
                 node.Nodes.Clear();
                 if (m_project.DeviceInfo.Limits != null)
                 {
-                    List<SignalInfo> signals = m_project.DeviceInfo.Limits.dxe();
+                    List<SignalInfo> signals = m_project.DeviceInfo.Limits.GetDigitalSignalsExceptLast();
                     foreach (SignalInfo signal in signals)
                     {
                         node.Nodes.Add(CreateSignalNode(signal));
@@ -1079,7 +1079,7 @@ public sealed class ProjectForm : Form
                         switch (parentIndex)
                         {
                             case 0:
-                                ConfigEntry entry = m_project.DeviceInfo.Timeouts.dva(e.Node.Text);
+                                ConfigEntry entry = m_project.DeviceInfo.Timeouts.FindChannelByName(e.Node.Text);
                                 if (entry != null)
                                 {
                                     m_itemEditor.Show();
@@ -1093,7 +1093,7 @@ public sealed class ProjectForm : Form
                                 }
                                 break;
                             case 1:
-                                DeviceRecord device = m_project.DeviceInfo.Timeouts.dvc(e.Node.Text);
+                                DeviceRecord device = m_project.DeviceInfo.Timeouts.FindMemoryByName(e.Node.Text);
                                 if (device != null)
                                 {
                                     m_optionsView.Show();
@@ -1112,12 +1112,12 @@ public sealed class ProjectForm : Form
                                 if (e.Node.Parent.Name.Equals(StringTable.Get(1259966227)))
                                 {
                                     signal = m_project.DeviceInfo.Limits.
-                                        dxi(SignalTypes.Analog, e.Node.Text);
+                                        FindByName(SignalTypes.Analog, e.Node.Text);
                                 }
                                 else
                                 {
                                     signal = m_project.DeviceInfo.Limits.
-                                        dxi(SignalTypes.Digital, e.Node.Text);
+                                        FindByName(SignalTypes.Digital, e.Node.Text);
                                 }
                                 if (signal != null)
                                 {
@@ -1131,7 +1131,7 @@ public sealed class ProjectForm : Form
                                 }
                                 break;
                             case 4:
-                                LicenseRecord license = m_project.DeviceInfo.Retries.dwo(e.Node.Text);
+                                LicenseRecord license = m_project.DeviceInfo.Retries.FindByName(e.Node.Text);
                                 if (license != null)
                                 {
                                     m_signalAssignmentView.Group = license;
@@ -1157,7 +1157,7 @@ public sealed class ProjectForm : Form
                                 }
                                 break;
                             case 6:
-                                Channel listed = m_project.DeviceInfo.Schedules.dxx(e.Node.Text);
+                                Channel listed = m_project.DeviceInfo.Schedules.FindByName(e.Node.Text);
                                 if (listed != null)
                                 {
                                     m_linkEditor.SetRecord(listed);
@@ -1181,7 +1181,7 @@ public sealed class ProjectForm : Form
                     {
                         if (e.Node.Parent.Parent.Name.Equals(StringTable.Get(1259966304)))// 通道下的设置项
                         {
-                            ChannelSettings settings = m_project.DeviceInfo.Endpoints[e.Node.Parent.Text].GetItems().bai(e.Node.Text);
+                            ChannelSettings settings = m_project.DeviceInfo.Endpoints[e.Node.Parent.Text].GetItems().FindByName(e.Node.Text);
                             if (settings != null)
                             {
                                 m_settingsView3.SetSignalData(settings);
@@ -1320,7 +1320,7 @@ public sealed class ProjectForm : Form
     {
         if (m_project.DeviceInfo.Schedules != null)
         {
-            if (m_project.DeviceInfo.Schedules.ble())
+            if (m_project.DeviceInfo.Schedules.CanAdd())
             {
                 ShowMenuItem(m_miInsert);
             }
@@ -1342,7 +1342,7 @@ public sealed class ProjectForm : Form
             ChannelRecord channel = m_project.DeviceInfo.Endpoints[m_tree.SelectedNode.Parent.Text];
             if (channel != null)
             {
-                if (m_project.DeviceInfo.Endpoints.ccl(channel))
+                if (m_project.DeviceInfo.Endpoints.CanRemoveItem(channel))
                 {
                     ShowMenuItem(m_miDelete);
                 }
@@ -1366,13 +1366,13 @@ public sealed class ProjectForm : Form
             ChannelRecord channel = m_project.DeviceInfo.Endpoints[m_tree.SelectedNode.Text];
             if (channel != null)
             {
-                if (channel.CanAddItem() && channel.GetGroup().dzy())
+                if (channel.CanAddItem() && channel.GetGroup().HasRoomForRows())
                 {
                     if (channel.CanAddItem())
                     {
                         ShowMenuItem(m_miInsert);
                     }
-                    if (AppDefaults.GetContext().dyg() is ChannelSettings)
+                    if (AppDefaults.GetContext().GetPayload() is ChannelSettings)
                     {
                         ShowMenuItem(m_miPaste);
                     }
@@ -1410,10 +1410,10 @@ public sealed class ProjectForm : Form
     {
         if (m_project.DeviceInfo.Endpoints != null)
         {
-            if (m_project.DeviceInfo.Endpoints.dzs())
+            if (m_project.DeviceInfo.Endpoints.IsBelowCapacity())
             {
                 ShowMenuItem(m_miInsert);
-                if (AppDefaults.GetContext().dyg() is ChannelRecord)
+                if (AppDefaults.GetContext().GetPayload() is ChannelRecord)
                 {
                     ShowMenuItem(m_miPaste);
                 }
@@ -1448,7 +1448,7 @@ public sealed class ProjectForm : Form
     {
         if (m_project.DeviceInfo.Retries != null)
         {
-            if (m_project.DeviceInfo.Retries.bdc())
+            if (m_project.DeviceInfo.Retries.HasRoom())
             {
                 ShowMenuItem(m_miInsert);
             }
@@ -1465,7 +1465,7 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForDigitalSignal()
     {
-        if (m_project.DeviceInfo.Limits.beh() > 1)
+        if (m_project.DeviceInfo.Limits.GetDigitalCount() > 1)
         {
             ShowMenuItem(m_miDelete);
         }
@@ -1491,7 +1491,7 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForAnalogSignal()
     {
-        if (m_project.DeviceInfo.Limits.beg() > 1)
+        if (m_project.DeviceInfo.Limits.GetAnalogCount() > 1)
         {
             ShowMenuItem(m_miDelete);
         }
@@ -1517,7 +1517,7 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForDevice()
     {
-        if (m_project.DeviceInfo.Timeouts.atr() > 1)
+        if (m_project.DeviceInfo.Timeouts.MemoryCount() > 1)
         {
             ShowMenuItem(m_miDelete);
         }
@@ -1534,11 +1534,11 @@ public sealed class ProjectForm : Form
     {
         if (m_project.DeviceInfo.Timeouts != null)
         {
-            if (m_project.DeviceInfo.Timeouts.dvg())
+            if (m_project.DeviceInfo.Timeouts.HasMemorySpace())
             {
                 ShowMenuItem(m_miInsert);
             }
-            if (m_project.DeviceInfo.Timeouts.atr() > 1 &&
+            if (m_project.DeviceInfo.Timeouts.MemoryCount() > 1 &&
                 m_project.DeviceInfo.Flags.CanOrderDevices())
             {
                 ShowMenuItem(m_miOrder);
@@ -1551,7 +1551,7 @@ public sealed class ProjectForm : Form
     /// </summary>
     private void UpdateMenuForEntry()
     {
-        if (m_project.DeviceInfo.Timeouts.atq() > 1)
+        if (m_project.DeviceInfo.Timeouts.ChannelCount() > 1)
         {
             ShowMenuItem(m_miDelete);
         }
@@ -1568,11 +1568,11 @@ public sealed class ProjectForm : Form
     {
         if (m_project.DeviceInfo.Timeouts != null)
         {
-            if (m_project.DeviceInfo.Timeouts.duw())
+            if (m_project.DeviceInfo.Timeouts.HasChannelSpace())
             {
                 ShowMenuItem(m_miInsert);
             }
-            if (m_project.DeviceInfo.Timeouts.atq() > 1 &&
+            if (m_project.DeviceInfo.Timeouts.ChannelCount() > 1 &&
                 m_project.DeviceInfo.Flags.CanOrderEntries())
             {
                 ShowMenuItem(m_miOrder);
@@ -1827,13 +1827,13 @@ public sealed class ProjectForm : Form
         bool canInsert, canOrder;
         if (type == SignalTypes.Digital)
         {
-            canInsert = m_project.DeviceInfo.Limits.dxd();
-            canOrder = m_project.DeviceInfo.Limits.beh() > 1;
+            canInsert = m_project.DeviceInfo.Limits.HasDigitalRoom();
+            canOrder = m_project.DeviceInfo.Limits.GetDigitalCount() > 1;
         }
         else
         {
-            canInsert = m_project.DeviceInfo.Limits.dxb();
-            canOrder = m_project.DeviceInfo.Limits.beg() > 1;
+            canInsert = m_project.DeviceInfo.Limits.HasAnalogRoom();
+            canOrder = m_project.DeviceInfo.Limits.GetAnalogCount() > 1;
         }
         if (canInsert)
         {
@@ -1865,12 +1865,12 @@ public sealed class ProjectForm : Form
         if (type == SignalTypes.Digital)
         {
             callTypes = m_project.DeviceInfo.Flags.GetAllCallTypes();
-            hasAll = m_project.DeviceInfo.Limits.bee(type);
+            hasAll = m_project.DeviceInfo.Limits.HasAllCallType(type);
         }
         else
         {
             callTypes = m_project.DeviceInfo.Flags.GetCallTypes();
-            hasAll = m_project.DeviceInfo.Limits.bee(type);
+            hasAll = m_project.DeviceInfo.Limits.HasAllCallType(type);
         }
         ShowMenuItem(m_miInsert);
         if (callTypes.Contains(CallTypes.Group))
@@ -1910,7 +1910,7 @@ public sealed class ProjectForm : Form
         if (m_tree.SelectedNode.Equals(m_nodeEntries))
         {
             ConfigEntry entry = new ConfigEntry();
-            if (m_project.DeviceInfo.Timeouts.ato(entry))
+            if (m_project.DeviceInfo.Timeouts.AddChannel(entry))
             {
                 TreeNode node = new TreeNode(entry.Name);
                 m_tree.SelectedNode.Nodes.Add(node);
@@ -1924,7 +1924,7 @@ public sealed class ProjectForm : Form
         if (m_tree.SelectedNode.Equals(m_nodeDevices))
         {
             DeviceRecord device = new DeviceRecord();
-            if (m_project.DeviceInfo.Timeouts.ato(device))
+            if (m_project.DeviceInfo.Timeouts.AddMemory(device))
             {
                 TreeNode node = new TreeNode(device.Name);
                 m_tree.SelectedNode.Nodes.Add(node);
@@ -1938,7 +1938,7 @@ public sealed class ProjectForm : Form
         if (m_tree.SelectedNode.Equals(m_nodeLicenses))
         {
             LicenseRecord license = new LicenseRecord();
-            if (m_project.DeviceInfo.Retries.bdc(license))
+            if (m_project.DeviceInfo.Retries.TryAdd(license))
             {
                 TreeNode node = new TreeNode(license.Name);
                 m_tree.SelectedNode.Nodes.Add(node);
@@ -1951,10 +1951,10 @@ public sealed class ProjectForm : Form
         }
         if (m_tree.SelectedNode.Equals(m_nodeChannels))
         {
-            if (m_project.DeviceInfo.Endpoints.dzs())
+            if (m_project.DeviceInfo.Endpoints.IsBelowCapacity())
             {
-                ChannelRecord channel = m_project.DeviceInfo.Endpoints.dzt();
-                if (channel != null && m_project.DeviceInfo.Endpoints.ccj(channel))
+                ChannelRecord channel = m_project.DeviceInfo.Endpoints.CreateNextItem();
+                if (channel != null && m_project.DeviceInfo.Endpoints.TryAddItem(channel))
                 {
                     TreeNode node = new TreeNode(channel.GetName());
                     node.ImageIndex = 9;
@@ -1969,7 +1969,7 @@ public sealed class ProjectForm : Form
         else if (m_tree.SelectedNode.Equals(m_nodeChannelList))
         {
             Channel listed = new Channel();
-            if (m_project.DeviceInfo.Schedules.ble(listed))
+            if (m_project.DeviceInfo.Schedules.TryAdd(listed))
             {
                 TreeNode node = new TreeNode(listed.Name);
                 m_tree.SelectedNode.Nodes.Add(node);
@@ -1985,12 +1985,12 @@ public sealed class ProjectForm : Form
             ChannelRecord channel = m_project.DeviceInfo.Endpoints[channelNode.Text];
             if (channel != null)
             {
-                ChannelSettings settings = channel.GetItems().__n39f53dbff56bb384b4aee055();
+                ChannelSettings settings = channel.GetItems().NewAutoNamedItem();
                 if (settings != null)
                 {
                     settings.SignalType(SignalTypes.Digital);
                 }
-                if (settings != null && channel.GetItems().bai(settings))
+                if (settings != null && channel.GetItems().Add(settings))
                 {
                     TreeNode node = CreateSettingsNode(settings);
                     channelNode.Nodes.Add(node);
@@ -2066,14 +2066,14 @@ public sealed class ProjectForm : Form
     /// <param name="callType">呼叫类型</param>
     private void InsertAnalogSignal(CallTypes callType)
     {
-        if (m_project.DeviceInfo.Limits.dxb())
+        if (m_project.DeviceInfo.Limits.HasAnalogRoom())
         {
             SignalInfo signal = null;
             if (callType == CallTypes.Private || callType == CallTypes.Group || callType == CallTypes.All)
             {
-                signal = m_project.DeviceInfo.Limits.__nabca1f16a292a922c77af4ef(SignalTypes.Analog, callType);
+                signal = m_project.DeviceInfo.Limits.CreateSignal(SignalTypes.Analog, callType);
             }
-            if (signal != null && m_project.DeviceInfo.Limits.__nabca1f16a292a922c77af4ef(signal))
+            if (signal != null && m_project.DeviceInfo.Limits.AddSignal(signal))
             {
                 TreeNode node = CreateSignalNode(signal);
                 m_tree.SelectedNode.Nodes.Add(node);
@@ -2091,15 +2091,15 @@ public sealed class ProjectForm : Form
     /// <param name="callType">呼叫类型</param>
     private void InsertDigitalSignal(CallTypes callType)
     {
-        if (m_project.DeviceInfo.Limits.dxd())
+        if (m_project.DeviceInfo.Limits.HasDigitalRoom())
         {
             SignalInfo signal = null;
             if (callType == CallTypes.Private || callType == CallTypes.Group || callType == CallTypes.All ||
                 callType == CallTypes.Dispatch || callType == CallTypes.Repeater || callType == CallTypes.PC)
             {
-                signal = m_project.DeviceInfo.Limits.__nabca1f16a292a922c77af4ef(SignalTypes.Digital, callType);
+                signal = m_project.DeviceInfo.Limits.CreateSignal(SignalTypes.Digital, callType);
             }
-            if (signal != null && m_project.DeviceInfo.Limits.__nabca1f16a292a922c77af4ef(signal))
+            if (signal != null && m_project.DeviceInfo.Limits.AddSignal(signal))
             {
                 TreeNode node = CreateSignalNode(signal);
                 m_tree.SelectedNode.Nodes.Add(node);
@@ -2127,7 +2127,7 @@ public sealed class ProjectForm : Form
         ChannelRecord channel = m_project.DeviceInfo.Endpoints[channelNode.Text];
         if (channel != null)
         {
-            ChannelSettings settings = channel.GetItems().__n39f53dbff56bb384b4aee055();
+            ChannelSettings settings = channel.GetItems().NewAutoNamedItem();
             if (settings != null && item.Equals(m_miInsertAnalogSetting))
             {
                 settings.SignalType(SignalTypes.Analog);
@@ -2136,7 +2136,7 @@ public sealed class ProjectForm : Form
             {
                 settings.SignalType(SignalTypes.Digital);
             }
-            if (settings != null && channel.GetItems().bai(settings))
+            if (settings != null && channel.GetItems().Add(settings))
             {
                 TreeNode node = CreateSettingsNode(settings);
                 channelNode.Nodes.Add(node);
@@ -2157,15 +2157,15 @@ public sealed class ProjectForm : Form
     /// <param name="e">事件参数</param>
     private void OnPasteClick(object sender, EventArgs e)
     {
-        if (AppDefaults.GetContext().dyg() is ChannelRecord)
+        if (AppDefaults.GetContext().GetPayload() is ChannelRecord)
         {
-            ChannelRecord channel = AppDefaults.GetContext().dyg() as ChannelRecord;
+            ChannelRecord channel = AppDefaults.GetContext().GetPayload() as ChannelRecord;
             if (channel != null)
             {
                 channel = channel.Clone() as ChannelRecord;
             }
-            if (AppDefaults.GetContext().bsp() == ClipboardMode.Move &&
-                m_project.DeviceInfo.Endpoints.ccj(channel))
+            if (AppDefaults.GetContext().GetKind() == ClipboardMode.Move &&
+                m_project.DeviceInfo.Endpoints.TryAddItem(channel))
             {
                 TreeNode node = new TreeNode(channel.GetName());
                 node.ImageIndex = 9;
@@ -2176,18 +2176,18 @@ public sealed class ProjectForm : Form
                 m_tree.SelectedNode.Expand();
             }
         }
-        else if (AppDefaults.GetContext().dyg() is ChannelSettings)
+        else if (AppDefaults.GetContext().GetPayload() is ChannelSettings)
         {
             TreeNode channelNode = m_tree.SelectedNode;
             ChannelRecord channel = m_project.DeviceInfo.Endpoints[channelNode.Text];
             if (channel != null)
             {
-                ChannelSettings settings = AppDefaults.GetContext().dyg() as ChannelSettings;
+                ChannelSettings settings = AppDefaults.GetContext().GetPayload() as ChannelSettings;
                 if (settings != null)
                 {
                     settings = settings.Clone() as ChannelSettings;
                 }
-                if (AppDefaults.GetContext().bsp() == ClipboardMode.Move && channel.GetItems().bai(settings))
+                if (AppDefaults.GetContext().GetKind() == ClipboardMode.Move && channel.GetItems().Add(settings))
                 {
                     TreeNode node = CreateSettingsNode(settings);
                     channelNode.Nodes.Add(node);
@@ -2208,15 +2208,15 @@ public sealed class ProjectForm : Form
         if (m_tree.SelectedNode != null && m_tree.SelectedNode.Parent != null &&
             m_tree.SelectedNode.Parent.Equals(m_nodeChannels))
         {
-            AppDefaults.GetContext().bsp(ClipboardMode.Move,
+            AppDefaults.GetContext().SetKindAndPayload(ClipboardMode.Move,
                 m_project.DeviceInfo.Endpoints[m_tree.SelectedNode.Text].Clone());
             return;
         }
         if (m_tree.SelectedNode != null && m_tree.SelectedNode.Parent != null &&
             m_tree.SelectedNode.Parent.Parent != null && m_tree.SelectedNode.Parent.Parent.Equals(m_nodeChannels))
         {
-            AppDefaults.GetContext().bsp(ClipboardMode.Move,
-                m_project.DeviceInfo.Endpoints[m_tree.SelectedNode.Parent.Text].GetItems().bai(m_tree.SelectedNode.Text).Clone());
+            AppDefaults.GetContext().SetKindAndPayload(ClipboardMode.Move,
+                m_project.DeviceInfo.Endpoints[m_tree.SelectedNode.Parent.Text].GetItems().FindByName(m_tree.SelectedNode.Text).Clone());
         }
     }
 
@@ -2233,12 +2233,12 @@ public sealed class ProjectForm : Form
         }
         if (m_tree.SelectedNode.Parent.Equals(m_nodeEntries))
         {
-            ConfigEntry entry = m_project.DeviceInfo.Timeouts.dva(m_tree.SelectedNode.Text);
+            ConfigEntry entry = m_project.DeviceInfo.Timeouts.FindChannelByName(m_tree.SelectedNode.Text);
             if (entry != null)
             {
-                if (m_project.DeviceInfo.Timeouts.atq() > 1)
+                if (m_project.DeviceInfo.Timeouts.ChannelCount() > 1)
                 {
-                    m_project.DeviceInfo.Timeouts.dvj(entry);
+                    m_project.DeviceInfo.Timeouts.RemoveChannel(entry);
                     m_tree.SelectedNode.Remove();
                     return;
                 }
@@ -2247,12 +2247,12 @@ public sealed class ProjectForm : Form
         }
         else if (m_tree.SelectedNode.Parent.Equals(m_nodeDevices))
         {
-            DeviceRecord device = m_project.DeviceInfo.Timeouts.dvc(m_tree.SelectedNode.Text);
+            DeviceRecord device = m_project.DeviceInfo.Timeouts.FindMemoryByName(m_tree.SelectedNode.Text);
             if (device != null)
             {
-                if (m_project.DeviceInfo.Timeouts.atr() > 1)
+                if (m_project.DeviceInfo.Timeouts.MemoryCount() > 1)
                 {
-                    m_project.DeviceInfo.Timeouts.dvk(device);
+                    m_project.DeviceInfo.Timeouts.RemoveMemory(device);
                     m_tree.SelectedNode.Remove();
                     return;
                 }
@@ -2264,12 +2264,12 @@ public sealed class ProjectForm : Form
             SignalInfo signal;
             if (m_tree.SelectedNode.Parent.Equals(m_nodeAnalogSignals))
             {
-                signal = m_project.DeviceInfo.Limits.dxi(SignalTypes.Analog, m_tree.SelectedNode.Text);
+                signal = m_project.DeviceInfo.Limits.FindByName(SignalTypes.Analog, m_tree.SelectedNode.Text);
                 if (signal != null)
                 {
-                    if (m_project.DeviceInfo.Limits.beg() > 1)
+                    if (m_project.DeviceInfo.Limits.GetAnalogCount() > 1)
                     {
-                        m_project.DeviceInfo.Limits.bee(signal);
+                        m_project.DeviceInfo.Limits.RemoveSignal(signal);
                         m_tree.SelectedNode.Remove();
                         return;
                     }
@@ -2278,12 +2278,12 @@ public sealed class ProjectForm : Form
             }
             else
             {
-                signal = m_project.DeviceInfo.Limits.dxi(SignalTypes.Digital, m_tree.SelectedNode.Text);
+                signal = m_project.DeviceInfo.Limits.FindByName(SignalTypes.Digital, m_tree.SelectedNode.Text);
                 if (signal != null)
                 {
-                    if (m_project.DeviceInfo.Limits.beh() > 1)
+                    if (m_project.DeviceInfo.Limits.GetDigitalCount() > 1)
                     {
-                        m_project.DeviceInfo.Limits.bee(signal);
+                        m_project.DeviceInfo.Limits.RemoveSignal(signal);
                         m_tree.SelectedNode.Remove();
                         return;
                     }
@@ -2293,12 +2293,12 @@ public sealed class ProjectForm : Form
         }
         else if (m_tree.SelectedNode.Parent.Equals(m_nodeLicenses))
         {
-            LicenseRecord license = m_project.DeviceInfo.Retries.dwo(m_tree.SelectedNode.Text);
+            LicenseRecord license = m_project.DeviceInfo.Retries.FindByName(m_tree.SelectedNode.Text);
             if (license != null)
             {
                 if (m_project.DeviceInfo.Retries.Count > 1)
                 {
-                    m_project.DeviceInfo.Retries.dwn(license);
+                    m_project.DeviceInfo.Retries.RemoveItem(license);
                     m_tree.SelectedNode.Remove();
                     return;
                 }
@@ -2312,9 +2312,9 @@ public sealed class ProjectForm : Form
             if (channel != null)
             {
                 if (m_project.DeviceInfo.Endpoints.Count > 1 &&
-                    !m_project.DeviceInfo.Endpoints.cck(channel))
+                    !m_project.DeviceInfo.Endpoints.IsEmptyExcept(channel))
                 {
-                    m_project.DeviceInfo.Endpoints.eak(channel);
+                    m_project.DeviceInfo.Endpoints.RemoveItem(channel);
                     channelNode.Remove();
                     return;
                 }
@@ -2327,12 +2327,12 @@ public sealed class ProjectForm : Form
             if (channel != null)
             {
                 TreeNode settingsNode = m_tree.SelectedNode;
-                ChannelSettings settings = channel.GetItems().bai(settingsNode.Text);
+                ChannelSettings settings = channel.GetItems().FindByName(settingsNode.Text);
                 if (settings != null)
                 {
-                    if (m_project.DeviceInfo.Endpoints.ccl(channel))
+                    if (m_project.DeviceInfo.Endpoints.CanRemoveItem(channel))
                     {
-                        channel.GetItems().dwa(settings);
+                        channel.GetItems().RemoveItem(settings);
                         settingsNode.Remove();
                         return;
                     }
@@ -2342,12 +2342,12 @@ public sealed class ProjectForm : Form
         }
         else if (m_tree.SelectedNode.Parent.Equals(m_nodeChannelList))
         {
-            Channel listed = m_project.DeviceInfo.Schedules.dxx(m_tree.SelectedNode.Text);
+            Channel listed = m_project.DeviceInfo.Schedules.FindByName(m_tree.SelectedNode.Text);
             if (listed != null)
             {
                 if (m_project.DeviceInfo.Schedules.Count > 1)
                 {
-                    m_project.DeviceInfo.Schedules.dxw(listed);
+                    m_project.DeviceInfo.Schedules.RemoveItem(listed);
                     m_tree.SelectedNode.Remove();
                     return;
                 }
@@ -2414,10 +2414,10 @@ public sealed class ProjectForm : Form
             {
                 if (e.Node.Parent.Equals(m_nodeEntries))
                 {
-                    ConfigEntry entry = m_project.DeviceInfo.Timeouts.dva(e.Node.Text);
+                    ConfigEntry entry = m_project.DeviceInfo.Timeouts.FindChannelByName(e.Node.Text);
                     if (entry != null && entry.Name != newName)
                     {
-                        if (!m_project.DeviceInfo.Timeouts.dvb(newName))
+                        if (!m_project.DeviceInfo.Timeouts.ChannelNameExists(newName))
                         {
                             entry.Name = newName;
                             e.Node.Text = newName;
@@ -2438,10 +2438,10 @@ public sealed class ProjectForm : Form
                 }
                 else if (e.Node.Parent.Equals(m_nodeDevices))
                 {
-                    DeviceRecord device = m_project.DeviceInfo.Timeouts.dvc(e.Node.Text);
+                    DeviceRecord device = m_project.DeviceInfo.Timeouts.FindMemoryByName(e.Node.Text);
                     if (device != null && device.Name != newName)
                     {
-                        if (!m_project.DeviceInfo.Timeouts.atp(newName))
+                        if (!m_project.DeviceInfo.Timeouts.MemoryNameExists(newName))
                         {
                             device.Name = newName;
                             e.Node.Text = newName;
@@ -2471,10 +2471,10 @@ public sealed class ProjectForm : Form
                     {
                         type = SignalTypes.Digital;
                     }
-                    SignalInfo signal = m_project.DeviceInfo.Limits.dxi(type, e.Node.Text);
+                    SignalInfo signal = m_project.DeviceInfo.Limits.FindByName(type, e.Node.Text);
                     if (signal != null && signal.Name != newName)
                     {
-                        if (!m_project.DeviceInfo.Limits.bee(type, newName))
+                        if (!m_project.DeviceInfo.Limits.ContainsName(type, newName))
                         {
                             signal.Name = newName;
                             e.Node.Text = newName;
@@ -2495,7 +2495,7 @@ public sealed class ProjectForm : Form
                 }
                 else if (e.Node.Parent.Equals(m_nodeLicenses))
                 {
-                    LicenseRecord license = m_project.DeviceInfo.Retries.dwo(e.Node.Text);
+                    LicenseRecord license = m_project.DeviceInfo.Retries.FindByName(e.Node.Text);
                     if (license != null && license.Name != newName)
                     {
                         //名字修改成功
@@ -2523,7 +2523,7 @@ public sealed class ProjectForm : Form
                     ChannelRecord channel = m_project.DeviceInfo.Endpoints[e.Node.Text];
                     if (channel != null && channel.GetName() != newName)
                     {
-                        if (!channel.GetGroup().eaf(newName))
+                        if (!channel.GetGroup().HasName(newName))
                         {
                             channel.SetName(newName);
                             e.Node.Text = newName;
@@ -2545,10 +2545,10 @@ public sealed class ProjectForm : Form
                 else if (e.Node.Parent.Parent != null && e.Node.Parent.Parent.Equals(m_nodeChannels))
                 {
                     ChannelSettings settings = m_project.DeviceInfo.Endpoints[e.Node.Parent.Text]
-                        .GetItems().bai(e.Node.Text);
+                        .GetItems().FindByName(e.Node.Text);
                     if (settings != null && settings.Label() != newName)
                     {
-                        if (!settings.SessionInfo().eag(newName))
+                        if (!settings.SessionInfo().HasChildName(newName))
                         {
                             settings.Label(newName);
                             e.Node.Text = newName;
@@ -2569,7 +2569,7 @@ public sealed class ProjectForm : Form
                 }
                 else if (e.Node.Parent.Equals(m_nodeChannelList))
                 {
-                    Channel listed = m_project.DeviceInfo.Schedules.dxx(e.Node.Text);
+                    Channel listed = m_project.DeviceInfo.Schedules.FindByName(e.Node.Text);
                     if (listed != null && listed.Name != newName)
                     {
                         if (listed.cal(newName))
@@ -2606,27 +2606,27 @@ public sealed class ProjectForm : Form
         {
             if (m_tree.SelectedNode.Equals(m_nodeEntries))
             {
-                m_project.DeviceInfo.Timeouts.duy();
+                m_project.DeviceInfo.Timeouts.SortChannels();
                 FillNode(m_nodeEntries);
             }
             else if (m_tree.SelectedNode.Equals(m_nodeDevices))
             {
-                m_project.DeviceInfo.Timeouts.dvh();
+                m_project.DeviceInfo.Timeouts.SortMemories();
                 FillNode(m_nodeDevices);
             }
             else if (m_tree.SelectedNode.Equals(m_nodeLicenses))
             {
-                m_project.DeviceInfo.Retries.dwm();
+                m_project.DeviceInfo.Retries.SortItems();
                 FillNode(m_nodeLicenses);
             }
             else if (m_tree.SelectedNode.Equals(m_nodeChannels))
             {
-                m_project.DeviceInfo.Endpoints.dzw();
+                m_project.DeviceInfo.Endpoints.SortItems();
                 FillNode(m_nodeChannels);
             }
             else if (m_tree.SelectedNode.Equals(m_nodeChannelList))
             {
-                m_project.DeviceInfo.Schedules.dxv();
+                m_project.DeviceInfo.Schedules.SortItems();
                 FillNode(m_nodeChannelList);
             }
         }
@@ -2643,12 +2643,12 @@ public sealed class ProjectForm : Form
         {
             if (m_tree.SelectedNode.Equals(m_nodeAnalogSignals))
             {
-                m_project.DeviceInfo.Limits.dxg(SignalTypes.Analog);
+                m_project.DeviceInfo.Limits.SortByName(SignalTypes.Analog);
                 FillNode(m_nodeAnalogSignals);
             }
             else if (m_tree.SelectedNode.Equals(m_nodeDigitalSignals))
             {
-                m_project.DeviceInfo.Limits.dxg(SignalTypes.Digital);
+                m_project.DeviceInfo.Limits.SortByName(SignalTypes.Digital);
                 FillNode(m_nodeDigitalSignals);
             }
             else if (m_tree.SelectedNode.Parent != null && m_tree.SelectedNode.Parent == m_nodeChannels)
@@ -2656,7 +2656,7 @@ public sealed class ProjectForm : Form
                 ChannelRecord channel = m_project.DeviceInfo.Endpoints[m_tree.SelectedNode.Text];
                 if (channel != null)
                 {
-                    channel.GetItems().dvt();
+                    channel.GetItems().SortByName();
                     FillNode(m_tree.SelectedNode);
                 }
             }
@@ -2677,7 +2677,7 @@ public sealed class ProjectForm : Form
                 ChannelRecord channel = m_project.DeviceInfo.Endpoints[m_tree.SelectedNode.Text];
                 if (channel != null)
                 {
-                    channel.GetItems().dvy();
+                    channel.GetItems().SortByOrdinal();
                     FillNode(m_tree.SelectedNode);
                 }
             }
@@ -2695,12 +2695,12 @@ public sealed class ProjectForm : Form
         {
             if (m_tree.SelectedNode.Equals(m_nodeAnalogSignals))
             {
-                m_project.DeviceInfo.Limits.bef(SignalTypes.Analog);
+                m_project.DeviceInfo.Limits.SortByCallTypeAndName(SignalTypes.Analog);
                 FillNode(m_nodeAnalogSignals);
             }
             else if (m_tree.SelectedNode.Equals(m_nodeDigitalSignals))
             {
-                m_project.DeviceInfo.Limits.bef(SignalTypes.Digital);
+                m_project.DeviceInfo.Limits.SortByCallTypeAndName(SignalTypes.Digital);
                 FillNode(m_nodeDigitalSignals);
             }
         }

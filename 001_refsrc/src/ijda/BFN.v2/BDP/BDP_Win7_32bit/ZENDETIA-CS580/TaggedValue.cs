@@ -43,9 +43,4 @@ internal sealed class TaggedValue
     }
 
 
-
-    // the names the project window uses
-    public object dyg() { return GetPayload(); }
-    internal ClipboardMode bsp() { return GetKind(); }
-    public void bsp(ClipboardMode mode, object payload) { SetKindAndPayload(mode, payload); }
 }
