@@ -71,7 +71,7 @@ public sealed class Channel : IComparable
 	/// <summary>
 	/// Sets the list that holds this scan list.
 	/// </summary>
-	internal void cal(NamedItemList list)
+	internal void SetOwner(NamedItemList list)
 	{
 		owner = list;
 	}
@@ -79,7 +79,7 @@ public sealed class Channel : IComparable
 	/// <summary>
 	/// Renames the scan list if no other list of its owner has the name.
 	/// </summary>
-	public bool cal(string newName)
+	public bool Rename(string newName)
 	{
 		if (owner != null && owner.FindByName(newName) != null)
 		{

@@ -60,8 +60,6 @@ public sealed class DeviceIdentity
         return modelCode;
     }
 
-    public string bcf() { return ModelCode(); }
-
     public string GetCode() { return ModelCode(); }
 
     public string GetValue() { return ModelCode(); }
@@ -71,7 +69,7 @@ public sealed class DeviceIdentity
     /// <summary>
     /// True if the model is offered in the list of new projects.
     /// </summary>
-    public bool dwh()
+    public bool IsListed()
     {
         return listed;
     }
@@ -80,8 +78,6 @@ public sealed class DeviceIdentity
     {
         return usbInfo;
     }
-
-    public DeviceInfo dwf() { return UsbId(); }
 
     /// <summary>
     /// True if the model is made for the band of this region and variant code.

@@ -73,7 +73,7 @@ public sealed class NamedItemList : CollectionBase
 				}
 				a.ID = num;
 				a.Name = text;
-				a.cal(this);
+				a.SetOwner(this);
 				InnerList.Add(a);
 				result = true;
 				return result;

@@ -210,7 +210,7 @@ public static class DeviceProfiles
         List<DeviceIdentity> anList = new List<DeviceIdentity>();
         foreach (DeviceIdentity twinPair in profiles)
         {
-            if (twinPair.dwh())
+            if (twinPair.IsListed())
             {
                 anList.Add(twinPair);
             }
@@ -386,7 +386,7 @@ public static class DeviceProfiles
     {
         foreach (DeviceIdentity pair in SortedProfiles())
         {
-            if (pair.bcf() == vendorId)
+            if (pair.ModelCode() == vendorId)
             {
                 return pair;
             }
@@ -396,39 +396,39 @@ public static class DeviceProfiles
 
     internal static bool IsSameDevice(string firstVId, string secondVId)
     {
-        if (firstVId.Equals(GetProfile09().bcf()) || firstVId.Equals(GetProfile10().bcf()))
+        if (firstVId.Equals(GetProfile09().ModelCode()) || firstVId.Equals(GetProfile10().ModelCode()))
         {
-            return secondVId.Equals(GetProfile09().bcf()) || secondVId.Equals(GetProfile10().bcf());
+            return secondVId.Equals(GetProfile09().ModelCode()) || secondVId.Equals(GetProfile10().ModelCode());
         }
 
-        if (firstVId.Equals(GetProfile19().bcf()) || firstVId.Equals(GetProfile20().bcf()))
+        if (firstVId.Equals(GetProfile19().ModelCode()) || firstVId.Equals(GetProfile20().ModelCode()))
         {
-            return secondVId.Equals(GetProfile19().bcf()) || secondVId.Equals(GetProfile20().bcf());
+            return secondVId.Equals(GetProfile19().ModelCode()) || secondVId.Equals(GetProfile20().ModelCode());
         }
 
-        if (firstVId.Equals(GetProfile13().bcf()) || firstVId.Equals(GetProfile14().bcf()))
+        if (firstVId.Equals(GetProfile13().ModelCode()) || firstVId.Equals(GetProfile14().ModelCode()))
         {
-            return secondVId.Equals(GetProfile13().bcf()) || secondVId.Equals(GetProfile14().bcf());
+            return secondVId.Equals(GetProfile13().ModelCode()) || secondVId.Equals(GetProfile14().ModelCode());
         }
 
-        if (firstVId.Equals(GetProfile21().bcf()) || firstVId.Equals(GetProfile22().bcf()))
+        if (firstVId.Equals(GetProfile21().ModelCode()) || firstVId.Equals(GetProfile22().ModelCode()))
         {
-            return secondVId.Equals(GetProfile21().bcf()) || secondVId.Equals(GetProfile22().bcf());
+            return secondVId.Equals(GetProfile21().ModelCode()) || secondVId.Equals(GetProfile22().ModelCode());
         }
 
-        if (firstVId.Equals(GetProfile23().bcf()) || firstVId.Equals(GetProfile24().bcf()))
+        if (firstVId.Equals(GetProfile23().ModelCode()) || firstVId.Equals(GetProfile24().ModelCode()))
         {
-            return secondVId.Equals(GetProfile23().bcf()) || secondVId.Equals(GetProfile24().bcf());
+            return secondVId.Equals(GetProfile23().ModelCode()) || secondVId.Equals(GetProfile24().ModelCode());
         }
 
-        if (firstVId.Equals(GetProfile07().bcf()) || firstVId.Equals(GetProfile08().bcf()))
+        if (firstVId.Equals(GetProfile07().ModelCode()) || firstVId.Equals(GetProfile08().ModelCode()))
         {
-            return secondVId.Equals(GetProfile07().bcf()) || secondVId.Equals(GetProfile08().bcf());
+            return secondVId.Equals(GetProfile07().ModelCode()) || secondVId.Equals(GetProfile08().ModelCode());
         }
 
-        if (firstVId.Equals(GetProfile11().bcf()) || firstVId.Equals(GetProfile12().bcf()))
+        if (firstVId.Equals(GetProfile11().ModelCode()) || firstVId.Equals(GetProfile12().ModelCode()))
         {
-            return secondVId.Equals(GetProfile11().bcf()) || secondVId.Equals(GetProfile12().bcf());
+            return secondVId.Equals(GetProfile11().ModelCode()) || secondVId.Equals(GetProfile12().ModelCode());
         }
 
         return firstVId.Equals(secondVId);
@@ -438,7 +438,7 @@ public static class DeviceProfiles
     {
         foreach (DeviceIdentity pair in SortedProfiles())
         {
-            if (pair.bcf() == vendorId)
+            if (pair.ModelCode() == vendorId)
             {
                 return true;
             }

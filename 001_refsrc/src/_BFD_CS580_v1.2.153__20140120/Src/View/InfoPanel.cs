@@ -22,7 +22,7 @@ public sealed class InfoPanel : UserControl
     /// <summary>
     /// 显示标题。
     /// </summary>
-    internal void bnv(string text)
+    internal void SetCaption(string text)
     {
         captionLabel.Text = text;
     }

@@ -620,8 +620,8 @@ public sealed class ProjectForm : Form
         m_tree.Nodes.Clear();
         // 1 初始化树节点
         Logger.AppendToLog(string.Format(StringTable.Get(1259964661),
-            m_project.DeviceInfo.AppInfo.cyi().ProductName));
-        m_nodeRoot = new TreeNode(m_project.DeviceInfo.AppInfo.cyi().ProductName);
+            m_project.DeviceInfo.AppInfo.UpdateSettings().ProductName));
+        m_nodeRoot = new TreeNode(m_project.DeviceInfo.AppInfo.UpdateSettings().ProductName);
         m_nodeRoot.Name = StringTable.Get(1259964430);
         if (m_project.DeviceInfo.Flags.SupportsRounding)
         {
@@ -1049,7 +1049,7 @@ public sealed class ProjectForm : Form
                         m_currentView = m_activeItemsGrid;
                         break;
                     default:   // 分组节点
-                        m_infoView.bnv(e.Node.Text);
+                        m_infoView.SetCaption(e.Node.Text);
                         m_currentView = m_infoView;
                         break;
                 }
@@ -1191,14 +1191,14 @@ public sealed class ProjectForm : Form
                     }
                     else
                     {
-                        m_infoView.bnv(string.Empty);
+                        m_infoView.SetCaption(string.Empty);
                         m_currentView = m_infoView;
                     }
                 }
             }
             else
             {
-                m_infoView.bnv(string.Empty);
+                m_infoView.SetCaption(string.Empty);
                 m_currentView = m_infoView;
             }
         }
@@ -2572,7 +2572,7 @@ public sealed class ProjectForm : Form
                     Channel listed = m_project.DeviceInfo.Schedules.FindByName(e.Node.Text);
                     if (listed != null && listed.Name != newName)
                     {
-                        if (listed.cal(newName))
+                        if (listed.Rename(newName))
                         {
                             e.Node.Text = newName;
                             e.CancelEdit = true;
@@ -2827,11 +2827,11 @@ public sealed class ProjectForm : Form
     /// <param name="e">事件变量</param>
     private void OnItemSelected(object sender, GroupEventArgs e)
     {
-        if (e.bmb() != null)
+        if (e.GetGroup() != null)
         {
             foreach (TreeNode node in m_nodeChannels.Nodes)
             {
-                if (node.Text == e.bmb().GetName())
+                if (node.Text == e.GetGroup().GetName())
                 {
                     m_tree.SelectedNode = node;
                     break;

@@ -60,7 +60,7 @@ internal static class UsbProgrammer
         // 尋找所有可連接之硬體
         for (int i = 0; i < DeviceProfiles.SortedProfiles().Length; i++)
         {
-            cDevInfo = DeviceProfiles.SortedProfiles()[i].dwf();
+            cDevInfo = DeviceProfiles.SortedProfiles()[i].UsbId();
             CheckPUSB = new ProUSB(CheckTimeOut, cDevInfo, AppDefaults.DefaultTimeout, 0, false);
             if (ProUSB.Validation(CheckPUSB))
             {
@@ -76,7 +76,7 @@ internal static class UsbProgrammer
         // 尋找所有可連接之硬體
         for (int i = 0; i < DeviceProfiles.SortedProfiles().Length; i++)
         {
-            var cDevInfo = DeviceProfiles.SortedProfiles()[i].dwf();
+            var cDevInfo = DeviceProfiles.SortedProfiles()[i].UsbId();
             CheckPUSB = new ProUSB(CheckTimeOut, cDevInfo, AppDefaults.DefaultTimeout, 0,false);
             if (ProUSB.Validation(CheckPUSB))
             {
@@ -1554,7 +1554,7 @@ internal static class UsbProgrammer
 
     internal static bool CheckFirmwareVersion(FirmwareInfo firmware, out string message)
     {
-        if (firmware.UpdateSettings().bcf() == DeviceProfiles.GetProfile01().bcf())
+        if (firmware.UpdateSettings().ModelCode() == DeviceProfiles.GetProfile01().ModelCode())
         {
             if (firmware.PackageVersion < new Version(StringTable.Get(1259965223)))
             {
@@ -1562,7 +1562,7 @@ internal static class UsbProgrammer
                 return false;
             }
         }
-        else if (firmware.UpdateSettings().bcf() == DeviceProfiles.GetProfile03().bcf())
+        else if (firmware.UpdateSettings().ModelCode() == DeviceProfiles.GetProfile03().ModelCode())
         {
             if (firmware.PackageVersion < new Version(StringTable.Get(1259965244)))
             {
@@ -1580,7 +1580,7 @@ internal static class UsbProgrammer
                 return false;
             }
         }
-        else if (firmware.UpdateSettings().bcf() == DeviceProfiles.GetProfile04().bcf())
+        else if (firmware.UpdateSettings().ModelCode() == DeviceProfiles.GetProfile04().ModelCode())
         {
             if (firmware.PackageVersion < new Version(StringTable.Get(1259965307)))
             {
@@ -1598,7 +1598,7 @@ internal static class UsbProgrammer
                 return false;
             }
         }
-        else if (firmware.UpdateSettings().bcf() == DeviceProfiles.GetProfile05().bcf())
+        else if (firmware.UpdateSettings().ModelCode() == DeviceProfiles.GetProfile05().ModelCode())
         {
             if (firmware.PackageVersion < new Version(StringTable.Get(1259965095)))
             {

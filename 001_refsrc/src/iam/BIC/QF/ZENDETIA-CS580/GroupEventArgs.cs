@@ -11,7 +11,7 @@ public sealed class GroupEventArgs : EventArgs {
         this.group = group;
     }
 
-    public ChannelRecord bmb() {
+    public ChannelRecord GetGroup() {
         return group;
     }
 }

@@ -25,7 +25,7 @@ public class ChannelPair {
     /// <summary>
     /// True if the key has either function.
     /// </summary>
-    public bool dku() {
+    public bool HasAnyFunction() {
         return supported || hasSubOption;
     }
 

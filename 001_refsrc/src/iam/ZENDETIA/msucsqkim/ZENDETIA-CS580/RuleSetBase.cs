@@ -34,7 +34,7 @@ public abstract class RuleSetBase {
 
     public bool HasPendingWork() {
         
-        return ( mf_enuL50HK().dku() || mf_enuL50Main().dku() || mf_enuL50Fin().dku() || GetQuaternaryState().dku() || GetQuinaryState().dku() || GetSenaryState().dku() || mf_enuModifyMail().dku() || mf_enuSystem().dku() || GetRootState().dku() || GetFallbackState().dku());
+        return ( mf_enuL50HK().HasAnyFunction() || mf_enuL50Main().HasAnyFunction() || mf_enuL50Fin().HasAnyFunction() || GetQuaternaryState().HasAnyFunction() || GetQuinaryState().HasAnyFunction() || GetSenaryState().HasAnyFunction() || mf_enuModifyMail().HasAnyFunction() || mf_enuSystem().HasAnyFunction() || GetRootState().HasAnyFunction() || GetFallbackState().HasAnyFunction());
     }
     
     #region '权限'

@@ -34,7 +34,6 @@ internal sealed class FirmwareInfo
     public DeviceMode GetMode() { return Package(); }
     public DeviceIdentity GetProfile() { return UpdateSettings(); }
 
-    public DeviceIdentity cyi() { return UpdateSettings(); }
     public DeviceMode GetDeviceMode() { return Package(); }
     public string GetIdentifier() { return VersionText; }
     public string VersionText
