@@ -14,8 +14,6 @@ internal static class Helpers
 
     public static Font GetAppFont() { return GetUiFont(); }
 
-    public static Font qp() { return GetUiFont(); }
-
     /// <summary>
     /// Sets the interface font on every control of the collection and their children.
     /// </summary>
@@ -30,6 +28,4 @@ internal static class Helpers
     }
 
     public static void ApplyAppFont(Control.ControlCollection controls) { ApplyUiFont(controls); }
-
-    public static void qp(Control.ControlCollection controls) { ApplyUiFont(controls); }
 }

@@ -55,7 +55,7 @@ internal sealed class UIntValue : TypedValue {
 	{
 		UIntValue copy = new UIntValue ();
 		copy.SetValue (this.value);
-		copy.qi (this.qi ());
+		copy.Tag (this.Tag ());
 		return copy;
 	}
 
@@ -68,13 +68,13 @@ internal sealed class UIntValue : TypedValue {
 	/// <undocumented />
 	public override TypedValue Assign (TypedValue source)
 	{
-		this.qi (source.qi ());
+		this.Tag (source.Tag ());
 		switch (source.Kind ()) {
 		case ValueKind.Boolean:
 			this.SetValue ((uint)Convert.ToByte (((BoolValue)source).GetValue ()));
 			break;
 		case ValueKind.Byte:
-			this.SetValue ((uint)((ByteValue)source).qk ());
+			this.SetValue ((uint)((ByteValue)source).GetValue ());
 			break;
 		case ValueKind.Int16:
 			this.SetValue ((uint)((ShortValue)source).Value ());
@@ -95,7 +95,7 @@ internal sealed class UIntValue : TypedValue {
 			this.SetValue ((uint)((Int64Value)source).GetValue ());
 			break;
 		case ValueKind.Double:
-			this.SetValue ((uint)((DoubleValue)source).qr ());
+			this.SetValue ((uint)((DoubleValue)source).GetValue ());
 			break;
 		case ValueKind.Enum:
 			this.SetValue (Convert.ToUInt32 ((object)((EnumHolder)source).GetValue ()));

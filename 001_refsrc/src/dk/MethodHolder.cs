@@ -50,7 +50,7 @@ internal sealed class MethodHolder : TypedValue
 
 	public override TypedValue Assign(TypedValue other)
 	{
-		qi(other.qi());
+		Tag(other.Tag());
 		ValueKind kind = other.Kind();
 		if (kind == ValueKind.Method)
 		{
@@ -67,7 +67,7 @@ internal sealed class MethodHolder : TypedValue
 	{
 		MethodHolder clone = new MethodHolder();
 		clone.Method(method);
-		clone.qi(qi());
+		clone.Tag(Tag());
 		return clone;
 	}
 }

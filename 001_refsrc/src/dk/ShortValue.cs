@@ -95,7 +95,7 @@ internal sealed class ShortValue : TypedValue
 	{
 		ShortValue clone = new ShortValue();
 		clone.Value(value);
-		clone.qi(qi());
+		clone.Tag(Tag());
 		return clone;
 	}
 
@@ -107,14 +107,14 @@ internal sealed class ShortValue : TypedValue
 	
 	public override TypedValue Assign(TypedValue other)
 	{
-		qi(other.qi());
+		Tag(other.Tag());
 		switch (other.Kind())
 		{
 			case ValueKind.Bool:
 				Value((short)Convert.ToByte(((BoolValue)other).GetValue()));
 				break;
 			case ValueKind.Byte:
-				Value((short)((ByteValue)other).qk());
+				Value((short)((ByteValue)other).GetValue());
 				break;
 			case ValueKind.SByte:
 				Value((short)((SByteValue)other).GetValue());
@@ -138,7 +138,7 @@ internal sealed class ShortValue : TypedValue
 				Value((short)((UIntValue)other).GetValue());
 				break;
 			case ValueKind.Double:
-				Value((short)((DoubleValue)other).qr());
+				Value((short)((DoubleValue)other).GetValue());
 				break;
 			case ValueKind.Double2:
 				Value((short)((DoubleValue2)other).GetValue());

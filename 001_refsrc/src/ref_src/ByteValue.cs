@@ -15,12 +15,6 @@ internal sealed class ByteValue : TypedValue
 		data = value;
 	}
 
-	// the name the other values read it by
-	public byte qk()
-	{
-		return data;
-	}
-
 	public override object GetBoxedValue()
 	{
 		return data;

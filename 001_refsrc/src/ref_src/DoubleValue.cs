@@ -15,12 +15,6 @@ internal sealed class DoubleValue : TypedValue
 		data = value;
 	}
 
-	// the name the other values read it by
-	public ulong qr()
-	{
-		return data;
-	}
-
 	public override object GetBoxedValue()
 	{
 		return data;

@@ -81,10 +81,6 @@ internal abstract class TypedValue
 		set { valueType = value; }
 	}
 
-	public System.Type qi() { return valueType; }
-
-	public void qi(System.Type type) { valueType = type; }
-
 	public System.Type Tag() { return valueType; }
 
 	public void Tag(System.Type type) { valueType = type; }

@@ -345,8 +345,8 @@ public sealed class ProjectForm : Form
                 return;
             }
             // 3 更新其它窗口的字体。
-            Helpers.qp();
-            Helpers.qp(this.Controls);
+            Helpers.GetUiFont();
+            Helpers.ApplyUiFont(this.Controls);
         }
         catch
         {

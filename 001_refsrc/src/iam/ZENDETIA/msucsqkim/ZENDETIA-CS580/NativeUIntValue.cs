@@ -19,7 +19,7 @@ internal sealed class NativeUIntValue : TypedValue {
 
         NativeUIntValue UIntPtrValue = new NativeUIntValue();
         UIntPtrValue.SetValue(_value);
-        UIntPtrValue.qi(qi());
+        UIntPtrValue.Tag(Tag());
 
         return UIntPtrValue;
     }
@@ -41,14 +41,14 @@ internal sealed class NativeUIntValue : TypedValue {
 
     public override TypedValue Assign(TypedValue dataElementX) {
 
-        qi(dataElementX.qi( ));
+        Tag(dataElementX.Tag( ));
 
         switch( dataElementX.Kind() ) {
             case ValueKind.UIntPtr:
                 SetValue(((NativeUIntValue)dataElementX).GetValue());
                 break;
             case ValueKind.Byte:
-                SetValue((UIntPtr)(uint)((ByteValue)dataElementX).qk());
+                SetValue((UIntPtr)(uint)((ByteValue)dataElementX).GetValue());
                 break;
             case ValueKind.Int32:
                 SetValue((UIntPtr)(ulong)((IntValue)dataElementX).GetValue());
@@ -63,7 +63,7 @@ internal sealed class NativeUIntValue : TypedValue {
                 SetValue((UIntPtr)(ulong)((Int64Value)dataElementX).GetValue());
                 break;
             case ValueKind.UInt64:
-                SetValue((UIntPtr)((DoubleValue)dataElementX).qr());
+                SetValue((UIntPtr)((DoubleValue)dataElementX).GetValue());
                 break;
             case ValueKind.Object:
                 SetValue((nuint)((ValueHolder2)dataElementX).Value());

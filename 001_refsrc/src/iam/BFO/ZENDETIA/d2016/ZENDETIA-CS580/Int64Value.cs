@@ -39,7 +39,7 @@ internal sealed class Int64Value : TypedValue {
 
         Int64Value clone = new Int64Value();
         clone.SetValue(_value);
-        clone.qi(qi());
+        clone.Tag(Tag());
 
         return clone;
     }
@@ -51,14 +51,14 @@ internal sealed class Int64Value : TypedValue {
 
     public override TypedValue Assign(TypedValue dataElementX) {
 
-        qi(dataElementX.qi( ));
+        Tag(dataElementX.Tag( ));
 
         switch( dataElementX.Kind() ) {
             case ValueKind.Boolean:
                 SetValue( (long)System.Convert.ToByte(((BoolValue)dataElementX).GetValue()) );
                 break;
             case ValueKind.Byte:
-                SetValue((long)((ByteValue)dataElementX).qk());
+                SetValue((long)((ByteValue)dataElementX).GetValue());
                 break;
             case ValueKind.Int16:
                 SetValue((long)((ShortValue)dataElementX).Value());
@@ -79,7 +79,7 @@ internal sealed class Int64Value : TypedValue {
                 SetValue(((Int64Value)dataElementX).GetValue());
                 break;
             case ValueKind.UInt64:
-                SetValue((long)((DoubleValue)dataElementX).qr());
+                SetValue((long)((DoubleValue)dataElementX).GetValue());
                 break;
             case ValueKind.Enum:
                 SetValue(System.Convert.ToInt64((object)((EnumHolder)dataElementX).GetValue()));
