@@ -68,7 +68,8 @@ public sealed class ChannelSettings : ICloneable
     private int threshold;
 
     /// <summary>
-    /// A channel with the shortest transmit timeout the channel panel offers above its minimum (60 s).
+    /// A new channel's Gain starts at 60, inside the 15 to 495 (or 510) of the channel view's box; its Timeout,
+    /// an index into that view's list, starts at 0.
     /// </summary>
     public ChannelSettings()
     {
